@@ -1,0 +1,25 @@
+namespace TelraTec
+{
+	/// <summary>
+	/// Specifies the progress indicator types.
+	/// </summary>
+	public enum CxProgressIndicatorType
+	{
+		/// <summary>
+		/// Indicates the default progress indicator type.
+		/// </summary>
+		Default = 0,
+		/// <summary>
+		/// Indicates the informational progress indicator type.
+		/// </summary>
+		Info = 1,
+		/// <summary>
+		/// Indicates the warning progress indicator type.
+		/// </summary>
+		Warning = 2,
+		/// <summary>
+		/// Indicates the error progress indicator type.
+		/// </summary>
+		Error = 3,
+	}
+}

@@ -1,0 +1,12 @@
+namespace Ixdetec.Client.ClientService.Platform
+{
+    /// <summary>
+    /// Lifecycle state reported by the platform.
+    /// </summary>
+    public enum ApplicationState
+    {
+        Active,
+        InActive,
+        Background
+    }
+}

@@ -1,0 +1,9 @@
+namespace Ixdetec.Client.ClientService.Services
+{
+  public abstract class BaseService
+  {
+    protected BaseService()
+    {
+    }
+  }
+}

@@ -1,0 +1,167 @@
+using Xamarin.Forms;
+using TelraTec.Complements.Forms;
+using Ixdetec.Client.ClientService.Style;
+using Ixdetec.Client.ClientService.Views.Controls;
+
+namespace Ixdetec.Client.ClientService.ViewModels.Inbox
+{
+	/// <summary>
+	/// List cell for a past event: the description, then a place row and an invitees row, each with
+	/// a 16x16 icon. Its context menu lets the user filter invitees by answer.
+	/// </summary>
+	public class DescriptionHistoryCell : ViewCell
+	{
+        private DescriptionHistoryViewModel _descriptionHistory;
+
+		public DescriptionHistoryCell()
+		{
+            var descriptionLabel = new CLLabel 
+            { 
+                TextColor = Colors.IxdetecGreen, 
+                Font = Fonts.DescriptionText, 
+                XAlign = TextAlignment.Start, 
+                HorizontalOptions = new LayoutOptions() 
+                { 
+                    Expands = true, 
+                    Alignment = LayoutAlignment.Fill 
+                } 
+            };
+            // Bindings resolve against the cell's BindingContext, which must expose Description,
+            // Location and Invitees.
+            descriptionLabel.SetBinding(Label.TextProperty, "Description");
+
+            var dateTimeStack = new StackLayout() 
+            { 
+                Orientation = StackOrientation.Horizontal,
+                Spacing = 5,
+                Padding = 5
+            };
+            var dateTimeIcon = new CLImageView()
+            {
+                HeightRequest = 16,
+                WidthRequest = 16,
+                VerticalOptions = LayoutOptions.Center,
+                HorizontalOptions = LayoutOptions.Center,
+                Source = Style.Images.WhereIcon
+            };
+            var dateTimeLabel = new CLLabel 
+            { 
+                TextColor = Colors.DarkGray, 
+                Font = Fonts.DescriptionLocation, 
+                XAlign = TextAlignment.Start, 
+                HorizontalOptions = new LayoutOptions() 
+                { 
+                    Expands = true, 
+                    Alignment = LayoutAlignment.Fill 
+                } 
+            };
+            // This row is named for date and time, but the label binds to Location and the icon is
+            // the "where" image.
+            dateTimeLabel.SetBinding(Label.TextProperty, "Location");
+            dateTimeStack.Children.Add(dateTimeIcon);
+            dateTimeStack.Children.Add(dateTimeLabel);
+
+            var inviteesStack = new StackLayout() 
+            { 
+                Orientation = StackOrientation.Horizontal,
+                Spacing = 5,
+                Padding = 5
+            };
+            var inviteesIcon = new CLImageView()
+            {
+                HeightRequest = 16,
+                WidthRequest = 16,
+                VerticalOptions = LayoutOptions.Center,
+                HorizontalOptions = LayoutOptions.Center,
+                Source = Style.Images.InviteesIcon
+            };
+            var inviteesLabel = new CLLabel 
+            { 
+                TextColor = Colors.DarkGray, 
+                Font = Fonts.DescriptionLocation, 
+                XAlign = TextAlignment.Start, 
+                HorizontalOptions = new LayoutOptions() 
+                { 
+                    Expands = true, 
+                    Alignment = LayoutAlignment.Fill 
+                } 
+            };
+            inviteesLabel.SetBinding(Label.TextProperty, "Invitees");
+            inviteesStack.Children.Add(inviteesIcon);
+            inviteesStack.Children.Add(inviteesLabel);
+
+            var stackLayout = new StackLayout 
+            {
+                Children = 
+                {
+                    descriptionLabel,
+                    dateTimeStack,
+                    inviteesStack
+                }
+            };
+
+			View = stackLayout;
+		}
+
+        /// <summary>
+        /// The menu is rebuilt from scratch on each call, so the counts in its titles reflect the
+        /// view model at that moment. This cell sets them only from OnAppearing.
+        /// </summary>
+        private void SetCustomActions(DescriptionHistoryViewModel descriptionHistory)
+        {
+            // Clearing first stops a reused or re-shown cell from stacking duplicate menu entries.
+            ContextActions.Clear();
+
+            var waitingOnItem = new MenuItem()
+            {
+                Text = Resources.Screens.SelectInviteeTypeUnanswered(descriptionHistory.NumberOfUnansweredInvitees, null),
+                IsDestructive = false
+            };
+            waitingOnItem.Clicked += async (sender, e) => 
+            {
+                // The answer type maps to a number: 0 is unanswered, 1 accepted and 2 declined.
+                // The view model must read the same numbering.
+                descriptionHistory.SelectedInviteeType = 0;
+            };
+            ContextActions.Add(waitingOnItem);
+
+            var confirmedItem = new MenuItem()
+            {
+                Text = Resources.Screens.SelectInviteeTypeAccepted(descriptionHistory.NumberOfAcceptedInvitees, null),
+                IsDestructive = false
+            };
+            confirmedItem.Clicked += async (sender, e) => 
+            {
+                descriptionHistory.SelectedInviteeType = 1;
+            };
+            ContextActions.Add(confirmedItem);
+
+            var refusedItem = new MenuItem()
+            {
+                Text = Resources.Screens.SelectInviteeTypeDeclined(descriptionHistory.NumberOfDeclinedInvitees, null),
+                IsDestructive = false
+            };
+            refusedItem.Clicked += async (sender, e) => 
+            {
+                descriptionHistory.SelectedInviteeType = 2;
+            };
+            ContextActions.Add(refusedItem);
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+
+            // This cast throws if the BindingContext is some other type. A null context passes the
+            // cast and then fails on the first count read.
+            _descriptionHistory = (DescriptionHistoryViewModel)BindingContext;
+
+            SetCustomActions(_descriptionHistory);
+        }
+
+        protected override void OnBindingContextChanged()
+        {
+            base.OnBindingContextChanged();
+        }
+	}
+}

@@ -1,0 +1,12 @@
+namespace Ixdetec.Client.ClientService.ViewModels
+{
+    /// <summary>
+    /// Style of popover alert.
+    /// </summary>
+    public enum PopoverAlertViewType
+    {
+        Information,
+        Error,
+        Warning
+    }
+}

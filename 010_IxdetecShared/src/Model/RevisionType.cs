@@ -1,0 +1,13 @@
+namespace Ixdetec.Shared.Model
+{
+    /// <summary>
+    /// The values are set explicitly. Other code may use the numbers, so they must stay fixed.
+    /// </summary>
+    public enum RevisionType
+    {
+        Ixdetec = 0,
+        Contact = 1,
+        Activity = 2,
+        User = 3,
+    }
+}
