@@ -1,4 +1,5 @@
 using ServiceStack;
+using TelraTec.Client.Services;
 
 namespace TelraTec.ServiceStack
 {

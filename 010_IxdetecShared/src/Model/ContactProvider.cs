@@ -20,7 +20,7 @@ namespace Ixdetec.Shared.Model
         /// A valid ContactProvider enumerable if parameter value corrensponds to a 
         /// possible xml representation of that, <c>ArgumentException</c> otherwise.
         /// </returns>
-        public static Ixdetec.Shared.Model.ContactProvider ToContactProvider(this string value)
+        public static global::Ixdetec.Shared.Model.ContactProvider ToContactProvider(this string value)
         {
             // Null and any unlisted text, including lower case such as "phone", end in the
             // ArgumentException.
@@ -29,11 +29,11 @@ namespace Ixdetec.Shared.Model
                 switch (value)
                 {
                     case "PHONE":
-                        return Ixdetec.Shared.Model.ContactProvider.Phone;
+                        return global::Ixdetec.Shared.Model.ContactProvider.Phone;
                     case "FACEBOOK":
-                        return Ixdetec.Shared.Model.ContactProvider.Facebook;
+                        return global::Ixdetec.Shared.Model.ContactProvider.Facebook;
                     case "SYSTEM":
-                        return Ixdetec.Shared.Model.ContactProvider.System;
+                        return global::Ixdetec.Shared.Model.ContactProvider.System;
                 }
             }
             // When value is null, the message shows empty brackets.
@@ -47,17 +47,17 @@ namespace Ixdetec.Shared.Model
         /// <returns>
         /// The enumerable equivalent as string for the given ContactProvider value.
         /// </returns>
-        public static string ToStringValue(this Ixdetec.Shared.Model.ContactProvider value)
+        public static string ToStringValue(this global::Ixdetec.Shared.Model.ContactProvider value)
         {
             // Each string returned here must match a case in ToContactProvider so the round trip
             // works.
             switch (value)
             {
-                case Ixdetec.Shared.Model.ContactProvider.Phone:
+                case global::Ixdetec.Shared.Model.ContactProvider.Phone:
                     return "PHONE";
-                case Ixdetec.Shared.Model.ContactProvider.Facebook:
+                case global::Ixdetec.Shared.Model.ContactProvider.Facebook:
                     return "FACEBOOK";
-                case Ixdetec.Shared.Model.ContactProvider.System:
+                case global::Ixdetec.Shared.Model.ContactProvider.System:
                     return "SYSTEM";
             }
             // Returned only for an int cast that names no member.

@@ -19,7 +19,7 @@ namespace Ixdetec.Shared.Model
         /// A valid IxdetecAction enumerable if parameter value corrensponds to a 
         /// possible xml representation of that, <c>ArgumentException</c> otherwise.
         /// </returns>
-        public static Ixdetec.Shared.Model.IxdetecAction ToIxdetecAction(this string value)
+        public static global::Ixdetec.Shared.Model.IxdetecAction ToIxdetecAction(this string value)
         {
             // Matching is exact and case sensitive. Null falls through to the exception.
             if ((value != null))
@@ -27,9 +27,9 @@ namespace Ixdetec.Shared.Model
                 switch (value)
                 {
                     case "PERIMETER":
-                        return Ixdetec.Shared.Model.IxdetecAction.Perimeter;
+                        return global::Ixdetec.Shared.Model.IxdetecAction.Perimeter;
                     case "SYSTEM":
-                        return Ixdetec.Shared.Model.IxdetecAction.System;
+                        return global::Ixdetec.Shared.Model.IxdetecAction.System;
                 }
             }
             // Reached for null and for any text other than the two listed codes.
@@ -43,14 +43,14 @@ namespace Ixdetec.Shared.Model
         /// <returns>
         /// The enumerable equivalent as string for the given IxdetecAction value.
         /// </returns>
-        public static string ToStringValue(this Ixdetec.Shared.Model.IxdetecAction value)
+        public static string ToStringValue(this global::Ixdetec.Shared.Model.IxdetecAction value)
         {
             // The strings must match the cases in ToIxdetecAction exactly.
             switch (value)
             {
-                case Ixdetec.Shared.Model.IxdetecAction.Perimeter:
+                case global::Ixdetec.Shared.Model.IxdetecAction.Perimeter:
                     return "PERIMETER";
-                case Ixdetec.Shared.Model.IxdetecAction.System:
+                case global::Ixdetec.Shared.Model.IxdetecAction.System:
                     return "SYSTEM";
             }
             // Returned only for an undefined cast value.

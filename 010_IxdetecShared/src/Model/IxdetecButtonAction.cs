@@ -25,23 +25,23 @@ namespace Ixdetec.Shared.Model
         /// A valid IxdetecButtonAction enumerable if parameter value corrensponds to a 
         /// possible xml representation of that, <c>ArgumentException</c> otherwise.
         /// </returns>
-        public static Ixdetec.Shared.Model.IxdetecButtonAction ToIxdetecButtonAction(this string value)
+        public static global::Ixdetec.Shared.Model.IxdetecButtonAction ToIxdetecButtonAction(this string value)
         {
             if ((value != null))
             {
                 switch (value)
                 {
                     case "SHOW_MESSAGES":
-                        return Ixdetec.Shared.Model.IxdetecButtonAction.Show_Messages;
+                        return global::Ixdetec.Shared.Model.IxdetecButtonAction.Show_Messages;
                     case "CREATE_IXDETEC":
-                        return Ixdetec.Shared.Model.IxdetecButtonAction.Create_Ixdetec;
+                        return global::Ixdetec.Shared.Model.IxdetecButtonAction.Create_Ixdetec;
                     // The wire code is shortened: Share_Facebook is sent as "SHARE_FB", not
                     // "SHARE_FACEBOOK".
                     case "SHARE_FB":
-                        return Ixdetec.Shared.Model.IxdetecButtonAction.Share_Facebook;
+                        return global::Ixdetec.Shared.Model.IxdetecButtonAction.Share_Facebook;
                     // Share_Twitter is sent as "SHARE_TW".
                     case "SHARE_TW":
-                        return Ixdetec.Shared.Model.IxdetecButtonAction.Share_Twitter;
+                        return global::Ixdetec.Shared.Model.IxdetecButtonAction.Share_Twitter;
                 }
             }
             // Reached for null, and for the enum name text such as "Share_Facebook", which is not
@@ -56,19 +56,19 @@ namespace Ixdetec.Shared.Model
         /// <returns>
         /// The enumerable equivalent as string for the given IxdetecButtonAction value.
         /// </returns>
-        public static string ToStringValue(this Ixdetec.Shared.Model.IxdetecButtonAction value)
+        public static string ToStringValue(this global::Ixdetec.Shared.Model.IxdetecButtonAction value)
         {
             // This must stay the exact inverse of ToIxdetecButtonAction, including the shortened
             // FB and TW codes.
             switch (value)
             {
-                case Ixdetec.Shared.Model.IxdetecButtonAction.Show_Messages:
+                case global::Ixdetec.Shared.Model.IxdetecButtonAction.Show_Messages:
                     return "SHOW_MESSAGES";
-                case Ixdetec.Shared.Model.IxdetecButtonAction.Create_Ixdetec:
+                case global::Ixdetec.Shared.Model.IxdetecButtonAction.Create_Ixdetec:
                     return "CREATE_IXDETEC";
-                case Ixdetec.Shared.Model.IxdetecButtonAction.Share_Facebook:
+                case global::Ixdetec.Shared.Model.IxdetecButtonAction.Share_Facebook:
                     return "SHARE_FB";
-                case Ixdetec.Shared.Model.IxdetecButtonAction.Share_Twitter:
+                case global::Ixdetec.Shared.Model.IxdetecButtonAction.Share_Twitter:
                     return "SHARE_TW";
             }
             // Returned only for an undefined cast value.

@@ -23,7 +23,7 @@ namespace Ixdetec.Shared.Model
         /// A valid KeyType enumerable if parameter value corrensponds to a 
         /// possible xml representation of that, <c>ArgumentException</c> otherwise.
         /// </returns>
-        public static Ixdetec.Shared.Model.KeyType ToKeyType(this string value)
+        public static global::Ixdetec.Shared.Model.KeyType ToKeyType(this string value)
         {
             // Null and text in any other casing fall through to the exception.
             if ((value != null))
@@ -31,11 +31,11 @@ namespace Ixdetec.Shared.Model
                 switch (value)
                 {
                     case "EMAIL":
-                        return Ixdetec.Shared.Model.KeyType.Email;
+                        return global::Ixdetec.Shared.Model.KeyType.Email;
                     case "FACEBOOKID":
-                        return Ixdetec.Shared.Model.KeyType.FacebookId;
+                        return global::Ixdetec.Shared.Model.KeyType.FacebookId;
                     case "MOBILE":
-                        return Ixdetec.Shared.Model.KeyType.Mobile;
+                        return global::Ixdetec.Shared.Model.KeyType.Mobile;
                 }
             }
             // Reached for null and for any unknown text.
@@ -49,16 +49,16 @@ namespace Ixdetec.Shared.Model
         /// <returns>
         /// The enumerable equivalent as string for the given KeyType value.
         /// </returns>
-        public static string ToStringValue(this Ixdetec.Shared.Model.KeyType value)
+        public static string ToStringValue(this global::Ixdetec.Shared.Model.KeyType value)
         {
             // The strings must match the cases in ToKeyType for the round trip to work.
             switch (value)
             {
-                case Ixdetec.Shared.Model.KeyType.Email:
+                case global::Ixdetec.Shared.Model.KeyType.Email:
                     return "EMAIL";
-                case Ixdetec.Shared.Model.KeyType.FacebookId:
+                case global::Ixdetec.Shared.Model.KeyType.FacebookId:
                     return "FACEBOOKID";
-                case Ixdetec.Shared.Model.KeyType.Mobile:
+                case global::Ixdetec.Shared.Model.KeyType.Mobile:
                     return "MOBILE";
             }
             // Returned only for an undefined cast value.

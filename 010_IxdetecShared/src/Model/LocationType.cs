@@ -24,7 +24,7 @@ namespace Ixdetec.Shared.Model
         /// A valid LocationType enumerable if parameter value corrensponds to a 
         /// possible xml representation of that, <c>ArgumentException</c> otherwise.
         /// </returns>
-        public static Ixdetec.Shared.Model.LocationType ToLocationType(this string value)
+        public static global::Ixdetec.Shared.Model.LocationType ToLocationType(this string value)
         {
             // Null falls through to the exception. Enum names such as "AddressLocation" are not
             // accepted.
@@ -33,13 +33,13 @@ namespace Ixdetec.Shared.Model
                 switch (value)
                 {
                     case "ADDRESS":
-                        return Ixdetec.Shared.Model.LocationType.AddressLocation;
+                        return global::Ixdetec.Shared.Model.LocationType.AddressLocation;
                     case "VENUE":
-                        return Ixdetec.Shared.Model.LocationType.VenueLocation;
+                        return global::Ixdetec.Shared.Model.LocationType.VenueLocation;
                     case "INPUT":
-                        return Ixdetec.Shared.Model.LocationType.InputLocation;
+                        return global::Ixdetec.Shared.Model.LocationType.InputLocation;
                     case "CURRENT":
-                        return Ixdetec.Shared.Model.LocationType.CurrentLocation;
+                        return global::Ixdetec.Shared.Model.LocationType.CurrentLocation;
                 }
             }
             // Reached for null and for any unknown text.
@@ -53,18 +53,18 @@ namespace Ixdetec.Shared.Model
         /// <returns>
         /// The enumerable equivalent as string for the given LocationType value.
         /// </returns>
-        public static string ToStringValue(this Ixdetec.Shared.Model.LocationType value)
+        public static string ToStringValue(this global::Ixdetec.Shared.Model.LocationType value)
         {
             // This must stay the exact inverse of ToLocationType.
             switch (value)
             {
-                case Ixdetec.Shared.Model.LocationType.AddressLocation:
+                case global::Ixdetec.Shared.Model.LocationType.AddressLocation:
                     return "ADDRESS";
-                case Ixdetec.Shared.Model.LocationType.VenueLocation:
+                case global::Ixdetec.Shared.Model.LocationType.VenueLocation:
                     return "VENUE";
-                case Ixdetec.Shared.Model.LocationType.InputLocation:
+                case global::Ixdetec.Shared.Model.LocationType.InputLocation:
                     return "INPUT";
-                case Ixdetec.Shared.Model.LocationType.CurrentLocation:
+                case global::Ixdetec.Shared.Model.LocationType.CurrentLocation:
                     return "CURRENT";
             }
             // Returned only for an undefined cast value.

@@ -25,22 +25,22 @@ namespace Ixdetec.Shared.Model
         /// A valid SystemIxdetecType enumerable if parameter value corrensponds to a 
         /// possible xml representation of that, <c>ArgumentException</c> otherwise.
         /// </returns>
-        public static Ixdetec.Shared.Model.SystemIxdetecType ToSystemIxdetecType(this string value)
+        public static global::Ixdetec.Shared.Model.SystemIxdetecType ToSystemIxdetecType(this string value)
         {
             if ((value != null))
             {
                 switch (value)
                 {
                     case "SHOW_MESSAGES":
-                        return Ixdetec.Shared.Model.SystemIxdetecType.Show_Messages;
+                        return global::Ixdetec.Shared.Model.SystemIxdetecType.Show_Messages;
                     case "CREATE_IXDETEC":
-                        return Ixdetec.Shared.Model.SystemIxdetecType.Create_Ixdetec;
+                        return global::Ixdetec.Shared.Model.SystemIxdetecType.Create_Ixdetec;
                     // The wire code is shortened: Share_Facebook is sent as "SHARE_FB".
                     case "SHARE_FB":
-                        return Ixdetec.Shared.Model.SystemIxdetecType.Share_Facebook;
+                        return global::Ixdetec.Shared.Model.SystemIxdetecType.Share_Facebook;
                     // Share_Twitter is sent as "SHARE_TW".
                     case "SHARE_TW":
-                        return Ixdetec.Shared.Model.SystemIxdetecType.Share_Twitter;
+                        return global::Ixdetec.Shared.Model.SystemIxdetecType.Share_Twitter;
                 }
             }
             // Reached for null and for any text not listed above.
@@ -54,18 +54,18 @@ namespace Ixdetec.Shared.Model
         /// <returns>
         /// The enumerable equivalent as string for the given SystemIxdetecType value.
         /// </returns>
-        public static string ToStringValue(this Ixdetec.Shared.Model.SystemIxdetecType value)
+        public static string ToStringValue(this global::Ixdetec.Shared.Model.SystemIxdetecType value)
         {
             // This must stay the exact inverse of ToSystemIxdetecType.
             switch (value)
             {
-                case Ixdetec.Shared.Model.SystemIxdetecType.Show_Messages:
+                case global::Ixdetec.Shared.Model.SystemIxdetecType.Show_Messages:
                     return "SHOW_MESSAGES";
-                case Ixdetec.Shared.Model.SystemIxdetecType.Create_Ixdetec:
+                case global::Ixdetec.Shared.Model.SystemIxdetecType.Create_Ixdetec:
                     return "CREATE_IXDETEC";
-                case Ixdetec.Shared.Model.SystemIxdetecType.Share_Facebook:
+                case global::Ixdetec.Shared.Model.SystemIxdetecType.Share_Facebook:
                     return "SHARE_FB";
-                case Ixdetec.Shared.Model.SystemIxdetecType.Share_Twitter:
+                case global::Ixdetec.Shared.Model.SystemIxdetecType.Share_Twitter:
                     return "SHARE_TW";
             }
             // Returned only for an undefined cast value.

@@ -21,7 +21,7 @@ namespace Ixdetec.Shared.Model
         /// A valid UserPermission enumerable if parameter value corrensponds to a 
         /// possible xml representation of that, <c>ArgumentException</c> otherwise.
         /// </returns>
-        public static Ixdetec.Shared.Model.UserPermission ToUserPermission(this string value)
+        public static global::Ixdetec.Shared.Model.UserPermission ToUserPermission(this string value)
         {
             // Null and text in any other casing fall through to the exception.
             if ((value != null))
@@ -29,7 +29,7 @@ namespace Ixdetec.Shared.Model
                 switch (value)
                 {
                     case "PERIMETER":
-                        return Ixdetec.Shared.Model.UserPermission.Perimeter;
+                        return global::Ixdetec.Shared.Model.UserPermission.Perimeter;
                 }
             }
             // Reached for null and for any unknown text.
@@ -43,12 +43,12 @@ namespace Ixdetec.Shared.Model
         /// <returns>
         /// The enumerable equivalent as string for the given UserPermission value.
         /// </returns>
-        public static string ToStringValue(this Ixdetec.Shared.Model.UserPermission value)
+        public static string ToStringValue(this global::Ixdetec.Shared.Model.UserPermission value)
         {
             // The string must match the case in ToUserPermission.
             switch (value)
             {
-                case Ixdetec.Shared.Model.UserPermission.Perimeter:
+                case global::Ixdetec.Shared.Model.UserPermission.Perimeter:
                     return "PERIMETER";
             }
             // Returned only for an undefined cast value.

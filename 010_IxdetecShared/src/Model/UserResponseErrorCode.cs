@@ -56,7 +56,7 @@ namespace Ixdetec.Shared.Model
         /// A valid UserResponseErrorCode enumerable if parameter value corrensponds to a 
         /// possible xml representation of that, <c>ArgumentException</c> otherwise.
         /// </returns>
-        public static Ixdetec.Shared.Model.UserResponseErrorCode ToUserResponseErrorCode(this string value)
+        public static global::Ixdetec.Shared.Model.UserResponseErrorCode ToUserResponseErrorCode(this string value)
         {
             // A null value skips the lookup and falls through to the ArgumentException below, the
             // same as an unknown code.
@@ -101,35 +101,35 @@ namespace Ixdetec.Shared.Model
                     switch (outValue)
                     {
                         case 0:
-                            return Ixdetec.Shared.Model.UserResponseErrorCode.LoginPasswordIncorrect;
+                            return global::Ixdetec.Shared.Model.UserResponseErrorCode.LoginPasswordIncorrect;
                         case 1:
-                            return Ixdetec.Shared.Model.UserResponseErrorCode.AccountAlreadyExists;
+                            return global::Ixdetec.Shared.Model.UserResponseErrorCode.AccountAlreadyExists;
                         case 2:
-                            return Ixdetec.Shared.Model.UserResponseErrorCode.FacebookBlocked;
+                            return global::Ixdetec.Shared.Model.UserResponseErrorCode.FacebookBlocked;
                         case 3:
-                            return Ixdetec.Shared.Model.UserResponseErrorCode.NotYetActive;
+                            return global::Ixdetec.Shared.Model.UserResponseErrorCode.NotYetActive;
                         case 4:
-                            return Ixdetec.Shared.Model.UserResponseErrorCode.AccountBlocked;
+                            return global::Ixdetec.Shared.Model.UserResponseErrorCode.AccountBlocked;
                         case 5:
-                            return Ixdetec.Shared.Model.UserResponseErrorCode.AccountDoesNotExist;
+                            return global::Ixdetec.Shared.Model.UserResponseErrorCode.AccountDoesNotExist;
                         case 6:
-                            return Ixdetec.Shared.Model.UserResponseErrorCode.FacebookUserKeyExistsForThisUser;
+                            return global::Ixdetec.Shared.Model.UserResponseErrorCode.FacebookUserKeyExistsForThisUser;
                         case 7:
-                            return Ixdetec.Shared.Model.UserResponseErrorCode.EmailUserKeyExistsForThisUser;
+                            return global::Ixdetec.Shared.Model.UserResponseErrorCode.EmailUserKeyExistsForThisUser;
                         case 8:
-                            return Ixdetec.Shared.Model.UserResponseErrorCode.FacebookUserKeyExistsForOtherUser;
+                            return global::Ixdetec.Shared.Model.UserResponseErrorCode.FacebookUserKeyExistsForOtherUser;
                         case 9:
-                            return Ixdetec.Shared.Model.UserResponseErrorCode.EmailUserKeyExistsForOtherUser;
+                            return global::Ixdetec.Shared.Model.UserResponseErrorCode.EmailUserKeyExistsForOtherUser;
                         case 10:
-                            return Ixdetec.Shared.Model.UserResponseErrorCode.MobileUserKeyExistsForThisUser;
+                            return global::Ixdetec.Shared.Model.UserResponseErrorCode.MobileUserKeyExistsForThisUser;
                         case 11:
-                            return Ixdetec.Shared.Model.UserResponseErrorCode.MobileUserKeyExistsForOtherUser;
+                            return global::Ixdetec.Shared.Model.UserResponseErrorCode.MobileUserKeyExistsForOtherUser;
                         case 12:
-                            return Ixdetec.Shared.Model.UserResponseErrorCode.InvalidMobileNumber;
+                            return global::Ixdetec.Shared.Model.UserResponseErrorCode.InvalidMobileNumber;
                         case 13:
-                            return Ixdetec.Shared.Model.UserResponseErrorCode.MaxNumberOfMobileContactsPerIxdetecReached;
+                            return global::Ixdetec.Shared.Model.UserResponseErrorCode.MaxNumberOfMobileContactsPerIxdetecReached;
                         case 14:
-                            return Ixdetec.Shared.Model.UserResponseErrorCode.MaxNumberOfMobileContactsPerUserReached;
+                            return global::Ixdetec.Shared.Model.UserResponseErrorCode.MaxNumberOfMobileContactsPerUserReached;
                     }
                 }
             }
@@ -145,41 +145,41 @@ namespace Ixdetec.Shared.Model
         /// <returns>
         /// The enumerable equivalent as string for the given UserResponseErrorCode value.
         /// </returns>
-        public static string ToStringValue(this Ixdetec.Shared.Model.UserResponseErrorCode value)
+        public static string ToStringValue(this global::Ixdetec.Shared.Model.UserResponseErrorCode value)
         {
             // This must stay the exact inverse of the parser table above. Each code returned here
             // is looked up again by ToUserResponseErrorCode.
             switch (value)
             {
-                case Ixdetec.Shared.Model.UserResponseErrorCode.LoginPasswordIncorrect:
+                case global::Ixdetec.Shared.Model.UserResponseErrorCode.LoginPasswordIncorrect:
                     return "auth1";
-                case Ixdetec.Shared.Model.UserResponseErrorCode.AccountAlreadyExists:
+                case global::Ixdetec.Shared.Model.UserResponseErrorCode.AccountAlreadyExists:
                     return "auth3";
-                case Ixdetec.Shared.Model.UserResponseErrorCode.FacebookBlocked:
+                case global::Ixdetec.Shared.Model.UserResponseErrorCode.FacebookBlocked:
                     return "auth4";
-                case Ixdetec.Shared.Model.UserResponseErrorCode.NotYetActive:
+                case global::Ixdetec.Shared.Model.UserResponseErrorCode.NotYetActive:
                     return "auth5";
-                case Ixdetec.Shared.Model.UserResponseErrorCode.AccountBlocked:
+                case global::Ixdetec.Shared.Model.UserResponseErrorCode.AccountBlocked:
                     return "auth6";
-                case Ixdetec.Shared.Model.UserResponseErrorCode.AccountDoesNotExist:
+                case global::Ixdetec.Shared.Model.UserResponseErrorCode.AccountDoesNotExist:
                     return "auth7";
-                case Ixdetec.Shared.Model.UserResponseErrorCode.FacebookUserKeyExistsForThisUser:
+                case global::Ixdetec.Shared.Model.UserResponseErrorCode.FacebookUserKeyExistsForThisUser:
                     return "uk01";
-                case Ixdetec.Shared.Model.UserResponseErrorCode.EmailUserKeyExistsForThisUser:
+                case global::Ixdetec.Shared.Model.UserResponseErrorCode.EmailUserKeyExistsForThisUser:
                     return "uk02";
-                case Ixdetec.Shared.Model.UserResponseErrorCode.FacebookUserKeyExistsForOtherUser:
+                case global::Ixdetec.Shared.Model.UserResponseErrorCode.FacebookUserKeyExistsForOtherUser:
                     return "uk03";
-                case Ixdetec.Shared.Model.UserResponseErrorCode.EmailUserKeyExistsForOtherUser:
+                case global::Ixdetec.Shared.Model.UserResponseErrorCode.EmailUserKeyExistsForOtherUser:
                     return "uk04";
-                case Ixdetec.Shared.Model.UserResponseErrorCode.MobileUserKeyExistsForThisUser:
+                case global::Ixdetec.Shared.Model.UserResponseErrorCode.MobileUserKeyExistsForThisUser:
                     return "uk05";
-                case Ixdetec.Shared.Model.UserResponseErrorCode.MobileUserKeyExistsForOtherUser:
+                case global::Ixdetec.Shared.Model.UserResponseErrorCode.MobileUserKeyExistsForOtherUser:
                     return "uk06";
-                case Ixdetec.Shared.Model.UserResponseErrorCode.InvalidMobileNumber:
+                case global::Ixdetec.Shared.Model.UserResponseErrorCode.InvalidMobileNumber:
                     return "uk07";
-                case Ixdetec.Shared.Model.UserResponseErrorCode.MaxNumberOfMobileContactsPerIxdetecReached:
+                case global::Ixdetec.Shared.Model.UserResponseErrorCode.MaxNumberOfMobileContactsPerIxdetecReached:
                     return "dj01";
-                case Ixdetec.Shared.Model.UserResponseErrorCode.MaxNumberOfMobileContactsPerUserReached:
+                case global::Ixdetec.Shared.Model.UserResponseErrorCode.MaxNumberOfMobileContactsPerUserReached:
                     return "dj02";
             }
             // Reached only for a value cast from an int that names no member, for example

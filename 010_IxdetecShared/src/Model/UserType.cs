@@ -23,7 +23,7 @@ namespace Ixdetec.Shared.Model
         /// A valid UserType enumerable if parameter value corrensponds to a 
         /// possible xml representation of that, <c>ArgumentException</c> otherwise.
         /// </returns>
-        public static Ixdetec.Shared.Model.UserType ToUserType(this string value)
+        public static global::Ixdetec.Shared.Model.UserType ToUserType(this string value)
         {
             // Null falls through to the exception.
             if ((value != null))
@@ -31,9 +31,9 @@ namespace Ixdetec.Shared.Model
                 switch (value)
                 {
                     case "BUSINESS":
-                        return Ixdetec.Shared.Model.UserType.Business;
+                        return global::Ixdetec.Shared.Model.UserType.Business;
                     case "SYSTEM":
-                        return Ixdetec.Shared.Model.UserType.System;
+                        return global::Ixdetec.Shared.Model.UserType.System;
                 }
             }
             // Reached for null and for any unknown text.
@@ -47,14 +47,14 @@ namespace Ixdetec.Shared.Model
         /// <returns>
         /// The enumerable equivalent as string for the given UserType value.
         /// </returns>
-        public static string ToStringValue(this Ixdetec.Shared.Model.UserType value)
+        public static string ToStringValue(this global::Ixdetec.Shared.Model.UserType value)
         {
             // The strings must match the cases in ToUserType.
             switch (value)
             {
-                case Ixdetec.Shared.Model.UserType.Business:
+                case global::Ixdetec.Shared.Model.UserType.Business:
                     return "BUSINESS";
-                case Ixdetec.Shared.Model.UserType.System:
+                case global::Ixdetec.Shared.Model.UserType.System:
                     return "SYSTEM";
             }
             // Returned only for an undefined cast value.
