@@ -1,10 +1,8 @@
 using Ixdetec.Client.ClientService.Model;
-using Ixdetec.Client.ClientService.Platform.PlatformImplementation;
-using Ixdetec.Client.ClientService.Resources;
+using static Ixdetec.Client.ClientService.Platform.PlatformImplementation;
+using static Ixdetec.Client.ClientService.Resources;
 using Ixdetec.Client.ClientService.Services;
-using Ixdetec.Client.ClientService.Style.Analytics;
-using Ixdetec.Shared.Api.Model;
-using Ixdetec.Shared.Api.Service;
+using static Ixdetec.Client.ClientService.Style.Analytics;
 using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;

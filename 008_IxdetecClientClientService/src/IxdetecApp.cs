@@ -1,9 +1,9 @@
 using System;
 using TelraTec.Crosscutting.ExceptionHandling.Exceptions;
 using Ixdetec.Client.ClientService.MessengerHub;
-using Ixdetec.Client.ClientService.Platform.PlatformImplementation;
+using static Ixdetec.Client.ClientService.Platform.PlatformImplementation;
 using Ixdetec.Client.ClientService.Style;
-using Ixdetec.Client.ClientService.Style.Analytics;
+using static Ixdetec.Client.ClientService.Style.Analytics;
 using Ixdetec.Client.ClientService.ViewModels;
 using Ixdetec.Client.ClientService.ViewModels.People;
 using Ixdetec.Client.ClientService.ViewModels.Setup;

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using Ixdetec.Client.ClientService.Platform.PlatformImplementation;
+using static Ixdetec.Client.ClientService.Platform.PlatformImplementation;
 using Ixdetec.Client.ClientService.ViewModels.Setup;
 using Ixdetec.Client.ClientService.ViewModels.Welcome;
 using Ixdetec.Client.ClientService.Views;

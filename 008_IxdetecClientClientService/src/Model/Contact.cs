@@ -1,4 +1,3 @@
-using Ixdetec.Client.ClientService.Service;
 using FluentValidation;
 using FluentValidation.Results;
 using System;

@@ -1,4 +1,3 @@
-using Ixdetec.Client.ClientService.Service;
 using Ixdetec.Client.ClientService.Style;
 using Ixdetec.Shared.Model;
 using FluentValidation;

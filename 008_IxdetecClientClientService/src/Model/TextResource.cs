@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using TelraTec.Client.Model;
 
 namespace Ixdetec.Client.ClientService.Model
 {

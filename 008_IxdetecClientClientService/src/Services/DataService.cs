@@ -1,14 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Create.Shared;
 using Ixdetec.Client.ClientService.Database.Activity;
 using Ixdetec.Client.ClientService.Database.Contact;
 using Ixdetec.Client.ClientService.Database.Main;
 using Ixdetec.Client.ClientService.Database.MainIxdetec;
 using Ixdetec.Client.ClientService.Model;
 using Ixdetec.Shared.Model;
-using TelraTec.Client.CxApp;
+using ContactSet = Ixdetec.Client.ClientService.Model.ContactSet;
+using IxdetecSet = Ixdetec.Client.ClientService.Model.IxdetecSet;
+using static TelraTec.Client.CxApp;
 
 namespace Ixdetec.Client.ClientService.Services
 {

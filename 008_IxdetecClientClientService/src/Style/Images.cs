@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Text.RegularExpressions;
-using Ixdetec.Client.ClientService.Resources;
 using TelraTec.Client;
 using TelraTec;
 using Xamarin.Forms;

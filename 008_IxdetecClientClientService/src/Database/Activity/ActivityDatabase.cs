@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading;
 using SQLite;
 using TelraTec.Client;
-using Ixdetec.Client.ClientService.Database.Members;
 using System.Reflection;
 using System.IO;
 

@@ -3,8 +3,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Collections.Generic;
 using System.Linq;
-using SQLiteNetExtensions;
-using SQLiteNetExtensions.Attributes;
 using SQLite;
 using Ixdetec.Client.ClientService.Model;
 

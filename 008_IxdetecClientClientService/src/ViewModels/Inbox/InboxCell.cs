@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using TelraTec.Interfaces.Forms;
 using Ixdetec.Client.ClientService.MessengerHub;
 using Ixdetec.Client.ClientService.Model;
 using Ixdetec.Client.ClientService.Style;
