@@ -21,5 +21,13 @@ namespace TelraTec
 		/// Indicates the error progress indicator type.
 		/// </summary>
 		Error = 3,
+		/// <summary>
+		/// Indicates the loading progress indicator type, shown until dismissed.
+		/// </summary>
+		Loading = 4,
+		/// <summary>
+		/// Indicates the success progress indicator type.
+		/// </summary>
+		Success = 5,
 	}
 }
