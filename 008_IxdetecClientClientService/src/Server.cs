@@ -47,6 +47,9 @@ namespace Ixdetec.Client.ClientService
         {
             get
             {
+                // IXDETEC_SERVICE_URL, when set, points the app at another backend (the replacement in stubs/Server).
+                var url = System.Environment.GetEnvironmentVariable("IXDETEC_SERVICE_URL");
+                if (!string.IsNullOrEmpty(url)) return url;
                 switch (App.Environment)
                 {
                     case Environment.Production:

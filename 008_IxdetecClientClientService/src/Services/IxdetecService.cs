@@ -1378,7 +1378,7 @@ namespace Ixdetec.Client.ClientService.Services
                     if (invitee.UserId != null)
                     {
                         if (!inviteesToAdd.Any(i => i.Id == invitee.UserId || i.Id == invitee.ContactId))
-                            inviteesToAdd.Add(new InviteeToAdd(invitee.UserId.Value, InviteeType.Ixdetecr.ToStringValue()));
+                            inviteesToAdd.Add(new InviteeToAdd(invitee.UserId.Value, InviteeType.User.ToStringValue()));
                         continue;
                     }
 
@@ -1479,7 +1479,7 @@ namespace Ixdetec.Client.ClientService.Services
                         // Same de-duplication as in InnerAddIxdetec: users by UserId, others by
                         // contact Id.
                         if (!inviteesToAdd.Any(i => i.Id == contactItem.UserId || i.Id == contactItem.Id))
-                            inviteesToAdd.Add(new InviteeToAdd(contactItem.UserId.Value, InviteeType.Ixdetecr.ToStringValue()));
+                            inviteesToAdd.Add(new InviteeToAdd(contactItem.UserId.Value, InviteeType.User.ToStringValue()));
                         continue;
                     }
 

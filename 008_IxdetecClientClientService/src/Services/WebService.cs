@@ -947,9 +947,9 @@ namespace Ixdetec.Client.ClientService.Services
                 // Only these two codes are kept in LastErrorResponse, so callers can react after
                 // the call returns; all other errors are shown and then dropped.
                 if (response.ErrorCode ==
-                    UserResponseErrorCode.MustShowWebPageCredentialsFailed.ToStringValue()
+                    UserResponseErrorCode.FacebookBlocked.ToStringValue()
                     || response.ErrorCode ==
-                    UserResponseErrorCode.MustVerifyAccount.ToStringValue())
+                    UserResponseErrorCode.NotYetActive.ToStringValue())
                 {
                     this.LastErrorResponse = new ErrorResponse(response.ErrorCode);
                 }

@@ -435,6 +435,13 @@ namespace Ixdetec.ServiceInterface
     /// </summary>
     public bool WaitForProcessing { get; set; }
     public ContactSet Contacts { get; set; }
+    /// <summary>
+    /// Ids of contacts removed on the phone; the server marks them inactive. LastServerContactId is
+    /// the contact revision the client last saw, and OnlyRead asks only for the changes after it.
+    /// </summary>
+    public List<Guid> DeletedContactIds { get; set; }
+    public long LastServerContactId { get; set; }
+    public bool OnlyRead { get; set; }
   }
 
   public class PostContactsResponse : BaseMessageResponse

@@ -4,6 +4,7 @@ namespace Ixdetec.Shared.Model
     {
         Perimeter = 0,
         System = 1,
+        CreateAndCancel = 2,
     }    
     
     /// <summary>
@@ -30,9 +31,11 @@ namespace Ixdetec.Shared.Model
                         return global::Ixdetec.Shared.Model.IxdetecAction.Perimeter;
                     case "SYSTEM":
                         return global::Ixdetec.Shared.Model.IxdetecAction.System;
+                    case "CREATE_AND_CANCEL":
+                        return global::Ixdetec.Shared.Model.IxdetecAction.CreateAndCancel;
                 }
             }
-            // Reached for null and for any text other than the two listed codes.
+            // Reached for null and for any text other than the listed codes.
             throw new System.ArgumentException(("[" + (value + "] not known for IxdetecAction")));
         }
         
@@ -52,6 +55,8 @@ namespace Ixdetec.Shared.Model
                     return "PERIMETER";
                 case global::Ixdetec.Shared.Model.IxdetecAction.System:
                     return "SYSTEM";
+                case global::Ixdetec.Shared.Model.IxdetecAction.CreateAndCancel:
+                    return "CREATE_AND_CANCEL";
             }
             // Returned only for an undefined cast value.
             return null;

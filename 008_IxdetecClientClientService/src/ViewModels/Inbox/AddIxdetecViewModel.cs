@@ -433,7 +433,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
             IxdetecTypeToggleImage = IxdetecTypeValue ? Images.SwitchOn : Images.SwitchOff;
 
             // The perimeter option is shown only to accounts with the map-creation permission.
-            PerimeterVisible = App.IxdetecService.ActiveAccount.HasPermission(Shared.Model.UserPermission.CreateIxdetecFromMap);
+            PerimeterVisible = App.IxdetecService.ActiveAccount.HasPermission(Shared.Model.UserPermission.Perimeter);
             IxdetecPerimeterToggleImage = IxdetecPerimeterActionValue ? Images.SwitchOn : Images.SwitchOff;
 
             // The perimeter defaults to 1000 metres whenever the text is empty, so clearing the
