@@ -142,7 +142,7 @@ namespace Ixdetec.Client.ClientService
                 case TelraTec.CxDevicePlatformType.Android:
                     url = Urls.GoogleIxdetecAppStore();
                     break;
-                case TelraTec.CxDevicePlatformType.Apple:
+                case TelraTec.CxDevicePlatformType.iOS:
                     url = Urls.iTunesIxdetecAppStore();
                     break;
             }

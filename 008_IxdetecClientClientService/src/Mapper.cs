@@ -245,6 +245,27 @@ namespace Ixdetec.Client.ClientService
 		}
 
 		/// <summary>
+		/// Maps a <see cref="Shared.Model.Activity"/> of the given account to a <see cref="Model.Activity"/>.
+		/// </summary>
+		/// <param name="source">The <see cref="Shared.Model.Activity"/> to be mapped.</param>
+		/// <param name="accountId">The local account the activity belongs to.</param>
+		public static Model.Activity MapService(Shared.Model.Activity source, Guid accountId)
+		{
+			var destination = new Model.Activity();
+			destination.AccountId = accountId;
+			destination.ContactId = source.ContactId;
+			// The server time is UTC; it is kept as local time, as DataService stores it.
+			destination.Created = DateTime.SpecifyKind(MapUnixTime(source.Created), DateTimeKind.Utc).ToLocalTime();
+			destination.IxdetecId = source.IxdetecId;
+			destination.Id = source.Id;
+			destination.ResourceKey = source.ResourceKey;
+			destination.ResourceParameters = source.ResourceParameters;
+			destination.Type = source.Type;
+			destination.UserId = source.UserId;
+			return destination;
+		}
+
+		/// <summary>
 		/// Maps a <see cref="Ixdetec.Client.ClientService.Model.Ixdetec"/> to a <see cref="Ixdetec.Client.ClientService.ViewModels.Inbox.InboxCell"/>.
 		/// </summary>
 		/// <param name="source">The <see cref="Ixdetec.Client.ClientService.Model.Ixdetec"/> to be mapped.</param>

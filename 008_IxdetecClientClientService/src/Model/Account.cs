@@ -122,6 +122,43 @@ namespace Ixdetec.Client.ClientService.Model
 
         public Guid AccountId { get; set; }
 
+        /// <summary>
+        /// The value the latest sync read back from DataService.RetrieveLastSync; not stored.
+        /// </summary>
+        [IgnoreDataMember]
+        public long LastSync { get; set; }
+
+        /// <summary>
+        /// Region code (e.g. "DK") of the account's mobile number; null without a mobile number
+        /// that parses as an international one.
+        /// </summary>
+        [IgnoreDataMember]
+        public string CountryCode
+        {
+            get
+            {
+                if (string.IsNullOrEmpty(Mobile))
+                    return null;
+                try
+                {
+                    var util = App.PhoneNumberUtil;
+                    return util.GetRegionCodeForNumber(util.Parse(Mobile, null));
+                }
+                catch (PhoneNumbers.NumberParseException)
+                {
+                    return null;
+                }
+            }
+        }
+
+        /// <summary>
+        /// A shallow copy for editing: changes to the copy's own fields leave this account as it is.
+        /// </summary>
+        public Account Clone()
+        {
+            return (Account)MemberwiseClone();
+        }
+
         public Guid UserId { get; set; }
 
         public string Email { get; set; }

@@ -172,6 +172,25 @@ namespace Ixdetec.Client.ClientService.Model
 
         public DateTime Start { get; set; }
 
+        /// <summary>
+        /// Past for the inbox: the start is not after 01:00 today (local time), the rule
+        /// DataService.RetrieveCurrentIxdetecs lists current ixdetecs by.
+        /// </summary>
+        [IgnoreDataMember]
+        public bool IsExpired
+        {
+            get { return Start <= DateTime.Today.AddHours(1); }
+        }
+
+        /// <summary>
+        /// The status values SetIxdetecStatus sends for the caller's answer to an invite.
+        /// </summary>
+        public enum Statuses
+        {
+            Accepted = 1,
+            Rejected = 2,
+        }
+
         public string Timezone { get; set; }
 
         public string Description { get; set; }
@@ -276,7 +295,7 @@ namespace Ixdetec.Client.ClientService.Model
                 // "Cafe" and "Cafe Main" give just the name.
                 if (LocationName != null && LocationTitle != null && !LocationTitle.ToLower().StartsWith(LocationName.ToLower()))
                     return string.Format("{0} - {1}", LocationName, LocationTitle);
-                else if (LocationType?.ToLocationType() == Model.LocationType.Landmark)
+                else if (LocationType?.ToLocationType() == Model.LocationType.VenueLocation)
                     return LocationTitle ?? LocationName;
                 // Otherwise the name comes first and the title is the fallback; with both null the
                 // result is null.
@@ -405,7 +424,7 @@ namespace Ixdetec.Client.ClientService.Model
             {
                 // Any exception while parsing the link makes the whole method return null, not a
                 // partly filled event.
-                var query = QueryParamCollection.Parse(url);
+                var query = new QueryParamCollection(url).GroupBy(p => p.Name).ToDictionary(g => g.Key, g => g.First().Value);
                 var ixdetec = new Ixdetec();
                 // Type 1 is set for every event built from a link.
                 ixdetec.Type = 1;

@@ -9,6 +9,9 @@ using Ixdetec.Client.ClientService.Model;
 using Ixdetec.Shared.Model;
 using ContactSet = Ixdetec.Client.ClientService.Model.ContactSet;
 using IxdetecSet = Ixdetec.Client.ClientService.Model.IxdetecSet;
+using ContactMetaDataSet = Ixdetec.Client.ClientService.Model.ContactMetaDataSet;
+using KeyType = Ixdetec.Shared.Model.KeyType;
+using ServiceStack;
 using static TelraTec.Client.CxApp;
 
 namespace Ixdetec.Client.ClientService.Services
@@ -731,6 +734,130 @@ namespace Ixdetec.Client.ClientService.Services
 			} catch (Exception ex) {
 				HandleError (ex);
 			}
+		}
+
+		/// <summary>
+		/// Stores or updates a contact of the active account under its own Id.
+		/// </summary>
+		public void RegisterContact (Model.Contact contact)
+		{
+			try {
+				var dbContact = DbContact.DetailByIdWithRetry (contact.Id);
+				if (dbContact == null) {
+					dbContact = Mapper.DatabaseMap (contact);
+					dbContact.AccountId = ActiveAccountId;
+					DbContact.InsertWithRetry (dbContact);
+				} else {
+					Mapper.DatabaseMap (contact, dbContact);
+					dbContact.AccountId = ActiveAccountId;
+					DbContact.UpdateWithRetry (dbContact);
+				}
+			} catch (Exception ex) {
+				HandleError (ex);
+			}
+		}
+
+		public void RemoveContactByExternalId (string externalId)
+		{
+			try {
+				ContactDatabase.GetConnection ().Execute ("delete from \"DbContact\" where \"AccountId\" = ? And \"ExternalId\" = ?", ActiveAccountId, externalId);
+			} catch (Exception ex) {
+				HandleError (ex);
+			}
+		}
+
+		/// <summary>
+		/// Removes the active account's contacts of one source: FromPhone those with a phone
+		/// address-book id (ExternalId), FromServer the others.
+		/// </summary>
+		public void RemoveContacts (SyncType source)
+		{
+			try {
+				ContactDatabase.GetConnection ().Execute ("delete from \"DbContact\" where \"AccountId\" = ? And " + SourceCondition (source), ActiveAccountId);
+			} catch (Exception ex) {
+				HandleError (ex);
+			}
+		}
+
+		/// <summary>
+		/// Removes the active account's contacts of one source modified after the given time.
+		/// </summary>
+		public void RemoveContactsNewerThan (SyncType source, DateTime modified)
+		{
+			try {
+				ContactDatabase.GetConnection ().Execute ("delete from \"DbContact\" where \"AccountId\" = ? And \"Modified\" > ? And " + SourceCondition (source), ActiveAccountId, modified);
+			} catch (Exception ex) {
+				HandleError (ex);
+			}
+		}
+
+		/// <summary>
+		/// The active account's contacts that came from the server (no phone address-book id).
+		/// </summary>
+		public ContactSet RetrieveContactsFromServer ()
+		{
+			try {
+				return Mapper.DatabaseMap (DbContact.QueryWithRetry ("select * from \"DbContact\" where \"AccountId\" = ? And " + SourceCondition (SyncType.FromServer), ActiveAccountId));
+			} catch (Exception ex) {
+				HandleError (ex);
+			}
+			return new ContactSet ();
+		}
+
+		/// <summary>
+		/// The value the last successful sync of this type recorded for the active account, 0 when
+		/// none has.
+		/// </summary>
+		public long RetrieveLastSync (SyncType syncType)
+		{
+			try {
+				var dbRevision = DbRevision.DetailByUserIdAndKeyWithRetry (ActiveAccountId, SyncKey (syncType));
+				if (dbRevision != null) {
+					return dbRevision.Value;
+				}
+			} catch (Exception ex) {
+				HandleError (ex);
+			}
+			return 0L;
+		}
+
+		/// <summary>
+		/// Records a sync's value for the active account (kept in the revision table under the
+		/// account id); a failed sync records nothing.
+		/// </summary>
+		public void SyncCompleted (bool success, SyncType syncType, long value)
+		{
+			if (!success) {
+				return;
+			}
+			try {
+				var key = SyncKey (syncType);
+				var dbRevision = DbRevision.DetailByUserIdAndKeyWithRetry (ActiveAccountId, key);
+				if (dbRevision == null) {
+					dbRevision = DbRevision.New ();
+					dbRevision.UserId = ActiveAccountId;
+					dbRevision.Key = key;
+					dbRevision.Value = value;
+					DbRevision.InsertWithRetry (dbRevision);
+				} else {
+					dbRevision.Value = value;
+					DbRevision.UpdateWithRetry (dbRevision);
+				}
+			} catch (Exception ex) {
+				HandleError (ex);
+			}
+		}
+
+		private static string SyncKey (SyncType syncType)
+		{
+			return "SYNC_" + syncType.ToString ().ToUpperInvariant ();
+		}
+
+		private static string SourceCondition (SyncType source)
+		{
+			return source == SyncType.FromPhone
+				? "(\"ExternalId\" IS NOT NULL And \"ExternalId\" <> '')"
+				: "(\"ExternalId\" IS NULL Or \"ExternalId\" = '')";
 		}
 
 		private void HandleError (Exception ex)

@@ -17,6 +17,7 @@ using Activity = Ixdetec.Client.ClientService.Model.Activity;
 using ActivitySet = Ixdetec.Client.ClientService.Model.ActivitySet;
 using InviteeSet = Ixdetec.Client.ClientService.Model.InviteeSet;
 using KeyType = Ixdetec.Shared.Model.KeyType;
+using Invitee = Ixdetec.Client.ClientService.Model.Invitee;
 using Flurl;
 using System.Net;
 using TelraTec;
@@ -229,7 +230,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             // The query arrives URL-encoded and is decoded once before parsing.
             query = WebUtility.UrlDecode(query);
-            var collection = QueryParamCollection.Parse(query);
+            var collection = new QueryParamCollection(query).GroupBy(p => p.Name).ToDictionary(g => g.Key, g => g.First().Value);
 
             if (collection.ContainsKey("id"))
             {
@@ -775,7 +776,7 @@ namespace Ixdetec.Client.ClientService.Services
             bool success = await this.WebService.RegisterPushNotificationToken(this.Device);
 
             // Windows Phone 8 skips the revision check after registering the token.
-            if (success && CxApp.DeviceInfo.Platform != CxDevicePlatformType.WinPhone8)
+            if (success && CxApp.DeviceInfo.Platform != CxDevicePlatformType.WindowsPhone8)
                 CheckRevisions();
         }
 
@@ -911,7 +912,7 @@ namespace Ixdetec.Client.ClientService.Services
 
             var allIxdetecs = this.AllCachedIxdetecs();
             // && binds tighter than ||: the user's own invitations, plus any the user accepted.
-            var ownIxdetecs = allIxdetecs.Where(d => d.OwnerUserId != null && d.OwnerUserId == this.ActiveAccount.UserId || d.MyInviteStatus == InviteStatus.Accepted.ToInt()).OrderBy(d => d.LocationName);
+            var ownIxdetecs = allIxdetecs.Where(d => d.OwnerUserId != null && d.OwnerUserId == this.ActiveAccount.UserId || d.MyInviteStatus == InviteStatus.Accepted.ToIntValue()).OrderBy(d => d.LocationName);
             foreach (var ixdetec in ownIxdetecs)
             {
                 // Invitations created and cancelled again do not count as places used.
@@ -922,7 +923,7 @@ namespace Ixdetec.Client.ClientService.Services
                 var location = locationHistory.FirstOrDefault(l => l.Name == (ixdetec.LocationName ?? ixdetec.LocationTitle));
                 if (location == null)
                 {
-                    locationHistory.Add(ixdetec.LocationName ?? ixdetec.LocationTitle, ixdetec.LocationTitle, ixdetec.LocationCountry, ixdetec.LocationPlace, ixdetec.Latitude, ixdetec.Longitude, ixdetec.LocationIcon, ixdetec.LocationType, ixdetec.Created.Value);
+                    locationHistory.Add(ixdetec.LocationName ?? ixdetec.LocationTitle, ixdetec.LocationTitle, ixdetec.LocationCountry, ixdetec.LocationPlace, ixdetec.Latitude, ixdetec.Longitude, ixdetec.LocationIcon, ixdetec.LocationType, ixdetec.Created.Value, 1);
                 }
                 else
                 {
@@ -1526,11 +1527,11 @@ namespace Ixdetec.Client.ClientService.Services
         {
             // get updated contacts
             var since = DataService.RetrieveLastSync(SyncType.ForAccount);
-            var contactsToPush = DataService.RetrieveContactsToPush(sendSyncMessage);
+            var contactsToPush = DataService.RetrieveContactsToPush();
             var contactSetToPush = new ContactSet();
 
             // Contacts changed since the last account sync, or still flagged for push, are sent.
-            var updatedItems = contactsToPush.Where(c => c.LastModified > since || c.NeedsPushed);
+            var updatedItems = contactsToPush.Where(c => Mapper.MapUnixTime(c.LastModified) > since || c.NeedsPushed);
             foreach (var item in updatedItems)
             {
                 contactSetToPush.Add(Mapper.ServiceMap(item));
@@ -1554,7 +1555,7 @@ namespace Ixdetec.Client.ClientService.Services
                 {
                     serverContacts.ForEach(c =>
                     {
-                        DataService.RegisterContact(Mapper.MapService(c));
+                        DataService.RegisterContactFromServer(c);
                     });
                 }
 
@@ -1563,7 +1564,7 @@ namespace Ixdetec.Client.ClientService.Services
                 {
                     // Flags are cleared only after the server answered, so a failed post keeps
                     // them pending.
-                    DataService.SetContactNeedsPushed(item.Id, false);
+                    DataService.SetContactPushed(item.Id);
                 }
 
                 // update account
@@ -1600,7 +1601,7 @@ namespace Ixdetec.Client.ClientService.Services
 
         private async Task InnerSyncActivities(Boolean checkRevisions = true)
         {
-            var response = await this.WebService.ListActivities(this.ActiveAccount.LastServerActivitiesUpdate, null);
+            var response = await this.WebService.ListActivities(this.ActiveAccount.LastServerActivitiesUpdate);
 
             if (response != null)
             {
@@ -1609,7 +1610,7 @@ namespace Ixdetec.Client.ClientService.Services
                     foreach (var activity in response.Activities)
                     {
                         var a = Mapper.MapService(activity, this.ActiveAccount.AccountId);
-                        this.DataService.RegisterActivity(a);
+                        this.DataService.RegisterActivityFromServer(activity, Resources.CurrentLanguageId);
                         // New activities go to the front so the newest comes first. Ids already
                         // cached, and activities EnrichActivity rejects, are not added.
                         if (!_cachedActivitySet.Any(p => p.Id == a.Id) && EnrichActivity(a))
@@ -1713,7 +1714,7 @@ namespace Ixdetec.Client.ClientService.Services
                             DataService.RemoveContactByExternalId(c.ExternalId);
                             hasRemoveContacts = true;
                         }
-                        DataService.RegisterContact(Mapper.MapService(c));
+                        DataService.RegisterContactFromServer(c);
                     });
                 }
 
@@ -1759,7 +1760,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             var lastSync = this.DataService.RetrieveLastSync(SyncType.ForIxdetecs);
 
-            var response = await this.WebService.ListIxdetecs(this.ActiveAccount.LastServerIxdetecUpdate, null);
+            var response = await this.WebService.ListIxdetecs(this.ActiveAccount.LastServerIxdetecUpdate);
 
             if (response != null)
             {

@@ -7,6 +7,8 @@ using Ixdetec.Client.ClientService.Model;
 using Contact = Ixdetec.Shared.Model.Contact;
 using ContactSet = Ixdetec.Shared.Model.ContactSet;
 using UserKey = Ixdetec.Shared.Model.UserKey;
+using CancelIxdetec = Ixdetec.ServiceInterface.CancelIxdetec;
+using Logout = Ixdetec.ServiceInterface.Logout;
 using System.Collections.Generic;
 using Ixdetec.Client.ClientService.MessengerHub;
 using System.Linq;
@@ -450,7 +452,7 @@ namespace Ixdetec.Client.ClientService.Services
                     return null;
                 }
 
-                var request = new Register();
+                var request = new Ixdetec.ServiceInterface.Register();
                 request.FacebookToken = facebookToken;
                 request.Device = device;
 
@@ -543,7 +545,7 @@ namespace Ixdetec.Client.ClientService.Services
 
             var contacts = new ContactSet();
             contacts.Add(contact);
-            var response = await PostContacts(contacts, true);
+            var response = await PostContacts(contacts, withwait: true);
             if (response == null || response.Contacts == null)
             {
                 return null;
@@ -605,7 +607,7 @@ namespace Ixdetec.Client.ClientService.Services
         /// withwait is sent as WaitForProcessing, so the server answers only after the contacts
         /// have been processed.
         /// </summary>
-        public async Task<PostContactsResponse> PostContacts(ContactSet contacts, bool withwait = false)
+        public async Task<PostContactsResponse> PostContacts(ContactSet contacts, List<Guid> deletedContactIds = null, long LastServerContactId = 0, bool onlyRead = false, bool withwait = false)
         {
             try
             {
@@ -619,6 +621,9 @@ namespace Ixdetec.Client.ClientService.Services
 
                 PrepareRequestMessage(request);
                 request.Contacts = contacts;
+                request.DeletedContactIds = deletedContactIds;
+                request.LastServerContactId = LastServerContactId;
+                request.OnlyRead = onlyRead;
                 var response = await _client.PostContacts(request);
 
                 HandleResponseMessage(response);
@@ -763,7 +768,7 @@ namespace Ixdetec.Client.ClientService.Services
                     return null;
                 }
 
-                var request = new Register();
+                var request = new Ixdetec.ServiceInterface.Register();
 
                 PrepareRequestMessage(request);
                 request.Email = email;
@@ -940,7 +945,7 @@ namespace Ixdetec.Client.ClientService.Services
             {
                 // When ErrorCodeParameter is present, the friendly text is used as a format
                 // string, so it is expected to contain a {0} placeholder for the parameter.
-                var error = Services.FriendlyError.Get(response.ErrorCode);
+                var error = FriendlyError.Get(response.ErrorCode);
                 if (!string.IsNullOrEmpty(response.ErrorCodeParameter))
                 {
                     error = string.Format(error, response.ErrorCodeParameter);

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Text.RegularExpressions;
+using static Ixdetec.Client.ClientService.Resources;
 using TelraTec.Client;
 using TelraTec;
 using Xamarin.Forms;

@@ -5,6 +5,9 @@ using Ixdetec.Client.ClientService.Model;
 using Ixdetec.Client.ClientService.Style;
 using Newtonsoft.Json;
 using Xamarin.Forms;
+using InviteStatus = Ixdetec.Shared.Model.InviteStatus;
+using FriendStatus = Ixdetec.Shared.Model.InviteStatus;
+using Formatting = Ixdetec.Client.ClientService.Style.Formatting;
 
 namespace Ixdetec.Client.ClientService.ViewModels.Inbox
 {
