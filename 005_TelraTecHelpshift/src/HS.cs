@@ -9,10 +9,7 @@ using Android.App;
 using Android.Content;
 using Android.Graphics;
 using Android.Graphics.Drawables;
-using Android.Media;
 using Android.Net;
-using Android.Text;
-using Android.Text.Method;
 using Android.Util;
 using Java.Interop;
 

@@ -4,7 +4,6 @@ using Android.App;
 using Android.Content;
 using Android.Content.Res;
 using Android.Graphics;
-using Android.Media;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;

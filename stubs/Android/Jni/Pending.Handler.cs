@@ -1,0 +1,15 @@
+// Stand-in for Mono.Android's Android.OS.Handler (pending piece: only what the Helpshift binding needs, the type,
+// its base and the wrapping constructor, until the Android stand-in's own Handler lands).
+using System;
+using Android.Runtime;
+
+namespace Android.OS
+{
+    [Register("android/os/Handler", DoNotGenerateAcw = true)]
+    public partial class Handler : Java.Lang.Object
+    {
+        protected Handler(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+    }
+}
