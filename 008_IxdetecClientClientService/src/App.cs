@@ -193,7 +193,7 @@ namespace Ixdetec.Client.ClientService
             ActionIdentifierRemoteNotifications = actionIdentifier;
         }
 
-        public static async Task LaunchForNotifications(Guid? activityId, string actionIdentifier, bool withPopup)
+        public static async Task LaunchForNotifications(Guid? activityId, string actionIdentifier, bool withPopup = false)
         {
             if (activityId.HasValue)
             {

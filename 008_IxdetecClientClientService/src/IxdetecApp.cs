@@ -1,23 +1,17 @@
 using System;
-using TelraTec.Crosscutting.ExceptionHandling.Exceptions;
 using Ixdetec.Client.ClientService.MessengerHub;
 using static Ixdetec.Client.ClientService.Platform.PlatformImplementation;
 using Ixdetec.Client.ClientService.Style;
 using static Ixdetec.Client.ClientService.Style.Analytics;
 using Ixdetec.Client.ClientService.ViewModels;
-using Ixdetec.Client.ClientService.ViewModels.People;
 using Ixdetec.Client.ClientService.ViewModels.Setup;
 using Ixdetec.Client.ClientService.ViewModels.Welcome;
 using Ixdetec.Client.ClientService.Views;
 using Ixdetec.Client.ClientService.Views.Inbox;
 using Ixdetec.Client.ClientService.Views.Menu;
-using Ixdetec.Client.ClientService.Views.People.Profile;
 using Ixdetec.Client.ClientService.Views.Setup;
 using Ixdetec.Client.ClientService.Views.Welcome;
-using Ixdetec.ServiceModel.Operations.People;
-using Ixdetec.ServiceModel.Types.People.Profile;
 using Xamarin.Forms;
-using CxFormsCore = TelraTec.Forms.Core.FormsCore;
 
 namespace Ixdetec.Client.ClientService
 {
@@ -102,7 +96,7 @@ namespace Ixdetec.Client.ClientService
                         {
                             // System errors are never shown in production; they only appear in
                             // other environments, with a debug prefix.
-                            if (App.Environment == DevelopmentEnvironment.Production) return;
+                            if (App.Environment == Environment.Production) return;
 
                             var text = string.Format("{0}\n{1}", Resources.Messages.SystemErrorInDebug(), message.Message);
                             PopoverAlertView.ToastError(text, message.Sticky);

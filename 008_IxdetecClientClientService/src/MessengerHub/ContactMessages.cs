@@ -232,7 +232,7 @@ namespace Ixdetec.Client.ClientService.MessengerHub
         /// </summary>
         public bool ForceHUD { get; set; }
 
-        public static void Publish(object sender, bool withCheckOnHUD, bool withCheckOnAccess, bool forceHUD)
+        public static void Publish(object sender, bool withCheckOnHUD, bool withCheckOnAccess = false, bool forceHUD = false)
         {
             MessageHub.Publish(new SyncAllContacts(sender, withCheckOnHUD, withCheckOnAccess, forceHUD));
         }

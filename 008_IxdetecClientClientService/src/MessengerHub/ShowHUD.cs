@@ -24,7 +24,7 @@ namespace Ixdetec.Client.ClientService.MessengerHub
         }
 
         // Publish.
-        public static void Publish(object sender, string message)
+        public static void Publish(object sender, string message = null)
         {
             // Publish.
             MessageHub.Publish(new ShowHUD(sender, message));

@@ -956,9 +956,9 @@ namespace Ixdetec.Client.ClientService.Services
             });
         }
 
-        public async Task SaveActiveAccount(String password = null, Boolean toServer = false)
+        public async Task SaveActiveAccount(String password = null, Boolean saveOnServer = false)
         {
-            if (toServer == true)
+            if (saveOnServer == true)
             {
                 var userData = new Ixdetec.Shared.Model.User()
                 {
@@ -984,7 +984,7 @@ namespace Ixdetec.Client.ClientService.Services
                 }
                 this.CheckRevisions();
             }
-            // Always stored locally; the server update happens only when toServer is true, and its
+            // Always stored locally; the server update happens only when saveOnServer is true, and its
             // failure does not stop the local save.
             this.DataService.RegisterAccount(this.ActiveAccount);
         }
