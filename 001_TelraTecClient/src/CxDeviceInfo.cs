@@ -56,7 +56,7 @@ namespace TelraTec.Client
           return ios;
         case CxDevicePlatformType.Android:
           return android;
-        case CxDevicePlatformType.WindowsPhone:
+        case CxDevicePlatformType.WindowsPhone8:
           return windowsPhone;
       }
 

@@ -84,7 +84,7 @@ namespace TelraTec.Client
             switch (status)
             {
                 case ConnectivityType.Wifi:
-                    _status = CxReachabilityNetworkStatus.ReachableViaWiFi;
+                    _status = CxReachabilityNetworkStatus.ReachableViaWiFiNetwork;
                     break;
                 // Every mobile subtype and WiMAX count as WWAN. Ethernet and other types count as
                 // NotReachable.
@@ -94,7 +94,7 @@ namespace TelraTec.Client
                 case ConnectivityType.MobileHipri:
                 case ConnectivityType.MobileMms:
                 case ConnectivityType.MobileSupl:
-                    _status = CxReachabilityNetworkStatus.ReachableViaWWAN;
+                    _status = CxReachabilityNetworkStatus.ReachableViaCarrierDataNetwork;
                     break;
                 default:
                     _status = CxReachabilityNetworkStatus.NotReachable;
@@ -124,13 +124,13 @@ namespace TelraTec.Client
                 var gprs = connectivityManager.GetNetworkInfo(ConnectivityType.Mobile).GetState();
                 if (gprs == NetworkInfo.State.Connected)
                 {
-                    _status = CxReachabilityNetworkStatus.ReachableViaWWAN;
+                    _status = CxReachabilityNetworkStatus.ReachableViaCarrierDataNetwork;
                 }
 
                 var wifi = connectivityManager.GetNetworkInfo(ConnectivityType.Wifi).GetState();
                 if (wifi == NetworkInfo.State.Connected)
                 {
-                    _status = CxReachabilityNetworkStatus.ReachableViaWiFi;
+                    _status = CxReachabilityNetworkStatus.ReachableViaWiFiNetwork;
                 }
             }
             catch (Exception exception)

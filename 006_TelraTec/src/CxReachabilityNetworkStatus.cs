@@ -21,5 +21,9 @@ namespace TelraTec
 		/// Network is reacable on a WiFi network.
 		/// </summary>
 		ReachableViaWiFiNetwork = 3,
+		/// <summary>
+		/// No manual status: the detected status applies.
+		/// </summary>
+		Automatic = 4,
 	}
 }

@@ -1,0 +1,68 @@
+// Stand-in for Mono.Android's Android.App.Activity and the Result enum: an activity the launcher creates and
+// whose OnCreate it calls, as Android would. StartActivity records the intent (AndroidHost.StartedActivities);
+// Finish marks it finished.
+using System;
+using Android.Content;
+using Android.Host;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+
+namespace Android.App
+{
+    public enum Result
+    {
+        Canceled = 0,
+        FirstUser = 1,
+        Ok = -1,
+    }
+
+    public partial class Activity : ContextThemeWrapper
+    {
+        private View _contentView;
+
+        public Activity()
+        {
+        }
+
+        protected Activity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
+        /// <summary>The intent that started the activity; the launcher sets it before OnCreate.</summary>
+        public Intent Intent { get; set; }
+
+        public bool IsFinishing { get; private set; }
+
+        public LayoutInflater LayoutInflater => new LayoutInflater(this);
+
+        protected virtual void OnCreate(Bundle savedInstanceState)
+        {
+        }
+
+        protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+        }
+
+        /// <summary>Runs OnCreate, as Android does when it starts the activity.</summary>
+        public void PerformCreate(Bundle savedInstanceState)
+        {
+            OnCreate(savedInstanceState);
+        }
+
+        public virtual void Finish()
+        {
+            IsFinishing = true;
+        }
+
+        public virtual void SetContentView(int layoutResID)
+        {
+            _contentView = LayoutInflater.Inflate(layoutResID, null, false);
+        }
+
+        public T FindViewById<T>(int id) where T : View
+        {
+            return _contentView?.FindViewById<T>(id);
+        }
+    }
+}

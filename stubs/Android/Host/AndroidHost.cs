@@ -1,0 +1,129 @@
+// The host side of the Android stand-in: what Android itself would hold for the app process. The launcher
+// and the tests set it up through Start (package name, label, version name, android_id), run its main loop,
+// and read back what the app showed or sent (dialogs, started activities, notifications, HUD, toasts, content
+// inserts, GCM registrations).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.App;
+using Android.Content;
+using Android.Net;
+using Android.OS;
+
+namespace Android.Host
+{
+    public static partial class AndroidHost
+    {
+        public const string DefaultPackageName = "com.ixdetec.client.dev";
+
+        public static string PackageName { get; private set; }
+        public static string Label { get; private set; }
+        public static string VersionName { get; private set; }
+        public static string AndroidId { get; private set; }
+
+        public static Application Application { get; private set; }
+        public static MainLoop MainLoop { get; private set; }
+
+        public static List<AlertDialog> Dialogs { get; } = new List<AlertDialog>();
+        public static List<Intent> StartedActivities { get; } = new List<Intent>();
+        public static List<Notification> Notifications { get; } = new List<Notification>();
+        public static List<string> Hud { get; } = new List<string>();
+        public static List<string> Toasts { get; } = new List<string>();
+        public static List<string[]> GcmRegistrations { get; } = new List<string[]>();
+
+        /// <summary>The content providers' rows by content URI, in insert order (ContentResolver.Insert).</summary>
+        public static Dictionary<string, List<ContentValues>> Tables { get; } = new Dictionary<string, List<ContentValues>>();
+
+        /// <summary>Content a content:// or file:// URI opens to (ContentResolver.OpenInputStream).</summary>
+        public static Dictionary<string, byte[]> Files { get; } = new Dictionary<string, byte[]>();
+
+        /// <summary>Views a layout id inflates to (LayoutInflater.Inflate, Activity.SetContentView).</summary>
+        public static Dictionary<int, Func<Context, Views.View>> Layouts { get; } = new Dictionary<int, Func<Context, Views.View>>();
+
+        internal static readonly Dictionary<string, SharedPreferences> Preferences = new Dictionary<string, SharedPreferences>();
+        internal static readonly Dictionary<ConnectivityType, bool> Networks = new Dictionary<ConnectivityType, bool>();
+
+        /// <summary>
+        /// Puts a fresh host in place: the app's identity, an empty main loop, empty preferences, content and
+        /// records, a phone screen and a Wi-Fi connection. Called once by the launcher, and by each test.
+        /// </summary>
+        public static void Start(string packageName = DefaultPackageName, string label = "Ixdetec",
+            string versionName = "1.0", string androidId = "9774d56d682e549c")
+        {
+            PackageName = packageName;
+            Label = label;
+            VersionName = versionName;
+            AndroidId = androidId;
+            MainLoop = new MainLoop();
+            Dialogs.Clear();
+            StartedActivities.Clear();
+            Notifications.Clear();
+            Hud.Clear();
+            Toasts.Clear();
+            GcmRegistrations.Clear();
+            Tables.Clear();
+            Files.Clear();
+            Layouts.Clear();
+            Preferences.Clear();
+            Networks.Clear();
+            Networks[ConnectivityType.Wifi] = true;
+            Networks[ConnectivityType.Mobile] = false;
+            Content.Res.Resources.Host = new Content.Res.Resources();
+            Application = new Application();
+        }
+
+        /// <summary>The dialog shown last and not yet dismissed, or null.</summary>
+        public static AlertDialog OpenDialog => Dialogs.LastOrDefault(d => d.IsShowing);
+
+        /// <summary>Presses the button with this text on the open dialog, as a user would.</summary>
+        public static void PressDialogButton(string text)
+        {
+            var dialog = OpenDialog ?? throw new InvalidOperationException("No dialog is shown.");
+            dialog.Press(text);
+        }
+
+        /// <summary>
+        /// Connects or disconnects a network and sends the connectivity broadcast, as Android does when the
+        /// network changes.
+        /// </summary>
+        public static void SetNetwork(ConnectivityType type, bool connected)
+        {
+            Networks[type] = connected;
+            var intent = new Intent(ConnectivityManager.ConnectivityAction);
+            intent.PutExtra(ConnectivityManager.ExtraNetworkInfo, new NetworkInfo(type, connected));
+            SendBroadcast(intent);
+        }
+
+        /// <summary>
+        /// Delivers a broadcast to every receiver class in the loaded assemblies whose [IntentFilter] names
+        /// the intent's action, each a new instance, as Android does for manifest receivers.
+        /// </summary>
+        public static void SendBroadcast(Intent intent)
+        {
+            foreach (var type in AppAssemblies().SelectMany(LoadableTypes))
+            {
+                if (type.IsAbstract || !typeof(BroadcastReceiver).IsAssignableFrom(type))
+                    continue;
+                var filters = type.GetCustomAttributes(typeof(IntentFilterAttribute), false).Cast<IntentFilterAttribute>();
+                if (!filters.Any(f => f.Actions.Contains(intent.Action)))
+                    continue;
+                var receiver = (BroadcastReceiver)Activator.CreateInstance(type);
+                receiver.OnReceive(Application, intent);
+            }
+        }
+
+        /// <summary>This assembly and the loaded assemblies built against it.</summary>
+        internal static IEnumerable<System.Reflection.Assembly> AppAssemblies()
+        {
+            var self = typeof(AndroidHost).Assembly;
+            return AppDomain.CurrentDomain.GetAssemblies().Where(a => a == self
+                || (!a.IsDynamic && a.GetReferencedAssemblies().Any(n => n.Name == self.GetName().Name)));
+        }
+
+        private static IEnumerable<Type> LoadableTypes(System.Reflection.Assembly assembly)
+        {
+            try { return assembly.GetTypes(); }
+            catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); }
+        }
+    }
+}
