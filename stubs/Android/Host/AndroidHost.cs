@@ -83,14 +83,23 @@ namespace Android.Host
         }
 
         /// <summary>
-        /// Connects or disconnects a network and sends the connectivity broadcast, as Android does when the
-        /// network changes.
+        /// Connects or disconnects a network and sends the connectivity broadcast for it, as Android does when
+        /// a network changes; when the lost network leaves another connected, a second broadcast reports the
+        /// failover to it.
         /// </summary>
         public static void SetNetwork(ConnectivityType type, bool connected)
         {
             Networks[type] = connected;
+            SendConnectivityBroadcast(new NetworkInfo(type, connected));
+            var active = new ConnectivityManager().ActiveNetworkInfo;
+            if (!connected && active != null)
+                SendConnectivityBroadcast(active);
+        }
+
+        private static void SendConnectivityBroadcast(NetworkInfo network)
+        {
             var intent = new Intent(ConnectivityManager.ConnectivityAction);
-            intent.PutExtra(ConnectivityManager.ExtraNetworkInfo, new NetworkInfo(type, connected));
+            intent.PutExtra(ConnectivityManager.ExtraNetworkInfo, network);
             SendBroadcast(intent);
         }
 

@@ -1,8 +1,12 @@
 // Stand-in for the Android parts of Plugin.Toasts (ToastNotificatorImplementation.Init,
 // DefaultToastLayoutRenderer, IToastLayoutCustomRenderer) and of ImageCircle (ImageCircleRenderer.Init).
-// Toasts the app shows are recorded in Android.Host.AndroidHost.Toasts.
+// Init registers the notificator with DependencyService; the toasts it shows are recorded in
+// Android.Host.AndroidHost.Toasts.
 using System;
+using System.Threading.Tasks;
 using Android.App;
+using Android.Host;
+using Toasts.Forms.Plugin.Abstractions;
 using Android.Graphics;
 using Android.Widget;
 
@@ -25,7 +29,7 @@ namespace Plugin.Toasts
         public Func<object, Color> GetBackgroundColor { get; }
     }
 
-    public partial class ToastNotificatorImplementation
+    public partial class ToastNotificatorImplementation : IToastNotificator
     {
         public static Activity Activity { get; private set; }
 
@@ -35,6 +39,15 @@ namespace Plugin.Toasts
         {
             Activity = activity;
             CustomRenderer = customRenderer;
+            Xamarin.Forms.DependencyService.Register<ToastNotificatorImplementation>();
+        }
+
+        /// <summary>Records "Type: title - description"; the user does not tap it (false).</summary>
+        public Task<bool> Notify(ToastNotificationType type, string title, string description, TimeSpan duration, object context = null)
+        {
+            lock (AndroidHost.Toasts)
+                AndroidHost.Toasts.Add(type + ": " + title + " - " + description);
+            return Task.FromResult(false);
         }
     }
 }

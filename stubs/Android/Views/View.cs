@@ -119,7 +119,9 @@ namespace Android.Views
             return null;
         }
 
-        protected abstract override void OnLayout(bool changed, int l, int t, int r, int b);
+        protected override void OnLayout(bool changed, int l, int t, int r, int b)
+        {
+        }
 
         public partial class LayoutParams : Java.Lang.Object
         {
@@ -192,10 +194,6 @@ namespace Android.Widget
         }
 
         protected LinearLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
-
-        protected override void OnLayout(bool changed, int l, int t, int r, int b)
         {
         }
 
