@@ -33,8 +33,7 @@ namespace Xamarin.Forms
         public static void Init(global::Android.Content.Context activity, Bundle bundle)
         {
             Context = activity;
-            if (!(Device.PlatformServices is AndroidPlatformServices))
-                Device.PlatformServices = new AndroidPlatformServices();
+            Device.PlatformServices = new AndroidPlatformServices();
             Device.Info = new AndroidDeviceInfo();
             var size = activity.Resources.Configuration.ScreenLayout & ScreenLayout.SizeMask;
             Device.SetIdiom(size >= ScreenLayout.SizeLarge ? TargetIdiom.Tablet : TargetIdiom.Phone);
