@@ -45,8 +45,8 @@ namespace TelraTec.Client
         {
             get
             {
-                // Any value other than Automatic overrides the detected status.
-                if (ManualNetworkStatus == CxReachabilityNetworkStatus.Automatic)
+                // Any value other than NotSet (no manual status, the default) overrides the detected status.
+                if (ManualNetworkStatus == CxReachabilityNetworkStatus.NotSet)
                     return _status;
 
                 return ManualNetworkStatus;

@@ -21,9 +21,5 @@ namespace TelraTec
 		/// Network is reacable on a WiFi network.
 		/// </summary>
 		ReachableViaWiFiNetwork = 3,
-		/// <summary>
-		/// No manual status: the detected status applies.
-		/// </summary>
-		Automatic = 4,
 	}
 }

@@ -47,7 +47,7 @@ namespace Ixdetec.Tests.Droid
         public void ReachabilityFollowsTheConnectedNetworkUnlessSetByHand()
         {
             AndroidHost.SetNetwork(ConnectivityType.Mobile, true);
-            var reachability = new CxReachability { ManualNetworkStatus = CxReachabilityNetworkStatus.Automatic };
+            var reachability = new CxReachability();
             Assert.Equal(CxReachabilityNetworkStatus.ReachableViaWiFiNetwork, reachability.NetworkStatus);
 
             AndroidHost.SetNetwork(ConnectivityType.Wifi, false);

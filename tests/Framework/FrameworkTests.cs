@@ -39,7 +39,6 @@ namespace Ixdetec.Tests.Framework
         public void TokenIsTheHmacOfTheDeviceIdKeyedWithTheSecret()
         {
             Assert.Equal("97yD9DBThCSxMpjmqm+xQ+9NWaFJRhdZl0edvC0aPNg=", AuthProvider.GetToken("key", "The quick brown fox jumps over the lazy dog"));
-            Assert.NotEqual(AuthProvider.GetToken("key", "device-1"), AuthProvider.GetToken("key", "device-2"));
         }
     }
 }

@@ -1,0 +1,62 @@
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using Android.Host;
+using Ixdetec.Tests.Droid;
+using TelraTec.Client;
+using TelraTec.Security;
+using TelraTec.ServiceStack;
+using Xunit;
+
+namespace Ixdetec.Tests.Framework
+{
+    /// <summary>002's token client signs each request so that a server holding the secret can check it.</summary>
+    [Collection(AndroidHostCollection.Name)]
+    public class TokenClientTests
+    {
+        private class Client : CxTokenClientService
+        {
+            public Client(string url, string secret) : base(url, secret) { }
+        }
+
+        [Fact]
+        public async Task ServerAcceptsTheTokenMadeWithItsSecretOnly()
+        {
+            AndroidHost.Start();
+            var port = FreePort();
+            var url = "http://127.0.0.1:" + port + "/";
+            using var listener = new HttpListener();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            var serving = Task.Run(async () =>
+            {
+                for (var i = 0; i < 2; i++)
+                {
+                    var context = await listener.GetContextAsync();
+                    var request = context.Request;
+                    var valid = request.Url.AbsolutePath == "/json/reply/CxRequest"
+                        && request.Headers["Client"] == CxApp.DeviceInfo.DeviceIdentifier
+                        && request.Headers["Authorization"] == "Token " + AuthProvider.GetToken("server-secret", request.Headers["Client"]);
+                    context.Response.StatusCode = valid ? 200 : 401;
+                    var body = Encoding.UTF8.GetBytes("{}");
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }
+            });
+
+            Assert.NotNull(await new Client(url, "server-secret").Post(new CxRequest()));
+            Assert.Null(await new Client(url, "other-secret").Post(new CxRequest()));
+            await serving;
+        }
+
+        private static int FreePort()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+    }
+}
