@@ -2,39 +2,42 @@ using System;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
+using Android.Host;
 using Ixdetec.Server;
 using Ixdetec.ServiceInterface;
 using Ixdetec.Shared;
 using Ixdetec.Shared.Model;
 using IxdetecItem = Ixdetec.Shared.Model.Ixdetec;
 using ServiceStack;
+using Ixdetec.Tests.Droid;
 using TelraTec.Security;
 using Xunit;
 
 namespace Ixdetec.Tests.Server
 {
     /// <summary>
-    /// The backend replacement driven with the 009 messages through JsonHttpClient, the transport under the client.
-    /// To move onto WebService / IxdetecService once those compile.
+    /// The backend replacement started in-process and driven through the app's service agent (009 Client on the
+    /// Android host stand-in). To move onto WebService / IxdetecService once those compile.
     /// </summary>
+    [Collection(AndroidHostCollection.Name)]
     public class BackendServerTests : IDisposable
     {
         private readonly BackendServer _server = new BackendServer();
-        private readonly JsonHttpClient _client;
+        private readonly ServiceAgent.Client _client;
 
         public BackendServerTests()
         {
-            _client = Client(_server.Start(0), AuthProvider.GetToken(Config.ServiceSecret, "device-1"));
+            AndroidHost.Start();
+            _client = new ServiceAgent.Client(_server.Start(0));
         }
 
         public void Dispose() => _server.Stop();
 
-        private static JsonHttpClient Client(string url, string token) => new JsonHttpClient(url)
+        private async Task<T> Send<T>(BaseMessage request) where T : class
         {
-            RequestFilter = r => { r.Headers.Add("Client", "device-1"); r.Headers.Add("Authorization", "Token " + token); },
-        };
-
-        private Task<T> Send<T>(BaseMessage request) => _client.SendAsync<T>(request);
+            var agent = typeof(ServiceAgent.Client).GetMethod(request.GetType().Name);
+            return await (Task<T>)agent.Invoke(_client, new object[] { request });
+        }
 
         private async Task<RegisterResponse> Register(string email, string firstname) =>
             await Send<RegisterResponse>(new Register { Email = email, Password = "secret-" + firstname, User = new User { Firstname = firstname, Lastname = "Test" } });
@@ -52,8 +55,10 @@ namespace Ixdetec.Tests.Server
             Assert.Equal("auth7", (await Send<LoginResponse>(new Login { Email = "bob@example.org", Password = "x" })).ErrorCode);
             Assert.Equal("auth3", (await Register("ann@example.org", "Ann")).ErrorCode);
 
-            var refused = await Assert.ThrowsAsync<WebServiceException>(() => Client(_server.BaseUrl, "forged").SendAsync<LoginResponse>(new Login()));
-            Assert.Equal(401, refused.StatusCode);
+            _server.Backend.SetAccountState("ann@example.org", AccountState.Blocked);
+            Assert.Equal("auth6", (await Send<LoginResponse>(new Login { Email = "ann@example.org", Password = "secret-Ann" })).ErrorCode);
+            var forged = new JsonHttpClient(_server.BaseUrl) { RequestFilter = r => r.Headers.Add("Authorization", "Token " + AuthProvider.GetToken("forged", "d")) };
+            Assert.Equal(401, (await Assert.ThrowsAsync<WebServiceException>(() => forged.SendAsync<LoginResponse>(new Login()))).StatusCode);
         }
 
         [Fact]
