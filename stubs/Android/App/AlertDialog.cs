@@ -79,6 +79,10 @@ namespace Android.App
 
         public partial class Builder : Java.Lang.Object
         {
+            protected Builder(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+            {
+            }
+
             private readonly Context _context;
 
             public Builder(Context context)

@@ -77,6 +77,10 @@ namespace Android.App
 
         public partial class Builder : Java.Lang.Object
         {
+            protected Builder(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+            {
+            }
+
             private readonly Notification _notification = new Notification();
 
             public Builder(Context context)

@@ -80,6 +80,10 @@ namespace Android.Content
 
     public partial class CursorLoader : Java.Lang.Object
     {
+        protected CursorLoader(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
         private readonly Context _context;
         private readonly Android.Net.Uri _uri;
         private readonly string[] _projection;

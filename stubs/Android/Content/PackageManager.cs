@@ -14,11 +14,27 @@ namespace Android.Content.PM
 
     public partial class ApplicationInfo : Java.Lang.Object
     {
+        public ApplicationInfo()
+        {
+        }
+
+        protected ApplicationInfo(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
         public string PackageName { get; set; }
     }
 
     public partial class PackageInfo : Java.Lang.Object
     {
+        public PackageInfo()
+        {
+        }
+
+        protected PackageInfo(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
         public string PackageName { get; set; }
         public string VersionName { get; set; }
     }

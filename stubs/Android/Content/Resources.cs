@@ -21,6 +21,14 @@ namespace Android.Content.Res
 
     public partial class Configuration : Java.Lang.Object
     {
+        public Configuration()
+        {
+        }
+
+        protected Configuration(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
         public ScreenLayout ScreenLayout { get; set; } = ScreenLayout.SizeNormal;
     }
 
@@ -55,6 +63,14 @@ namespace Android.Util
 {
     public partial class DisplayMetrics : Java.Lang.Object
     {
+        public DisplayMetrics()
+        {
+        }
+
+        protected DisplayMetrics(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
         public float Density { get; set; }
         public float ScaledDensity { get; set; }
         public int HeightPixels { get; set; }

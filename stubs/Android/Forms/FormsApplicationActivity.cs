@@ -30,6 +30,8 @@ namespace Xamarin.Forms.Platform.Android
         /// <summary>Raised with each page as it becomes the one shown.</summary>
         public static event EventHandler<Page> PageShown;
 
+        internal static void Reset() => PageShown = null;
+
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);

@@ -45,7 +45,7 @@ namespace Android.Host
 
         /// <summary>
         /// Puts a fresh host in place: the app's identity, an empty main loop, empty preferences, content and
-        /// records, a phone screen and a Wi-Fi connection. Called once by the launcher, and by each test.
+        /// records, a phone screen, a Wi-Fi connection, no exception or page-shown handlers. Called once by the launcher, and by each test.
         /// </summary>
         public static void Start(string packageName = DefaultPackageName, string label = "Ixdetec",
             string versionName = "1.0", string androidId = "9774d56d682e549c")
@@ -69,6 +69,8 @@ namespace Android.Host
             Networks[ConnectivityType.Wifi] = true;
             Networks[ConnectivityType.Mobile] = false;
             Content.Res.Resources.Host = new Content.Res.Resources();
+            Runtime.AndroidEnvironment.Reset();
+            Xamarin.Forms.Platform.Android.FormsApplicationActivity.Reset();
             Application = new Application();
         }
 
@@ -119,6 +121,25 @@ namespace Android.Host
                 var receiver = (BroadcastReceiver)Activator.CreateInstance(type);
                 receiver.OnReceive(Application, intent);
             }
+        }
+
+        /// <summary>The activity class marked [Activity(MainLauncher = true)] in the loaded app assemblies.</summary>
+        public static Type FindMainLauncher()
+        {
+            return AppAssemblies().SelectMany(LoadableTypes).FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t)
+                && t.GetCustomAttributes(typeof(ActivityAttribute), false).Cast<ActivityAttribute>().Any(a => a.MainLauncher));
+        }
+
+        /// <summary>
+        /// Starts an activity as Android does: a new instance of the class the intent names gets the intent
+        /// and its OnCreate runs (call it on the main loop).
+        /// </summary>
+        public static Activity Launch(Intent intent)
+        {
+            var activity = (Activity)Activator.CreateInstance(intent.ActivityType);
+            activity.Intent = intent;
+            activity.PerformCreate(null);
+            return activity;
         }
 
         /// <summary>This assembly and the loaded assemblies built against it.</summary>

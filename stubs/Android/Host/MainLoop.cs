@@ -1,5 +1,7 @@
 // Stand-in for Android's main (UI) thread looper: a queue of callbacks that one thread runs in order.
-// The launcher runs it for good (Run()); a test runs it until a piece of work is done (Run(func)).
+// The launcher runs it for good (Run()); a test runs it until a piece of work is done (Run(func)). An
+// exception a callback throws goes to AndroidEnvironment.UnhandledExceptionRaiser first; unhandled, it ends
+// the run.
 using System;
 using System.Collections.Concurrent;
 using System.Threading;
@@ -94,8 +96,16 @@ namespace Android.Host
                 {
                     if (DateTime.UtcNow > deadline)
                         throw new TimeoutException("The main loop did not finish its work in " + timeout + ".");
-                    if (_queue.TryTake(out var action, 20))
+                    if (!_queue.TryTake(out var action, 20))
+                        continue;
+                    try
+                    {
                         action();
+                    }
+                    catch (Exception e) when (Android.Runtime.AndroidEnvironment.RaiseUnhandled(e))
+                    {
+                        // Handled by the app's UnhandledExceptionRaiser handler, as on Android.
+                    }
                 }
             }
             finally

@@ -34,6 +34,8 @@ namespace Android.Runtime
     {
         public static event EventHandler<RaiseThrowableEventArgs> UnhandledExceptionRaiser;
 
+        internal static void Reset() => UnhandledExceptionRaiser = null;
+
         /// <summary>Raises UnhandledExceptionRaiser, as Android does; true when a handler handled it.</summary>
         public static bool RaiseUnhandled(System.Exception exception)
         {

@@ -5,6 +5,7 @@
 // AndroidHost.AnswerFacebookLogin(accessToken) (null for a cancelled login). The "me" request answers with
 // the signed-in user of an open session, and with an error otherwise.
 using System;
+using Android.Runtime;
 using System.Collections.Generic;
 using Android.App;
 using Android.Content;
@@ -24,6 +25,10 @@ namespace Xamarin.Facebook
 
     public partial class Session : Java.Lang.Object
     {
+        protected Session(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
         public const string LoginAction = "com.facebook.LoginActivity";
 
         private readonly IStatusCallback _callback;
@@ -75,6 +80,10 @@ namespace Xamarin.Facebook
 
     public partial class Request : Java.Lang.Object
     {
+        protected Request(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
         private Request(Session session)
         {
             Session = session;
@@ -104,6 +113,10 @@ namespace Xamarin.Facebook
 
     public partial class Response : Java.Lang.Object
     {
+        protected Response(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
         internal Response(Request request, FacebookRequestError error)
         {
             Request = request;
@@ -117,6 +130,10 @@ namespace Xamarin.Facebook
 
     public partial class FacebookRequestError : Java.Lang.Object
     {
+        protected FacebookRequestError(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
         public FacebookRequestError(int errorCode, string errorMessage, string errorUserMessage)
         {
             ErrorCode = errorCode;

@@ -3,6 +3,7 @@
 // Init registers the notificator with DependencyService; the toasts it shows are recorded in
 // Android.Host.AndroidHost.Toasts.
 using System;
+using Android.Runtime;
 using System.Threading.Tasks;
 using Android.App;
 using Android.Host;
@@ -56,6 +57,10 @@ namespace ImageCircle.Forms.Plugin.Droid
 {
     public partial class ImageCircleRenderer : Xamarin.Forms.Platform.Android.ImageRenderer
     {
+        protected ImageCircleRenderer(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
         public ImageCircleRenderer(Android.Content.Context context) : base(context)
         {
         }

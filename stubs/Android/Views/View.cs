@@ -125,6 +125,10 @@ namespace Android.Views
 
         public partial class LayoutParams : Java.Lang.Object
         {
+            protected LayoutParams(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+            {
+            }
+
             public const int MatchParent = -1;
             public const int WrapContent = -2;
 
@@ -141,6 +145,10 @@ namespace Android.Views
 
     public partial class LayoutInflater : Java.Lang.Object
     {
+        protected LayoutInflater(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
         private readonly Context _context;
 
         internal LayoutInflater(Context context)
@@ -199,6 +207,10 @@ namespace Android.Widget
 
         public new partial class LayoutParams : Android.Views.ViewGroup.LayoutParams
         {
+            protected LayoutParams(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+            {
+            }
+
             public LayoutParams(int width, int height) : base(width, height)
             {
             }
