@@ -133,7 +133,12 @@ namespace Android.Content
 
         public int GetColumnIndex(string columnName) => Array.IndexOf(_columns, columnName);
 
-        public string GetString(int columnIndex) => Convert.ToString(Value(columnIndex), CultureInfo.InvariantCulture);
+        /// <summary>Null for a column the row has no value in, as on Android.</summary>
+        public string GetString(int columnIndex)
+        {
+            var value = Value(columnIndex);
+            return value == null ? null : Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
 
         public int GetInt(int columnIndex) => Convert.ToInt32(Value(columnIndex) ?? 0, CultureInfo.InvariantCulture);
 
