@@ -55,8 +55,9 @@ namespace Ixdetec.Server
             }
         }
 
-        private UserRecord KeyOwner(KeyType type, string key) =>
-            key == null ? null : _users.Values.FirstOrDefault(u => u.User.UserKeys.Any(k => k.KeyType == type.ToStringValue() && k.Key == key));
+        /// <summary>The user holding the key; with activeOnly, only through a confirmed key (sign-in), else any (conflicts).</summary>
+        private UserRecord KeyOwner(KeyType type, string key, bool activeOnly = false) =>
+            key == null ? null : _users.Values.FirstOrDefault(u => u.User.UserKeys.Any(k => k.KeyType == type.ToStringValue() && k.Key == key && (k.IsActive || !activeOnly)));
 
         private static string Name(User user) => ((user.Firstname ?? string.Empty) + " " + (user.Lastname ?? string.Empty)).Trim();
 
@@ -143,7 +144,7 @@ namespace Ixdetec.Server
 
         private LoginResponse Login(Login m, Call call)
         {
-            var user = KeyOwner(KeyType.Email, NormalizeKey(KeyType.Email, m.Email));
+            var user = KeyOwner(KeyType.Email, NormalizeKey(KeyType.Email, m.Email), true);
             if (user == null)
             {
                 return (LoginResponse)Fail(new LoginResponse(), UserResponseErrorCode.AccountDoesNotExist);
@@ -161,7 +162,7 @@ namespace Ixdetec.Server
         private ForgotPasswordResponse ForgotPassword(ForgotPassword m, Call call)
         {
             var email = NormalizeKey(KeyType.Email, m.Email);
-            var user = KeyOwner(KeyType.Email, email);
+            var user = KeyOwner(KeyType.Email, email, true);
             if (user == null)
             {
                 return (ForgotPasswordResponse)Fail(new ForgotPasswordResponse(), UserResponseErrorCode.AccountDoesNotExist);

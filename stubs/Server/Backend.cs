@@ -109,7 +109,7 @@ namespace Ixdetec.Server
         {
             lock (_gate)
             {
-                var user = KeyOwner(KeyType.Email, NormalizeKey(KeyType.Email, email));
+                var user = KeyOwner(KeyType.Email, NormalizeKey(KeyType.Email, email), true);
                 if (user == null)
                 {
                     return false;
@@ -224,12 +224,17 @@ namespace Ixdetec.Server
 
         private DeviceRecord Device(Device device, Call call)
         {
-            var id = device?.DeviceId ?? call.ClientId;
+            var record = Device(device?.DeviceId ?? call.ClientId);
+            record.Device = device ?? record.Device;
+            return record;
+        }
+
+        private DeviceRecord Device(string id)
+        {
             if (!_devices.TryGetValue(id, out var record))
             {
                 _devices[id] = record = new DeviceRecord();
             }
-            record.Device = device ?? record.Device;
             return record;
         }
 
@@ -242,7 +247,7 @@ namespace Ixdetec.Server
 
         private PostDeviceLogResponse PostDeviceLog(PostDeviceLog m, Call call)
         {
-            Device(new Device { DeviceId = m.DeviceId ?? call.ClientId }, call).Log.Add(m.Log);
+            Device(m.DeviceId ?? call.ClientId).Log.Add(m.Log);
             return new PostDeviceLogResponse();
         }
 

@@ -2,6 +2,7 @@
 // classes as ServiceStack.Text JSON, token check against the Client header, plus GET {base}blob/... (stored images)
 // and the links the server's messages carry (verify/..., reset/...). Listens on 127.0.0.1 only.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -17,6 +18,9 @@ namespace Ixdetec.Server
     /// <summary>The backend replacement, startable in-process: Start(port) returns the base URL, Stop() ends it.</summary>
     public class BackendServer
     {
+        private static readonly Dictionary<string, Type> Operations =
+            typeof(BaseMessage).Assembly.GetTypes().Where(t => typeof(BaseMessage).IsAssignableFrom(t)).ToDictionary(t => t.Name);
+
         private HttpListener _listener;
 
         public BackendServer() : this(new Backend())
@@ -144,7 +148,7 @@ namespace Ixdetec.Server
                 return;
             }
 
-            var type = typeof(BaseMessage).Assembly.GetTypes().FirstOrDefault(t => t.Name == operation && typeof(BaseMessage).IsAssignableFrom(t));
+            Operations.TryGetValue(operation, out var type);
             string body;
             using (var reader = new StreamReader(request.InputStream, Encoding.UTF8))
             {
