@@ -98,7 +98,7 @@ namespace Ixdetec.Client.ClientService
 			// Any nonzero value, negative ones included, goes to the extension unchanged. For
 			// example, 1000 means one second after the epoch, because the unit is milliseconds,
 			// not seconds.
-			return CxDateTimeExtensions.FromUnixTimeMs(lastDateTime);
+			return ServiceStack.Text.DateTimeExtensions.FromUnixTimeMs(lastDateTime);
 		}
 
 		/// <summary>
@@ -110,7 +110,7 @@ namespace Ixdetec.Client.ClientService
 			// Unlike the reverse overload, DateTime.MinValue gets no special case here. Whatever
 			// the extension returns for it is sent as is, so MinValue does not reliably turn back
 			// into 0.
-			var unixTime = lastDateTime.ToUnixTimeMs();
+			var unixTime = ServiceStack.Text.DateTimeExtensions.ToUnixTimeMs(lastDateTime);
 			return unixTime;
 		}
 
