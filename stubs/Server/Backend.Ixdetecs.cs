@@ -332,6 +332,7 @@ namespace Ixdetec.Server
                 var data = JsonSerializer.DeserializeFromString<Shared.Model.Ixdetec>(JsonSerializer.SerializeToString(given));
                 data.Id = id;
                 data.Invitees = null;
+                LocationResolver.Fill(data);
                 data.IsActive = created || previous.IsActive;
                 data.Created = created ? now : previous.Created;
                 data.Modified = now;

@@ -30,6 +30,10 @@ namespace Ixdetec.Client.ClientService.Model
         #endregion
         #region Properties
 
+        /// <summary>
+        /// The search provider's id of a venue or address; such a location is sent by its id alone.
+        /// </summary>
+        public string Id { get; set; }
         public string Name { get; set; }
         public string Title { get; set; }
         public string Country { get; set; }
