@@ -34,7 +34,7 @@ namespace Ixdetec.Client.ClientService.MessengerHub
         }
 
         // Publish.
-        public static void Publish(object sender, string message, bool isSystemError, bool sticky)
+        public static void Publish(object sender, string message, bool isSystemError = false, bool sticky = false)
         {
             // Publish.
             MessageHub.Publish(new ShowError(sender, message, isSystemError, sticky));

@@ -29,7 +29,7 @@ namespace Ixdetec.Client.ClientService.MessengerHub
         }
 
         // Publish.
-        public static void Publish(object sender, string message, bool sticky)
+        public static void Publish(object sender, string message, bool sticky = false)
         {
             // Publish.
             MessageHub.Publish(new ShowInformation(sender, message, sticky));

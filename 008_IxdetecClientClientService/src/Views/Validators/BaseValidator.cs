@@ -1,12 +1,11 @@
 using Ixdetec.Client.ClientService.MessengerHub;
-using Ixdetec.Client.ClientService.Resources;
 using Ixdetec.Client.ClientService.Style;
 using FluentValidation;
 using FluentValidation.Results;
 using System;
 using System.Linq;
 
-namespace Ixdetec.Client.ClientService.Views.Validators
+namespace Ixdetec.Client.ClientService.Views
 {
     public abstract class BaseValidator<T> : AbstractValidator<T>
     {
