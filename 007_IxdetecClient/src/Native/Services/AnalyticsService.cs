@@ -2,6 +2,7 @@ using Ixdetec.Client.ClientService.Platform;
 using Ixdetec.Client.ClientService;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Ixdetec.Client.Native.Services.AnalyticsService))]
 namespace Ixdetec.Client.Native.Services
 {
     public class AnalyticsService : IAnalyticsService

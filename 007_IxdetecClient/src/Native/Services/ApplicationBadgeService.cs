@@ -3,6 +3,7 @@ using Xamarin.Forms;
 using Android.App;
 using Android.Content;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Ixdetec.Client.Native.Services.ApplicationBadgeService))]
 namespace Ixdetec.Client.Native.Services
 {
     public class ApplicationBadgeService : IApplicationBadgeService

@@ -3,6 +3,7 @@ using Ixdetec.Client.ClientService.Platform;
 using TelraTec.Client;
 using Android.OS;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Ixdetec.Client.Native.Services.ApplicationService))]
 namespace Ixdetec.Client.Native.Services
 {
     public class ApplicationService : IApplicationService

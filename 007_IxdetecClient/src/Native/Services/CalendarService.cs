@@ -4,7 +4,9 @@ using Xamarin.Forms;
 using Android.Content;
 using Android.Provider;
 using TelraTec;
+using ServiceStack.Text;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Ixdetec.Client.Native.Services.CalendarService))]
 namespace Ixdetec.Client.Native.Services
 {
     public class CalendarService : ICalendarService

@@ -2,10 +2,10 @@ using System.Net.Http;
 using Android.Graphics.Drawables;
 using Android.Graphics;
 using Android.Content;
-using Java.IO;
 using Ixdetec.Client.ClientService.Platform;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Ixdetec.Client.Native.Services.GraphicsService))]
 namespace Ixdetec.Client.Native.Services
 {
     public class GraphicsService : IGraphics

@@ -4,7 +4,6 @@ using Android.App;
 using Ixdetec.Client.ClientService.Utilities;
 using Ixdetec.Client.ClientService.Model;
 using System.Linq;
-using Ixdetec.Client.ClientService.Enums;
 using TelraTec.Client;
 using Newtonsoft.Json;
 using System.Threading;
@@ -27,6 +26,7 @@ using Android.Util;
 
 
 
+[assembly: Xamarin.Forms.Dependency(typeof(Ixdetec.Client.Native.Utilities.ContactManager))]
 namespace Ixdetec.Client.Native.Utilities
 {
     /// <summary>
@@ -73,6 +73,28 @@ namespace Ixdetec.Client.Native.Utilities
         public void RequestAccess (Action actionOnGrant, Action actionOnDeny)
         {
             actionOnGrant.Invoke ();           
+        }
+
+        /// <summary>
+        /// Reads the address book off the main thread (Sync waits for work it posts there) and answers the
+        /// contacts read; null without access.
+        /// </summary>
+        public async System.Threading.Tasks.Task<ContactSet> AccessContactsAsync ()
+        {
+            if (!HasAccess)
+                return null;
+            await System.Threading.Tasks.Task.Run (() => Populate ());
+            return Contacts;
+        }
+
+        /// <summary>
+        /// Keeps the server's contacts that are not in the phone's address book as last read: the phone's own
+        /// contacts come from the phone.
+        /// </summary>
+        public void MergeContacts (ContactSet fromServer, ContactSet merged)
+        {
+            var onPhone = new HashSet<string> (Contacts.Select (c => c.ExternalId));
+            merged.AddRange (fromServer.Where (c => !onPhone.Contains (c.ExternalId)));
         }
 
 		public class AndroidContact

@@ -20,6 +20,8 @@ namespace Ixdetec.Client.NativeImplementation.Activities
 
     using Gcm.Client;
 
+    using ImageCircle.Forms.Plugin.Droid;
+
     using Plugin.Toasts;
 
     using ServiceStack;

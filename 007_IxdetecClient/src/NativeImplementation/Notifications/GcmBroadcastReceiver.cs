@@ -103,7 +103,7 @@ namespace Ixdetec.Client.NativeImplementation.Notifications
             var nm = this.Application.ApplicationContext.GetSystemService(Context.NotificationService) as NotificationManager;
 
             var intent = new Intent(context, typeof(NotificationLaunchActivity));
-            intent.Flags.Add(ActivityFlags.ClearTop | ActivityFlags.SingleTop);
+            intent.AddFlags(ActivityFlags.ClearTop | ActivityFlags.SingleTop);
             if (!string.IsNullOrEmpty(uid))
             {
                 intent.PutExtra("uid", uid);
@@ -126,7 +126,7 @@ namespace Ixdetec.Client.NativeImplementation.Notifications
             if (category == "NEW_IXDETEC" && (int)Build.VERSION.SdkInt > 18)
             {
                 Intent acceptIntent = new Intent(context, typeof(NotificationLaunchActivity));
-                acceptIntent.Flags.Add(ActivityFlags.ClearTop | ActivityFlags.SingleTop);
+                acceptIntent.AddFlags(ActivityFlags.ClearTop | ActivityFlags.SingleTop);
                 acceptIntent.SetAction("ACCEPT");
                 if (!string.IsNullOrEmpty(uid))
                 {
@@ -139,7 +139,7 @@ namespace Ixdetec.Client.NativeImplementation.Notifications
                 builder.AddAction(this.Resources.GetIdentifier("accepticoncircle", "drawable", this.PackageName), ClientService.Resources.Screens.AcceptIxdetecButton(null), PendingIntent.GetActivity(context, 0, acceptIntent, PendingIntentFlags.UpdateCurrent));
 
                 Intent declineIntent = new Intent(context, typeof(NotificationLaunchActivity));
-                declineIntent.Flags.Add(ActivityFlags.ClearTop | ActivityFlags.SingleTop);
+                declineIntent.AddFlags(ActivityFlags.ClearTop | ActivityFlags.SingleTop);
                 declineIntent.SetAction("DECLINE");
                 if (!string.IsNullOrEmpty(uid))
                 {

@@ -3,7 +3,7 @@ namespace Ixdetec.Client.NativeImplementation.Renderers
     using Android.App;
     using Android.OS;
 
-    using Client.Native.Renderers;
+    using Resource = Ixdetec.Client.NativeImplementation.Resource;
 
     using TelraTec.Forms.Platform.Android;
 

@@ -7,7 +7,6 @@ using Ixdetec.Client.ClientService.ViewModels.User.Views;
 using Android.App;
 using Android.Views;
 using System;
-using Ixdetec.Client.NativeImplementation.Droid;
 using Ixdetec.Client.NativeImplementation.Renderers;
 using TelraTec.Forms.Platform.Android;
 

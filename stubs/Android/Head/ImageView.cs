@@ -1,0 +1,15 @@
+// Stand-in for Mono.Android's Android.Widget.ImageView.SetImageResource (used by the Android head's toast
+// look, 007 Utils.GetImage): the view keeps the drawable's resource id.
+namespace Android.Widget
+{
+    public partial class ImageView
+    {
+        /// <summary>The drawable resource id the view shows, 0 for none.</summary>
+        public int ImageResource { get; private set; }
+
+        public virtual void SetImageResource(int resId)
+        {
+            ImageResource = resId;
+        }
+    }
+}
