@@ -721,6 +721,14 @@ namespace Ixdetec.Client.ClientService
                 {
                     return string.Format(CxTranslationManager.GetText("Screens.ShareIxdetec", "Share this ixdetec", languageId ?? CurrentLanguageId));
                 }
+                public static string AddIxdetecToMyFeed(string languageId = null)
+                {
+                    return string.Format(CxTranslationManager.GetText("Screens.AddIxdetecToMyFeed", "Join me on ixdetec: $1", languageId ?? CurrentLanguageId));
+                }
+                public static string TitleEmailInvite(string languageId = null)
+                {
+                    return string.Format(CxTranslationManager.GetText("Screens.TitleEmailInvite", "You are invited", languageId ?? CurrentLanguageId));
+                }
                 public static string MoreInfo(string languageId = null)
                 {
                     return string.Format(CxTranslationManager.GetText("Screens.MoreInfo", "More information", languageId ?? CurrentLanguageId));
@@ -984,6 +992,14 @@ namespace Ixdetec.Client.ClientService
                 public static string NoLocationSelected(string languageId = null)
                 {
                     return string.Format(CxTranslationManager.GetText("Messages.NoLocationSelected", "No location selected", languageId ?? CurrentLanguageId));
+                }
+                public static string LocationSelected(string languageId = null)
+                {
+                    return string.Format(CxTranslationManager.GetText("Messages.LocationSelected", "Location selected", languageId ?? CurrentLanguageId));
+                }
+                public static string IxdetecCreated(string shareLink, string languageId = null)
+                {
+                    return string.Format(CxTranslationManager.GetText("Messages.IxdetecCreated", "Your ixdetec has been created. Share it with this link: {0}", languageId ?? CurrentLanguageId), shareLink);
                 }
                 public static string NoDescriptionProvided(string languageId = null)
                 {

@@ -414,6 +414,47 @@ namespace Ixdetec.Client.ClientService.Model
         }
 
         /// <summary>
+        /// The id the create screen marks an ixdetec with; "0" when its creation failed.
+        /// </summary>
+        [IgnoreDataMember]
+        public string Id { get; set; }
+
+        /// <summary>
+        /// The perimeter in metres of a perimeter invitation, as entered on the create screen.
+        /// </summary>
+        [IgnoreDataMember]
+        public int Perimeter { get; set; }
+
+        /// <summary>
+        /// Whether the owner is checked in right after creating it; the backend never asks for it.
+        /// </summary>
+        [IgnoreDataMember]
+        public bool CheckinOnCreation { get; set; }
+
+        /// <summary>
+        /// The app link that opens the create screen filled in as this ixdetec (the form CreateFromUrl reads).
+        /// </summary>
+        [IgnoreDataMember]
+        public string ShareLink
+        {
+            get
+            {
+                var query = new List<string>();
+                if (!string.IsNullOrEmpty(Description))
+                    query.Add("subject=" + WebUtility.UrlEncode(Description));
+                if (!string.IsNullOrEmpty(Url))
+                    query.Add("url=" + WebUtility.UrlEncode(Url));
+                if (!string.IsNullOrEmpty(LocationTitle ?? LocationName))
+                    query.Add("location=" + WebUtility.UrlEncode(LocationTitle ?? LocationName));
+                if (Start > DateTime.MinValue)
+                    query.Add("date=" + Start.ToString("yyyyMMddHHmm", CultureInfo.InvariantCulture));
+                if (Latitude != 0 || Longitude != 0)
+                    query.Add("latitude=" + Latitude.ToString(CultureInfo.InvariantCulture) + "&longitude=" + Longitude.ToString(CultureInfo.InvariantCulture));
+                return "ixdetec://add?" + string.Join("&", query);
+            }
+        }
+
+        /// <summary>
         /// Creates a new ixdetec form a given URL
         /// </summary>
         /// <param name="url">URL</param>

@@ -19,7 +19,7 @@ namespace Ixdetec.Client.ClientService.Utilities
 
         public static string BaseUrl
         {
-            get { return Environment.GetEnvironmentVariable("IXDETEC_FOURSQUARE_URL") ?? "https://api.foursquare.com/v2/"; }
+            get { return System.Environment.GetEnvironmentVariable("IXDETEC_FOURSQUARE_URL") ?? "https://api.foursquare.com/v2/"; }
         }
 
         public LocationSet Locations { get; private set; } = new LocationSet();
@@ -43,9 +43,9 @@ namespace Ixdetec.Client.ClientService.Utilities
                 url += "&ll=" + latitude.ToString(CultureInfo.InvariantCulture) + "," + longitude.ToString(CultureInfo.InvariantCulture);
             else if (!string.IsNullOrEmpty(city))
                 url += "&near=" + Uri.EscapeDataString(city);
-            var clientId = Environment.GetEnvironmentVariable("IXDETEC_FOURSQUARE_CLIENT_ID");
+            var clientId = System.Environment.GetEnvironmentVariable("IXDETEC_FOURSQUARE_CLIENT_ID");
             if (!string.IsNullOrEmpty(clientId))
-                url += "&client_id=" + Uri.EscapeDataString(clientId) + "&client_secret=" + Uri.EscapeDataString(Environment.GetEnvironmentVariable("IXDETEC_FOURSQUARE_CLIENT_SECRET") ?? "");
+                url += "&client_id=" + Uri.EscapeDataString(clientId) + "&client_secret=" + Uri.EscapeDataString(System.Environment.GetEnvironmentVariable("IXDETEC_FOURSQUARE_CLIENT_SECRET") ?? "");
 
             try
             {

@@ -4,14 +4,12 @@ using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
-using Ixdetec.Client.ClientService.Api;
 using Ixdetec.Client.ClientService.Model;
-using Ixdetec.Client.ClientService.PreferenceServices;
-using Ixdetec.Client.ClientService.Pages;
-using Ixdetec.Client.ClientService.Resources;
+using Ixdetec.Client.ClientService.Platform;
 using Ixdetec.Client.ClientService.Style;
-using Ixdetec.Client.ClientService.Toast;
 using Ixdetec.Client.ClientService.ViewModels.Contact;
+using Ixdetec.Client.ClientService.Views.Contact;
+using Ixdetec.Client.ClientService.Views.Inbox;
 using Xamarin.Forms;
 using Resources = Ixdetec.Client.ClientService.Resources;
 
@@ -20,6 +18,8 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
     public class AddIxdetecViewModel : BaseViewModel
     {
         private bool _wizardMode;
+        // The classic pages are the same screens as the new-theme ones, which report their choice back.
+        private readonly bool _newTheme = true;
 
         /// <summary>
         /// Wizard mode starts off. A passed invitation is loaded through IxdetecToAdd so its
@@ -45,7 +45,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
         /// </summary>
         public async void ExecuteAddDescriptionCommand()
         {
-            var descriptionViewModel = new DescriptionViewModel(Navigation, IxdetecToAdd);
+            var descriptionViewModel = new DescriptionViewModel(Navigation, _wizardMode, IxdetecToAdd.Description, IxdetecToAdd.Url, ExecuteCreateWizardCommand);
 
             descriptionViewModel.PropertyChanged += (o, e) =>
             {
@@ -151,7 +151,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
         /// </summary>
         public async void ExecuteAddStartDateTimeCommand()
         {
-            var selectDateTimeViewModel = new SelectDateTimeViewModel(Navigation, IxdetecToAdd.Start);
+            var selectDateTimeViewModel = new SelectDateTimeViewModel(Navigation, _wizardMode, IxdetecToAdd.Start, ExecuteCreateWizardCommand);
 
             // Only the new-theme page reports its selection back to this view model.
             if (_newTheme)
@@ -169,7 +169,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
             }
             else
             {
-                var page = new SelectClassicDateTimePage(selectDateTimeViewModel);
+                var page = new SelectDateTimePage(selectDateTimeViewModel);
 
                 page.Title = "SelectDateTime";
                 page.SetDynamicResource(Page.TitleProperty, "SelectDateTime");
@@ -196,7 +196,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
 
         public async void ExecuteAddLocationCommand()
         {
-            var selectLocationViewModel = new SelectLocationViewModel(Navigation, IxdetecToAdd);
+            var selectLocationViewModel = new SelectLocationViewModel(Navigation, _wizardMode, Location, ExecuteCreateWizardCommand);
             // The location page inherits the current wizard mode so it can continue the sequence.
             selectLocationViewModel.WizardMode = _wizardMode;
 
@@ -215,7 +215,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
             }
             else
             {
-                var page = new ClassicSelectLocationPage(selectLocationViewModel);
+                var page = new SelectLocationPage(selectLocationViewModel);
 
                 page.Title = "SelectLocation";
                 page.SetDynamicResource(Page.TitleProperty, "SelectLocation");
@@ -284,7 +284,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 if (_ixdetec == null)
                 {
                     _ixdetec = new Model.Ixdetec();
-                    _ixdetec.Type = (int)Model.IxdetecType.Open;
+                    _ixdetec.Type = (int)Model.IxdetecType.OPEN;
                     IxdetecTypeValue = true;
                 }
                 return _ixdetec;
@@ -299,7 +299,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 if (_ixdetec != null)
                 {
                     FillLocationFromIxdetec();
-                    IxdetecTypeValue = _ixdetec.Type == (int)Model.IxdetecType.Open;
+                    IxdetecTypeValue = _ixdetec.Type == (int)Model.IxdetecType.OPEN;
                 }
                 SetProperties();
             }
@@ -419,7 +419,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
             // culture, so the digits do not depend on the locale.
             IxdetecSeatsText = IxdetecToAdd.Seats == 0 ? Resources.Screens.Unlimited() : IxdetecToAdd.Seats.ToString(CultureInfo.InvariantCulture);
 
-            if (IxdetecToAdd.Type == (int)Model.IxdetecType.Open)
+            if (IxdetecToAdd.Type == (int)Model.IxdetecType.OPEN)
             {
                 IxdetecTypeText = Resources.Screens.OpenInvitation();
                 IxdetecTypeSubText = Resources.Screens.WithForwarding();
@@ -452,7 +452,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
         public async void ExecuteSelectContactsCommand()
         {
             // The view model is kept so that ReloadContacts can refresh the open selection page.
-            _selectContactsViewModel = new SelectContactsViewModel(Navigation, Contacts);
+            _selectContactsViewModel = new SelectContactsViewModel(Navigation, Contacts, Guid.Empty, null);
 
             if (_newTheme)
             {
@@ -464,7 +464,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
             }
             else
             {
-                var page = new SelectClassicContactsPage(_selectContactsViewModel);
+                var page = new SelectContactsPage(_selectContactsViewModel);
 
                 page.Title = "SelectContacts";
                 page.SetDynamicResource(Page.TitleProperty, "SelectContacts");
@@ -510,7 +510,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 IsLoading = true;
                 // The type sent to the service comes from the toggle. It is not taken from the
                 // current value of the invitation's Type.
-                IxdetecType = IxdetecTypeValue ? (int)Model.IxdetecType.Open : (int)Model.IxdetecType.Close;
+                IxdetecType = IxdetecTypeValue ? (int)Model.IxdetecType.OPEN : (int)Model.IxdetecType.CLOSE;
 
                 // Perimeter mode overrides the user's choices: it always sends invite-only with
                 // unlimited seats, and no stored location id. The perimeter text has already been
@@ -523,7 +523,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                     IxdetecToAdd.LocationTitle = Location.Title;
                     IxdetecToAdd.Perimeter = Convert.ToInt32(IxdetecPerimeterInMeters);
                     IxdetecToAdd.LocationId = null;
-                    IxdetecToAdd.Type = (int)Model.IxdetecType.Close;
+                    IxdetecToAdd.Type = (int)Model.IxdetecType.CLOSE;
                     IxdetecToAdd.Seats = 0;
                 }
                 else
@@ -558,7 +558,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                                 invitee.ContactId = contact.Id;
                                 invitees.Add(invitee);
                             }
-                            IxdetecToAdd.Invitees = invitees;
+                            IxdetecToAdd.Invitees = new InviteeSet(invitees);
                         }
                     }
                     else
@@ -578,18 +578,18 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                                 invitee.ContactId = contact.Id;
                                 invitees.Add(invitee);
                             }
-                            IxdetecToAdd.Invitees = invitees;
+                            IxdetecToAdd.Invitees = new InviteeSet(invitees);
                         }
                     }
                 }
 
-                var result = await App.IxdetecService.CreateIxdetecAsync(IxdetecToAdd);
+                var result = await App.IxdetecService.AddIxdetec(IxdetecToAdd) ? IxdetecToAdd : null;
 
                 // After creation, a perimeter invitation is added to the wall. Otherwise, if the
                 // service asks for it, the user is checked in. The two never both run.
                 if (result != null && IxdetecPerimeterActionValue)
                 {
-                    var descriptionViewModel = new DescriptionViewModel(Navigation);
+                    var descriptionViewModel = new DescriptionViewModel(Navigation, false, null, null, null);
                     await descriptionViewModel.AddToWallAsync(result.Id, result.ShareLink);
                 }
                 else if (result != null && result.CheckinOnCreation)
@@ -614,22 +614,22 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                         if (forShare)
                         {
                             await Shares.ShareAsync(url, Resources.Screens.TitleEmailInvite());
-                            await Navigation.PopModalAsync();
+                            await PopViewModelAsync();
                         }
                         else
                         {
-                            var answer = await DisplayAlert(Resources.Screens.Share(), Resources.Messages.IxdetecCreated(result.ShareLink), Resources.Common.Yes(), Resources.Common.No());
+                            var answer = await DisplayAlert(Resources.Screens.ShareIxdetec(), Resources.Messages.IxdetecCreated(result.ShareLink), Resources.Screens.Yes(), Resources.Screens.No());
                             if (answer)
                             {
                                 await Shares.ShareAsync(url, Resources.Screens.TitleEmailInvite());
                             }
-                            await Navigation.PopModalAsync();
+                            await PopViewModelAsync();
                         }
                     }
                     else
                     {
-                        await Toasts.DisplayToast(ToastNavigationHelper.NavigateToSource(Resources.Messages.IxdetecCreated(result.ShareLink)));
-                        await Navigation.PopModalAsync();
+                        PopoverAlertView.ToastInformation(Resources.Messages.IxdetecCreated(result.ShareLink));
+                        await PopViewModelAsync();
                     }
                 }
                 else
@@ -701,7 +701,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
 
                 if (!IxdetecPerimeterActionValue)
                 {
-                    if (IxdetecToAdd.Type == (int)Model.IxdetecType.Close)
+                    if (IxdetecToAdd.Type == (int)Model.IxdetecType.CLOSE)
                     {
                         // For invite-only invitations, seats may exceed the invitee count by at
                         // most one. With 3 contacts the limit is 4 seats. Zero seats (unlimited)
@@ -734,7 +734,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
         /// </summary>
         private void IxdetecTypeValuePropertyChanged()
         {
-            IxdetecToAdd.Type = IxdetecTypeValue ? (int)Model.IxdetecType.Open : (int)Model.IxdetecType.Close;
+            IxdetecToAdd.Type = IxdetecTypeValue ? (int)Model.IxdetecType.OPEN : (int)Model.IxdetecType.CLOSE;
             SetProperties();
         }
 

@@ -1,5 +1,4 @@
 using Xamarin.Forms;
-using TelraTec.Complements.Forms;
 using Ixdetec.Client.ClientService.Style;
 using Ixdetec.Client.ClientService.Views.Controls;
 

@@ -1,11 +1,8 @@
 using System;
 using System.Linq;
-using Ixdetec.Client.ClientService.Localization;
 using Ixdetec.Client.ClientService.Model;
+using static Ixdetec.Client.ClientService.Resources;
 using Xamarin.Forms;
-using Resources;
-using Ixdetec.Client.ClientService.Commands;
-using Ixdetec.Shared.Localization;
 using System.Globalization;
 
 

@@ -2,6 +2,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
 {
     using System;
     using System.Collections.ObjectModel;
+    using System.Threading.Tasks;
 
     using Xamarin.Forms;
 
@@ -476,6 +477,18 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
             this.Description = this.InnerDescription;
             this.Url = this.InnerUrl;
             await this.Navigation.PopAsync();
+        }
+
+        /// <summary>
+        /// Posts the ixdetec's link on the account's wall (Facebook) through the platform's share service.
+        /// </summary>
+        public Task AddToWallAsync(string ixdetecId, string shareLink)
+        {
+            if (Platform.PlatformImplementation.ShareService != null)
+            {
+                Platform.PlatformImplementation.ShareService.ShareOnFacebook(shareLink, Resources.Screens.AddIxdetecToMyFeed().Replace("$1", shareLink));
+            }
+            return Task.CompletedTask;
         }
 
         /// <summary>

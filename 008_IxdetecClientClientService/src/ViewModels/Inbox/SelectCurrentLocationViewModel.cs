@@ -4,10 +4,9 @@ using Xamarin.Forms;
 namespace Ixdetec.Client.ClientService.ViewModels.Inbox
 {
     using Ixdetec.Client.ClientService.Model;
-    using Ixdetec.Client.ClientService.Resources;
+    using static Ixdetec.Client.ClientService.Resources;
     using Ixdetec.Client.ClientService.Utilities;
     using Ixdetec.Client.ClientService.Views;
-    using Ixdetec.Client.ClientService.Views.LocationSelection;
 
     /// <summary>
     /// View Model of the select current location screen.
@@ -133,25 +132,20 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
 
             Location selectedLocation = locationViewModel.Location;
 
-            // Closes this screen before the enclosing modal is closed, so both levels are
-            // dismissed in turn.
+            // Closes this screen before the choice is handed back.
             await Navigation.PopAsync();
 
             switch (selectedLocation.Type)
             {
                 case LocationType.CurrentLocation:
-					// The chosen name is handed back through a static value on
-					// MatchRequestListViewModel, which that screen reads once this one closes.
-					MatchRequestListViewModel.AddPerimeterToken = selectedLocation.Name;
-
-					await Navigation.PopModalAsync();
+					// The choice is handed back through CurrentLocation, which the location screen
+					// listens to.
+					CurrentLocation = selectedLocation;
                     break;
                 case LocationType.AddressLocation:
                 case LocationType.InputLocation:
 
-					MatchRequestListViewModel.AddPerimeterToken = selectedLocation.Name;
-
-                    await Navigation.PopModalAsync();                   
+					CurrentLocation = selectedLocation;
                     break;
             }
         }

@@ -2,7 +2,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
 {
     using System;
 
-    using Ixdetec.Client.ClientService.Resources;
+    using static Ixdetec.Client.ClientService.Resources;
 
     using Xamarin.Forms;
 

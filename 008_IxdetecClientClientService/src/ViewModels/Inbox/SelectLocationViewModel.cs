@@ -81,9 +81,9 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
 			
 			// The current search area is passed to the picker screen, which reports its choice
 			// back through PropertyChanged.
-			SelectCurrentLocationViewModel scvm = new SelectCurrentLocationViewModel(Navigation, CurrentLocation);
+			SelectCurrentLocationViewModel scvm = new SelectCurrentLocationViewModel(Navigation, SearchCity);
 			scvm.PropertyChanged += OnCurrentLocationPropertyChanged;
-			await Navigation.PushAsync(scvm);
+			await PushViewModelAsync(scvm);
 		}
 
 		public async void SetProperties()
@@ -343,8 +343,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
 
 		protected async void ExecuteNextCommand()
 		{
-			var successLabel = new Toasts.Forms.Plugin.Abstractions.TextAndDescription("location.success", Resources.Messages.LocationSelected());
-			successLabel.Draw();
+			PopoverAlertView.ToastInformation(Resources.Messages.LocationSelected());
 			await ProcessActions();
 		}
 
@@ -436,14 +435,45 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
 			if(location.Type == LocationType.InputLocation)
 			{
 				AddAddressViewModel aavm = new AddAddressViewModel(Navigation, location, isWizardMode: false);
-				aavm.NextCommand = new Command(delegate {
+				aavm.NextCommand = new Command(delegate () {
 					ExecuteNext(location);
 				});
-				await Navigation.PushAsync(aavm);
+				await PushViewModelAsync(aavm);
 				return;
 			}
 			ExecuteNext(location);
 			return;
+		}
+
+		/// <summary>
+		/// Takes the picked location and finishes as the Next button does.
+		/// </summary>
+		async void ExecuteNext(Location location)
+		{
+			InnerLocation = location;
+			await ProcessActions();
+		}
+
+		/// <summary>
+		/// With a location picked: publishes it as Location, closes this screen (and the address screen
+		/// above it) and, in wizard mode, runs the next step.
+		/// </summary>
+		async Task ProcessActions()
+		{
+			if(!Validate())
+			{
+				return;
+			}
+			Location = InnerLocation;
+			while(Navigation.NavigationStack.Count > 1 && Navigation.NavigationStack.Last().BindingContext != this)
+			{
+				await Navigation.PopAsync();
+			}
+			await Navigation.PopAsync();
+			if(WizardMode && _nextAction != null)
+			{
+				_nextAction();
+			}
 		}
 
 		bool Validate()

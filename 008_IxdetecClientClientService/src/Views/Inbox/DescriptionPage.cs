@@ -1,4 +1,3 @@
-using TelraTec.Client.Forms.Core.Controls;
 using Ixdetec.Client.ClientService.Style;
 using Ixdetec.Client.ClientService.ViewModels.Inbox;
 using Xamarin.Forms;
