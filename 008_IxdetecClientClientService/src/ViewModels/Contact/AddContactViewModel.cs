@@ -345,13 +345,16 @@ namespace Ixdetec.Client.ClientService.ViewModels.Contact
 				{
 					try
 					{
-						contactForList = await App.IxdetecService.AddContactAsync(FirstName, LastName, Mobile, Email);
+						// AddContact stores the contact under the Id it is given and posts it to the server.
+						var contact = new Model.Contact { Id = Guid.NewGuid(), Firstname = FirstName, Lastname = LastName, Mobile = Mobile, Email = Email };
+						await App.IxdetecService.AddContact(contact);
+						contactForList = App.IxdetecService.RetrieveContact(contact.Id);
 
 						// A null result adds nothing and shows no message.
 						if (contactForList != null)
 						{
-							var contactForListForCell = new ContactForListForCell(contactForList);
-							var contactViewModel = new ContactViewModel(Navigation, contactForListForCell);
+							ContactId = contactForList.Id;
+							var contactViewModel = new ContactViewModel(Navigation, contactForList);
 							var contactDetailPage = new Views.Contact.ContactDetailScreen(contactViewModel);
 							await Navigation.PushAsync(contactDetailPage);
 						}

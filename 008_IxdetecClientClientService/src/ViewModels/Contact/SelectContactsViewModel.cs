@@ -115,7 +115,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Contact
         /// working set as it is, so changes made here are visible to the caller. _updateIxdetec
         /// stays false, so no contact is ever fixed by SetContacts.
         /// </summary>
-        public SelectContactsViewModel(INavigation navigation, ObservableCollection<ContactForList> selectedContacts, Guid ixdetecId, Guid? ixdetecOwnerId)
+        public SelectContactsViewModel(INavigation navigation, ObservableCollection<ContactForList> selectedContacts, Guid ixdetecId = default(Guid), Guid? ixdetecOwnerId = null)
             : base(navigation)
         {
             _ixdetecId = ixdetecId;
@@ -153,7 +153,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Contact
                     SelectedContact = ContactSet.FirstOrDefault(c => c.Contact.Id == ((AddContactViewModel)o).ContactId);
                 }
             };
-            await Navigation.PushAsync(new Views.Contact.AddContactView(viewModel));
+            await Navigation.PushAsync(new Views.Contact.AddContactPage(viewModel));
         }
 
         internal void ExecuteContactToolbarFavoritCommandCommand()

@@ -1,11 +1,6 @@
-using Ixdetec.Client.ClientService.Framework;
 using Ixdetec.Client.ClientService.Model;
-using Ixdetec.Client.ClientService.Rest;
-using Ixdetec.Shared.Rest.DTO;
 using Toasts.Forms.Plugin.Abstractions;
 using Xamarin.Forms;
-using Ixdetec.Shared.DTO;
-using Ixdetec.Client.ClientService.ViewModels.Generic;
 using Ixdetec.Client.ClientService.Style;
 
 namespace Ixdetec.Client.ClientService.ViewModels.Contact.Controls
