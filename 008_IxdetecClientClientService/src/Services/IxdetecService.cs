@@ -1662,6 +1662,7 @@ namespace Ixdetec.Client.ClientService.Services
 
             //Addressbook | now syncing the addressbook of the Phone
             int count = 0;
+            var contactsToPost = new ContactSet();
             foreach (var contact in newContactSet)
             {
                 // Entries with neither email nor mobile cannot be invited and are skipped.
@@ -1669,6 +1670,7 @@ namespace Ixdetec.Client.ClientService.Services
                     continue;
                 contact.Created = DateTime.Now;
                 this.DataService.AddContact(contact);
+                contactsToPost.Add(Mapper.ServiceMap(contact));
                 // The list cache must exist here; it is filled in as contacts arrive and reloaded
                 // at the end.
                 this._cachedContactForListSet.AddContact(contact);
@@ -1679,11 +1681,18 @@ namespace Ixdetec.Client.ClientService.Services
             this.DataService.SyncCompleted(true, SyncType.FromPhone, -1L);
             CxApp.Log.Debug("SyncContactsFromPhone: {0}", count);
 
+            // The phone's contacts go to the server, which answers them with the UserId of those who have an account.
+            var posted = await this.WebService.PostContacts(contactsToPost, new List<Guid>(), LastServerContactId: this.ActiveAccount.LastServerContactUpdate);
+            if (posted != null && posted.Contacts != null)
+                posted.Contacts.ForEach(c => DataService.RegisterContactFromServer(c));
+
             // duplication detection
             if (CxApp.DeviceInfo.Platform == CxDevicePlatformType.iOS)
                 await InnerSyncContactsFromServer(sendSyncedMessage, false);
 
             this.LoadContactCache();
+            if (sendSyncedMessage)
+                MessengerHub.ContactsSyncedFromPhone.Publish(this, count > 0);
             return true;
         }
 
@@ -1729,7 +1738,7 @@ namespace Ixdetec.Client.ClientService.Services
             this.ContactManager.MergeContacts(contactsFromServer, mergedContacts);
 
             // we receive contacts from server, which was removed on the server, so we dont save them on the phone
-            this.DataService.RemoveContactsNewerThan(SyncType.FromServer, mergedContacts.Max(c => c.LastModified));
+            this.DataService.RemoveContactsNewerThan(SyncType.FromServer, mergedContacts.Select(c => c.LastModified).DefaultIfEmpty(DateTime.MinValue).Max());
 
             foreach (var phoneContact in mergedContacts)
             {
@@ -1752,6 +1761,10 @@ namespace Ixdetec.Client.ClientService.Services
 
             if (checkRevisions)
                 this.CheckRevisions();
+
+            // Told once, by the outermost call: the calls for further pages pass checkRevisions false.
+            if (sendSyncedMessage && checkRevisions)
+                MessengerHub.ContactsSyncedFromServer.Publish(this, response != null && response.Contacts != null && response.Contacts.Count > 0);
 
             return true;
         }

@@ -97,6 +97,16 @@ namespace Ixdetec.Client.Native.Utilities
             merged.AddRange (fromServer.Where (c => !onPhone.Contains (c.ExternalId)));
         }
 
+		/// <summary>
+		/// The same phone contact keeps the same Id at every read (the server keeps a contact under the
+		/// Id the client gives it): a Guid made of the MD5 hash of its device-wide id.
+		/// </summary>
+		static Guid IdOf(string externalId)
+		{
+			using (var md5 = System.Security.Cryptography.MD5.Create())
+				return new Guid(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(externalId)));
+		}
+
 		public class AndroidContact
 		{
 			public AndroidContact ()
@@ -413,6 +423,8 @@ namespace Ixdetec.Client.Native.Utilities
 
 							var contact = new Contact()
 							{
+								Id = IdOf(p.Id),
+								IsActive = true,
 								ExternalId = p.Id,
 								Firstname = p.FirstName,
 								Lastname = p.LastName,
