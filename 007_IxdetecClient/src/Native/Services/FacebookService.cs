@@ -1,15 +1,15 @@
 using System;
 using Ixdetec.Client.ClientService.Platform;
 using Xamarin.Facebook;
-using Com.Facebook;
 using Android.Content;
 using Android.OS;
 using Android.App;
-using Xamarin.Facebook.Android;
 using Xamarin.Forms;
 using TelraTec.Client;
 using Android.Util;
 using Android.Net;
+
+[assembly: Xamarin.Forms.Dependency(typeof(Ixdetec.Client.Native.Services.FacebookService))]
 
 namespace Ixdetec.Client.Native.Services
 {
