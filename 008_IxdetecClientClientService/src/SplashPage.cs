@@ -100,14 +100,14 @@ namespace Ixdetec.Client.ClientService
                         }
                         else
                         {
-                            var model = new SetupViewModel();
+                            var model = new SetupViewModel(Navigation);
                             await Navigation.PushAsync(new SetupPage(model), false);
                             CleanAllButSetupPage();
                         }
                     }
                     else
                     {
-                        var model = new WelcomeViewModel(App.Config);
+                        var model = new WelcomeViewModel(Navigation, false);
                         await Navigation.PushAsync(new WelcomePage(model), false);
                         CleanAllButWelcomePage();
                     }

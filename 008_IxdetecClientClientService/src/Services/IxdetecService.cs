@@ -1749,6 +1749,8 @@ namespace Ixdetec.Client.ClientService.Services
 
             if (this.ActiveAccount.LastSync > 0L && moreData)
                 await this.InnerSyncContactsFromServer(sendSyncedMessage, false);
+            else if (sendSyncedMessage)
+                MessengerHub.ContactsSyncedFromServer.Publish(this, response != null);
 
             if (checkRevisions)
                 this.CheckRevisions();

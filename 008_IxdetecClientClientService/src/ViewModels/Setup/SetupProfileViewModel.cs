@@ -56,7 +56,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Setup
     /// </summary>
     async public void ExecuteChangeAvatarCommand()
     {
-        ChangeAvatarViewModel a = new ChangeAvatarViewModel(Navigation);
+        ChangeAvatarViewModel a = new ChangeAvatarViewModel(Navigation, false);
         await Navigation.PushModalAsync(a.Page);
     }
 

@@ -6,7 +6,6 @@ using Xamarin.Forms;
 using Ixdetec.Client.ClientService.ViewModels.User;
 using Ixdetec.Client.ClientService.Model;
 
-using TelraTec.Forms.Core.Converters;
 
 namespace Ixdetec.Client.ClientService.ViewModels.Setup
 {

@@ -6,7 +6,6 @@ using Xamarin.Forms;
 using TelraTec;
 using TelraTec.Client;
 using Ixdetec.Client.ClientService.Model;
-using Ixdetec.Client.ClientService.ViewModels.Dialogs;
 
 namespace Ixdetec.Client.ClientService.ViewModels.Setup
 {
@@ -38,17 +37,17 @@ namespace Ixdetec.Client.ClientService.ViewModels.Setup
       }
       Items = new ObservableCollection<SetupBaseViewModel>();
       Items.Add(_welcomeViewModel = new SetupWelcomeViewModel(navigation, ExecuteBackCommand, ExecuteNextCommand));
-      // If contact access was already requested, the contact page is skipped. A full contact sync
-      // starts in the background, and its completion message is what later lets the Processing
-      // page finish.
+      // The completion of a contacts sync is what lets the Processing page finish. Subscribe
+      // before any sync starts so a fast completion is not missed.
+      MessengerHub.ContactsSyncedFromServer.Subscribe(this, OnContactsSyncedFromServer);
+      // If contact access was already requested, the contact page is skipped and a full contact
+      // sync starts in the background; otherwise the contact page starts one when answered.
       if (!App.IxdetecService.ActiveAccount.ContactAccessRequested)
       {
         Items.Add(_contactViewModel = new SetupContactViewModel(navigation, ExecuteBackCommand, ExecuteNextCommand));
       }
       else
       {
-        // Subscribe before starting the sync so a fast completion is not missed.
-        MessengerHub.ContactsSyncedFromServer.Subscribe(this, OnContactsSyncedFromServer);
         // StartNew with an async lambda returns a Task<Task>. The outer task finishes at the first
         // await, so nothing here waits for the sync itself.
         Task workerStartingParent = Task.Factory.StartNew(async () =>
@@ -76,8 +75,6 @@ namespace Ixdetec.Client.ClientService.ViewModels.Setup
 
     /// <summary>
     /// Lets Processing finish and drops the subscription so later sync messages are ignored.
-    /// Processing is only unblocked here, so on the path that shows the contact page it must be
-    /// unblocked some other way.
     /// </summary>
     private void OnContactsSyncedFromServer(MessengerHub.ContactsSyncedFromServer message)
     {
@@ -245,6 +242,11 @@ namespace Ixdetec.Client.ClientService.ViewModels.Setup
           break;
 
         case PageType.Processing:
+          // A contact page left unanswered started no sync: the server's contacts are synced now.
+          if (_contactViewModel != null && !_contactViewModel.RequestAccess)
+          {
+            Task.Factory.StartNew(() => App.IxdetecService.SyncContactsFromServer());
+          }
           // Reaching Processing starts completion. It either finishes at once or waits for the
           // contact sync.
           _processViewModel.IsActive = true;

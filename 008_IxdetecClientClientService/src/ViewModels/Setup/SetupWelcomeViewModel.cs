@@ -1,6 +1,5 @@
 using System;
 using Xamarin.Forms;
-using Ixdetec.Client.ClientService.Views.Landing;
 using Ixdetec.Client.ClientService.Style;
 
 namespace Ixdetec.Client.ClientService.ViewModels.Setup

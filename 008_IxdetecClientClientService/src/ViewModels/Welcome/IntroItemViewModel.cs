@@ -8,7 +8,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Welcome
 	/// View model for one onboarding page: image, header and detail text, plus commands leading to
 	/// sign-in, sign-up or help.
 	/// </summary>
-	public class IntroItemViewModel : CxViewModel
+	public class IntroItemViewModel : BaseViewModel
 	{
 		/// <summary>
 		/// Image, header and detail are fixed at construction; login and sign-up texts are only
@@ -173,23 +173,19 @@ namespace Ixdetec.Client.ClientService.ViewModels.Welcome
 			if (IsBusy)
 				return;
 			try {
-				// A fresh SignInViewModel is registered before resolving the page, because the
-				// page is built from whatever view model the locator returns; reversing the order
-				// would give the page a stale or missing one.
+				// A fresh SignInViewModel is built for each tap and handed to the page pushed on
+				// this page's navigation stack.
 				var loginViewModel = new Ixdetec.Client.ClientService.ViewModels.User.
 					SignInViewModel (this.Navigation);
-				App.ServiceLocator.Register<Ixdetec.Client.ClientService.ViewModels.User.
-					SignInViewModel> (loginViewModel);
 				await
-					App.Instance.NavigateToViewAsync (App.ServiceLocator.Resolve<Ixdetec.Client.ClientService.Views.User.SignInPage> (),
-						NavigationType.Normal, BackType.Normal, true);
+					Navigation.PushAsync (new Ixdetec.Client.ClientService.Views.User.SignInPage (loginViewModel));
 			} catch (Exception ex) {
 			} finally {
 			}
 		}
 
 		/// <summary>
-		/// Same pattern as login, but registers RegisterViewModel and opens RegisterPage.
+		/// Same pattern as login, but builds RegisterViewModel and opens RegisterPage.
 		/// </summary>
 		async void ExecuteSignUpCommand ()
 		{
@@ -198,10 +194,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Welcome
 			try {
 				var viewModel = new Ixdetec.Client.ClientService.ViewModels.User.
 					RegisterViewModel (this.Navigation);
-				App.ServiceLocator.Register<Ixdetec.Client.ClientService.ViewModels.User.
-					RegisterViewModel> (viewModel);
-				await App.Instance.NavigateToViewAsync (App.ServiceLocator.Resolve<Ixdetec.Client.ClientService.Views.User.RegisterPage> (),
-					NavigationType.Normal, BackType.Normal, true);
+				await Navigation.PushAsync (new Ixdetec.Client.ClientService.Views.User.RegisterPage (viewModel));
 			} catch (Exception ex) {
 			} finally {
 			}

@@ -1,9 +1,7 @@
 using Xamarin.Forms;
 using TelraTec.Forms;
-using TelraTec.Interfaces;
 using Ixdetec.Client.ClientService.Style;
 using Ixdetec.Client.ClientService.ViewModels.Setup;
-using Ixdetec.Client.ClientService.ServiceInterfaces;
 using Ixdetec.Client.ClientService.Views.Controls;
 
 namespace Ixdetec.Client.ClientService.Views.Setup

@@ -19,12 +19,12 @@ namespace Ixdetec.Client.ClientService.Views.User
 		protected override void OnAppearing()
 		{
 			base.OnAppearing();
-			App.IxdetecService.TrackScreen (Style.Analytics.Screens.UserSignIn);
+			App.IxdetecService.TrackScreen (Analytics.Screens.UserSignIn);
 		}
 
 		protected override void SetContent ()
 		{
-			var navigationHeader = new NavigationHeader (this.ViewModel, Style.Colors.IxdetecBlue);
+			var navigationHeader = new NavigationHeader (this.ViewModel, Colors.IxdetecBlue);
 			// The header goes in row 0 of the layout grid; the scroll view holding the form is set
 			// as content separately.
 			this.LayoutGrid.Children.Add (navigationHeader, 0, 0);
@@ -36,8 +36,8 @@ namespace Ixdetec.Client.ClientService.Views.User
 
 			//Activation mail message
 			var welcomeBackLabel = new CLLabel {
-				TextColor = Style.Colors.IxdetecBlue,
-				Font = Style.Fonts.Placeholder,
+				TextColor = Colors.IxdetecBlue,
+				Font = Fonts.Placeholder,
 				XAlign = TextAlignment.Center
 			};
 			// Shown only while InActivateMailMode is true; the social button, disclaimer, "or"
@@ -58,8 +58,8 @@ namespace Ixdetec.Client.ClientService.Views.User
 
 			//Facebook disclaimer
 			var facebookDisclaimerLabel = new CLLabel {
-				TextColor = Style.Colors.FaceBookDisclaimer,
-				Font = Style.Fonts.FaceBookDisclaimer,
+				TextColor = Colors.FaceBookDisclaimer,
+				Font = Fonts.FaceBookDisclaimer,
 				XAlign = TextAlignment.Center
 			};
 			facebookDisclaimerLabel.SetBinding (Label.TextProperty, "TextFacebookDisclaimer");
@@ -68,7 +68,7 @@ namespace Ixdetec.Client.ClientService.Views.User
 
 			//OR
 			var orLabel = new CLLabel {
-				TextColor = Style.Colors.PlaceHolder,
+				TextColor = Colors.PlaceHolder,
 				Font = Fonts.Placeholder,
 				XAlign = TextAlignment.Center
 			};

@@ -31,7 +31,7 @@ namespace Ixdetec.Client.ClientService.Views
 
                     // Compares by reference, so no new line is added after the final message.
                     if (result.Errors.Last() != failure)
-                        errorMessage += Environment.NewLine;
+                        errorMessage += System.Environment.NewLine;
                 }
 
                 ShowError.Publish(this, errorMessage);
