@@ -10,7 +10,6 @@ using Android.Util;
 using Android.Net;
 
 [assembly: Xamarin.Forms.Dependency(typeof(Ixdetec.Client.Native.Services.FacebookService))]
-
 namespace Ixdetec.Client.Native.Services
 {
 	public class FacebookService : IFacebookService
