@@ -1,6 +1,5 @@
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
-using TelraTec.Forms.Core.Providers;
 using Ixdetec.Client.ClientService.Model;
 using Xamarin.Forms;
 using Ixdetec.Client.ClientService.MessengerHub;

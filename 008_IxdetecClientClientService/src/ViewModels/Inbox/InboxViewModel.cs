@@ -6,8 +6,6 @@ using Xamarin.Forms;
 using Ixdetec.Client.ClientService.Model;
 using Ixdetec.Client.ClientService.Style;
 using Flurl;
-using TelraTec.Client.ServiceClients;
-using TelraTec.Interfaces;
 
 namespace Ixdetec.Client.ClientService.ViewModels.Inbox
 {
@@ -531,20 +529,20 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
             // Incoming holds pending invitations that either have seats left or have Seats of
             // zero. With Seats 0, SeatsAvailable is never checked. Newest created comes first.
             PendingIxdetecs = Mapper.Map(
-                cachedMsgs.Where(d => d.MyInviteStatus == InviteStatus.Pending &&
+                cachedMsgs.Where(d => d.MyInviteStatus == InviteeStatus.INVITED &&
                 (d.SeatsAvailable > 0 || d.Seats == 0)).OrderByDescending(a => a.Created).ToList());
 
             // Declined also takes pending invitations whose seats are used up. For example, Seats
             // 10 and SeatsAvailable 0 lands here, while Seats 0 and SeatsAvailable 0 stays in
             // incoming. This list is sorted by Start, earliest first.
             RejectedIxdetecs = Mapper.Map(
-                cachedMsgs.Where(d => d.MyInviteStatus == InviteStatus.Rejected ||
-                (d.MyInviteStatus == InviteStatus.Pending && d.SeatsAvailable == 0 && d.Seats != 0)).OrderBy(a => a.Start).ToList());
+                cachedMsgs.Where(d => d.MyInviteStatus == InviteeStatus.DECLINED ||
+                (d.MyInviteStatus == InviteeStatus.INVITED && d.SeatsAvailable == 0 && d.Seats != 0)).OrderBy(a => a.Start).ToList());
 
             // Only accepted invitations that are still active are listed, ordered by Start,
             // earliest first.
             AcceptedIxdetecs = Mapper.Map(
-                cachedMsgs.Where(d => d.MyInviteStatus == InviteStatus.Accepted && d.IsActive).OrderBy(a => a.Start).ToList());
+                cachedMsgs.Where(d => d.MyInviteStatus == InviteeStatus.ACCEPTED && d.IsActive).OrderBy(a => a.Start).ToList());
 
             SetCurrentView(CurrentView);
         }

@@ -4,7 +4,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
     using System.Linq;
 
     using Ixdetec.Client.ClientService.Model;
-    using Ixdetec.Client.ClientService.Resources;
+    using static Ixdetec.Client.ClientService.Resources;
     using Ixdetec.Client.ClientService.Style;
 
     using Xamarin.Forms;
@@ -58,14 +58,14 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
             InvitedInviteesHeaderVisible = !isPerimeterIxdetec;
 
             // List visibility
-            AcceptedInviteesVisible = inviteeStatus == IxdetecInviteeStatus.Accept;
-            DeclinedInviteesVisible = inviteeStatus == IxdetecInviteeStatus.Decline;
-            InvitedInviteesVisible = inviteeStatus == IxdetecInviteeStatus.New;
+            AcceptedInviteesVisible = inviteeStatus == InviteeStatus.ACCEPTED;
+            DeclinedInviteesVisible = inviteeStatus == InviteeStatus.DECLINED;
+            InvitedInviteesVisible = inviteeStatus == InviteeStatus.INVITED;
 
             // Collapse Image visibility
-            AcceptedInviteesCollapseImage = GetCollapseImage(IxdetecInviteeStatus.Accept);
-            DeclinedInviteesCollapseImage = GetCollapseImage(IxdetecInviteeStatus.Decline);
-            InvitedInviteesCollapseImage = GetCollapseImage(IxdetecInviteeStatus.New);
+            AcceptedInviteesCollapseImage = GetCollapseImage(InviteeStatus.ACCEPTED);
+            DeclinedInviteesCollapseImage = GetCollapseImage(InviteeStatus.DECLINED);
+            InvitedInviteesCollapseImage = GetCollapseImage(InviteeStatus.INVITED);
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
         {
             switch (status)
             {
-                case IxdetecInviteeStatus.Accept:
+                case InviteeStatus.ACCEPTED:
                     // An empty group gets no icon, which signals that the header has nothing to
                     // expand.
                     if (!AcceptedInvitees.Any())
@@ -85,13 +85,13 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                         return null;
                     }
                     return AcceptedInviteesVisible ? Images.CollapseIconGrey : Images.NextIconGrey;
-                case IxdetecInviteeStatus.New:
+                case InviteeStatus.INVITED:
                     if (!InvitedInvitees.Any())
                     {
                         return null;
                     }
                     return InvitedInviteesVisible ? Images.CollapseIconGrey : Images.NextIconGrey;
-                case IxdetecInviteeStatus.Decline:
+                case InviteeStatus.DECLINED:
                     if (!DeclinedInvitees.Any())
                     {
                         return null;
@@ -108,7 +108,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
         private void ExecuteAcceptedHeaderCommand()
         {
             AcceptedInviteesVisible = !AcceptedInviteesVisible;
-            // The literal passed here must match IxdetecInviteeStatus.Accept for the switch in
+            // The literal passed here must match InviteeStatus.ACCEPTED for the switch in
             // GetCollapseImage to select the accepted branch.
             AcceptedInviteesCollapseImage = GetCollapseImage(1);
         }
@@ -119,7 +119,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
         private void ExecuteInvitedHeaderCommand()
         {
             InvitedInviteesVisible = !InvitedInviteesVisible;
-            // The literal must match IxdetecInviteeStatus.New, or the default next icon is
+            // The literal must match InviteeStatus.INVITED, or the default next icon is
             // returned instead of the unanswered group's icon.
             InvitedInviteesCollapseImage = GetCollapseImage(0);
         }
@@ -130,7 +130,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
         private void ExecuteDeclinedHeaderCommand()
         {
             DeclinedInviteesVisible = !DeclinedInviteesVisible;
-            // The literal must match IxdetecInviteeStatus.Decline so the declined branch of
+            // The literal must match InviteeStatus.DECLINED so the declined branch of
             // GetCollapseImage is used.
             DeclinedInviteesCollapseImage = GetCollapseImage(2);
         }

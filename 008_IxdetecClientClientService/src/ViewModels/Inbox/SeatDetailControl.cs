@@ -1,4 +1,3 @@
-using TelraTec.Forms.Core.Controls;
 using Xamarin.Forms;
 using Ixdetec.Client.ClientService.Style;
 using Ixdetec.Client.ClientService.Views;

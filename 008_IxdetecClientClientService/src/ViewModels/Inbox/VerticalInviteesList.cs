@@ -1,5 +1,4 @@
 using System;
-using TelraTec.Forms.Core.Controls;
 using Xamarin.Forms;
 using System.Collections.ObjectModel;
 using Ixdetec.Client.ClientService.Style;
@@ -8,10 +7,7 @@ using Ixdetec.Client.ClientService.Views;
 using Ixdetec.Client.ClientService.Views.Controls;
 using Ixdetec.Client.ClientService.Model;
 using Ixdetec.Shared.Model;
-using Ixdetec.Shared.Tools;
-using Resources;
-using Ixdetec.Client.ClientService.Commands;
-using Ixdetec.Shared.Localization;
+using Invitee = Ixdetec.Client.ClientService.Model.Invitee;
 
 
 namespace Ixdetec.Client.ClientService.ViewModels.Inbox
@@ -194,7 +190,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                     case InviteStatus.Declined:
                         return Resources.Screens.InviteeListStatusDeclined();
 
-                    case InviteStatus.UnAnswared:
+                    case InviteStatus.Invited:
                         return Resources.Screens.InviteeListStatusUnAnswered();
 
                     // Any other status gets an empty label under the count.

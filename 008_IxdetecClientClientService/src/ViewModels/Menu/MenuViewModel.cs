@@ -836,7 +836,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Menu
 		void OnIxdetecDetail(IxdetecDetail message)
 		{
 			Device.BeginInvokeOnMainThread(async () => {
-				_detailIxdetecViewModel = new DetailIxdetecViewModel(Navigation, message.Ixdetec);
+				_detailIxdetecViewModel = new DetailIxdetecViewModel(Navigation, message.IxdetecId);
 				await Navigation.PushAsync(new Views.Inbox.DetailIxdetecPage(_detailIxdetecViewModel));
 			});
 		}

@@ -1,10 +1,7 @@
 using Xamarin.Forms;
 using Ixdetec.Client.ClientService.Views.Controls;
-using TelraTec.Client.Framework.ViewModel;
 using Ixdetec.Client.ClientService.Style;
-using Ixdetec.Client.ClientService.Framework;
 using Ixdetec.Client.ClientService.Model;
-using Ixdetec.Client.ClientService.ViewModels.Inbox.Cells;
 
 namespace Ixdetec.Client.ClientService.ViewModels.Inbox.Controls
 

@@ -3,10 +3,6 @@ using Xamarin.Forms;
 using Ixdetec.Client.ClientService.Views.Controls;
 using Ixdetec.Client.ClientService.Style;
 using Toasts.Forms.Plugin.Abstractions;
-using TelraTec.Complements.Commands;
-using TelraTec.Complements.Constants;
-using Ixdetec.Client.ClientService.ViewModels.Modals;
-using Ixdetec.Client.ClientService.Models;
 
 namespace Ixdetec.Client.ClientService.ViewModels.Inbox.Controls
 {

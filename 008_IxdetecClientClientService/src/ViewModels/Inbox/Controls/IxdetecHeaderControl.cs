@@ -1,8 +1,6 @@
 using Ixdetec.Client.ClientService.Style;
 using Ixdetec.Client.ClientService.Views.Controls;
 using TelraTec.Forms;
-using TelraTec.Client.Framework.ViewModel;
-using Ixdetec.Shared.Service;
 using Xamarin.Forms;
 
 namespace Ixdetec.Client.ClientService.ViewModels.Inbox.Controls

@@ -1,11 +1,8 @@
 using Xamarin.Forms;
 using Ixdetec.Client.ClientService.Views.Controls;
 using Ixdetec.Client.ClientService.Style;
-using Ixdetec.Client.ClientService.Resources;
-using Plugin.Media.Abstractions;
-using Plugin.Media;
+using static Ixdetec.Client.ClientService.Resources;
 using Toasts.Forms.Plugin.Abstractions;
-using TelraTec.Complements.Commands;
 
 namespace Ixdetec.Client.ClientService.ViewModels.Inbox.Controls
 {

@@ -1,12 +1,7 @@
-using TelraTec.Forms.Core.Controls;
-using Ixdetec.Client.ClientService.ViewModels.Guard;
 using Xamarin.Forms;
 using Ixdetec.Client.ClientService.Style;
 using Ixdetec.Client.ClientService.Views;
 using Ixdetec.Client.ClientService.Views.Controls;
-using Resources;
-using Ixdetec.Client.ClientService.Commands;
-using Ixdetec.Shared.Localization;
 
 namespace Ixdetec.Client.ClientService.ViewModels.Inbox.Controls
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using TelraTec.Client.Forms.Core.Controls;
 using Ixdetec.Client.ClientService.Style;
 using Xamarin.Forms;
 using Dimensions=Ixdetec.Client.ClientService.Style.Dimensions;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Globalization;
-using TelraTec.Client.Forms.Core.Controls;
 using Ixdetec.Client.ClientService.ViewModels.Inbox;
 using Xamarin.Forms;
 
