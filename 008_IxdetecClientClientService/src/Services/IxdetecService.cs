@@ -952,6 +952,8 @@ namespace Ixdetec.Client.ClientService.Services
 
                     // Reloaded from local storage even when the response had no user.
                     this.ActiveAccount = this.DataService.RetrieveAccount(this.ActiveAccount.AccountId);
+
+                    this.CheckRevisions();
                 }
             });
         }
@@ -1147,10 +1149,13 @@ namespace Ixdetec.Client.ClientService.Services
                     {
                         Resources.UpdateLanguage(response.Languages);
                     }
+
+                    if (!wait)
+                        CheckRevisions();
                 }
             });
 
-            // Only a waiting call checks revisions afterwards.
+            // A waiting call checks revisions here; one that does not, once the reply is in.
             if (wait)
             {
                 task.Wait();
@@ -1597,6 +1602,8 @@ namespace Ixdetec.Client.ClientService.Services
                 if ((this.ActiveAccount.LastServerIxdetecUpdate == 0L || !this.ActiveAccount.LastServerIxdetecUpdate.Equals(revision)))
                     this.ActiveAccount.LastServerIxdetecUpdate = revision;
             }
+
+            MessengerHub.IxdetecsSynced.Publish(this, result != null);
         }
 
         private async Task InnerSyncActivities(Boolean checkRevisions = true)
@@ -1795,6 +1802,8 @@ namespace Ixdetec.Client.ClientService.Services
 
             if (this.ActiveAccount.LastSync > 0L && moreData)
                 await this.InnerSyncIxdetecs(false);
+
+            MessengerHub.IxdetecsSynced.Publish(this, response != null && response.Ixdetecs != null && response.Ixdetecs.Count > 0);
 
             if (checkRevisions)
                 this.CheckRevisions();

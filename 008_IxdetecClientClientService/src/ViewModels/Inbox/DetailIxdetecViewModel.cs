@@ -58,6 +58,8 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
         {
             _ixdetecId = ixdetecId;
             Reload();
+            // The inbox took the loading flag for the tap that opened this screen.
+            App.IsLoading = false;
         }
 
         public Model.Ixdetec Ixdetec => _ixdetec;
