@@ -1764,10 +1764,6 @@ namespace Ixdetec.Client.ClientService.Services
             if (checkRevisions)
                 this.CheckRevisions();
 
-            // Told once, by the outermost call: the calls for further pages pass checkRevisions false.
-            if (sendSyncedMessage && checkRevisions)
-                MessengerHub.ContactsSyncedFromServer.Publish(this, response != null && response.Contacts != null && response.Contacts.Count > 0);
-
             return true;
         }
 

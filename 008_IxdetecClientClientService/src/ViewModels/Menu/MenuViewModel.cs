@@ -706,7 +706,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Menu
 
 		async void ShowSelectContacts(Ixdetec.Client.ClientService.Model.Ixdetec ixdetec)
 		{
-			_selectContactsViewModel = new SelectContactsViewModel(Navigation, ixdetec);
+			_selectContactsViewModel = new SelectContactsViewModel(Navigation, ixdetec.Invitees, ixdetec.IxdetecId, ixdetec.OwnerUserId, true);
 			await Navigation.PushAsync(new SelectContactsPage(_selectContactsViewModel));
 		}
 
