@@ -1,6 +1,7 @@
 using Xamarin.Forms;
 using Ixdetec.Client.ClientService.Views.Controls;
 using Ixdetec.Client.ClientService.Style;
+using static Ixdetec.Client.ClientService.Resources;
 using Toasts.Forms.Plugin.Abstractions;
 
 namespace Ixdetec.Client.ClientService.ViewModels.Inbox.Controls
