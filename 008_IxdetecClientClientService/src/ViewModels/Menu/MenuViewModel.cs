@@ -706,7 +706,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Menu
 
 		async void ShowSelectContacts(Ixdetec.Client.ClientService.Model.Ixdetec ixdetec)
 		{
-			_selectContactsViewModel = new SelectContactsViewModel(Navigation, ixdetec);
+			_selectContactsViewModel = new SelectContactsViewModel(Navigation, ixdetec.Invitees, ixdetec.IxdetecId, ixdetec.OwnerUserId, true);
 			await Navigation.PushAsync(new SelectContactsPage(_selectContactsViewModel));
 		}
 
@@ -836,7 +836,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Menu
 		void OnIxdetecDetail(IxdetecDetail message)
 		{
 			Device.BeginInvokeOnMainThread(async () => {
-				_detailIxdetecViewModel = new DetailIxdetecViewModel(Navigation, message.Ixdetec);
+				_detailIxdetecViewModel = new DetailIxdetecViewModel(Navigation, message.IxdetecId);
 				await Navigation.PushAsync(new Views.Inbox.DetailIxdetecPage(_detailIxdetecViewModel));
 			});
 		}
