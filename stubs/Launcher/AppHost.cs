@@ -2,7 +2,6 @@
 // the activity the package's manifest marks MainLauncher and the intent it is launched with. Shared by the
 // launcher (Program) and by the tests that start the app behind the licence check (tests/Start).
 using System;
-using System.Linq;
 using System.Reflection;
 using Android.App;
 using Android.Content;
@@ -70,17 +69,14 @@ namespace Ixdetec.Launcher
             };
         }
 
-        /// <summary>The activity the package's manifest marks MainLauncher ([Activity(MainLauncher = true)]).</summary>
-        public static Type MainLauncherActivity()
-        {
-            return Assembly.Load(AppPackage).GetTypes().Single(t => typeof(Activity).IsAssignableFrom(t)
-                && t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
-        }
-
-        /// <summary>The intent Android's home screen launches an app with.</summary>
+        /// <summary>
+        /// The intent Android's home screen starts the app with: MAIN, naming the activity the package's manifest
+        /// marks MainLauncher ([Activity(MainLauncher = true)] in the installed package, the Android head).
+        /// </summary>
         public static Intent LaunchIntent()
         {
-            return new Intent("android.intent.action.MAIN");
+            Assembly.Load(AppPackage);
+            return new Intent(AndroidHost.Application, AndroidHost.FindMainLauncher()).SetAction("android.intent.action.MAIN");
         }
     }
 }

@@ -4,7 +4,6 @@
 // SplashActivity.OnCreate registers a ServiceStack licence with a placeholder key, which ServiceStack refuses;
 // the launcher reports that refusal and exits (the tests begin behind it: tests/Start).
 using System;
-using Android.App;
 using Android.Host;
 using ServiceStack;
 using Xamarin.Forms.Platform.Android;
@@ -36,11 +35,9 @@ namespace Ixdetec.Launcher
                 AndroidHost.MainLoop.Quit();
             };
 
-            var type = AppHost.MainLauncherActivity();
-            var activity = (Activity)Activator.CreateInstance(type);
-            activity.Intent = AppHost.LaunchIntent();
-            Console.WriteLine("starting " + type.FullName + ": OnCreate");
-            AndroidHost.MainLoop.BeginInvoke(() => activity.PerformCreate(null));
+            var intent = AppHost.LaunchIntent();
+            Console.WriteLine("starting " + intent.ActivityType.FullName + " (MainLauncher): OnCreate");
+            AndroidHost.MainLoop.BeginInvoke(() => AndroidHost.Launch(intent));
             try
             {
                 AndroidHost.MainLoop.Run();

@@ -36,6 +36,9 @@ namespace Ixdetec.Server
 
         public string BaseUrl { get; private set; }
 
+        /// <summary>Raised with each message the server is sent, before it answers it.</summary>
+        public event Action<BaseMessage> Received;
+
         /// <summary>Starts listening on 127.0.0.1 at the port (0 = a free one) and returns the base URL, ending in "/".</summary>
         public string Start(int port = 0)
         {
@@ -155,6 +158,8 @@ namespace Ixdetec.Server
                 body = reader.ReadToEnd();
             }
             var message = type == null ? null : JsonSerializer.DeserializeFromString(body, type) as BaseMessage;
+            if (message != null)
+                Received?.Invoke(message);
             var reply = message == null ? null : Backend.Handle(message, new Call(baseUrl, client));
             if (reply == null)
             {

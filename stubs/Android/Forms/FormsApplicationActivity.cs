@@ -85,6 +85,7 @@ namespace Xamarin.Forms.Platform.Android
             if (page == null)
                 return;
             Watch(page);
+            EnablePlatform(page);
             page.SendAppearing();
             PageShown?.Invoke(this, Current(page));
         }
