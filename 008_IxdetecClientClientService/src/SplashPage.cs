@@ -115,7 +115,7 @@ namespace Ixdetec.Client.ClientService
                 else
                 {
                     TelraTec.Client.CxApp.Log.Trace("No internet showed. Quit?");
-                    App.ShowOKMessageBox(string.Empty, Resources.Messages.NoNetwork(), ApplicationService.Quit);
+                    App.ShowOKMessageBox(string.Empty, Ixdetec.Client.ClientService.Resources.Messages.NoNetwork(), ApplicationService.Quit);
                 }
             }
         }
