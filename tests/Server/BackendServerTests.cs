@@ -16,8 +16,8 @@ using Xunit;
 namespace Ixdetec.Tests.Server
 {
     /// <summary>
-    /// The backend replacement started in-process and driven through the app's service agent (009 Client on the
-    /// Android host stand-in). To move onto WebService / IxdetecService once those compile.
+    /// The rules of the backend replacement the sync rests on, through the app's service agent (009 Client on the
+    /// Android host stand-in); the jobs themselves go through IxdetecService in ClientAgainstBackendTests.
     /// </summary>
     [Collection(AndroidHostCollection.Name)]
     public class BackendServerTests : IDisposable
@@ -43,7 +43,7 @@ namespace Ixdetec.Tests.Server
             await Send<RegisterResponse>(new Register { Email = email, Password = "secret-" + firstname, User = new User { Firstname = firstname, Lastname = "Test" } });
 
         [Fact]
-        public async Task SignInChecksThePasswordAndTheToken()
+        public async Task SignInErrorCodesAndTheTokenCheck()
         {
             var registered = await Register("ann@example.org", "Ann");
 
@@ -74,7 +74,7 @@ namespace Ixdetec.Tests.Server
         }
 
         [Fact]
-        public async Task AnIxdetecReachesTheInviteeThroughTheRevisionSync()
+        public async Task AContactInviteeSeesTheIxdetecAndTheOwnerSeesTheAnswer()
         {
             var ann = (await Register("ann@example.org", "Ann")).User;
             var bob = await Register("bob@example.org", "Bob");
