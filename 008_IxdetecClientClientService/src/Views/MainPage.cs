@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using TelraTec.Client;
-using TelraTec.Forms.PageMaster;
 using Ixdetec.Client.ClientService.MessengerHub;
 using Ixdetec.Client.ClientService.Platform;
 using Ixdetec.Client.ClientService.ViewModels.Inbox;
