@@ -44,6 +44,7 @@ namespace Ixdetec.Client.ClientService
             MessengerHub.ShowInformation.Subscribe(this, OnShowInformation);
             MessengerHub.ShowActivityInformation.Subscribe(this, OnShowActivityInformation);
             MessengerHub.ShowWarning.Subscribe(this, OnShowWarning);
+            MessengerHub.ShowHUDError.Subscribe(this, OnShowHUDError);
             MessengerHub.NoInternet.Subscribe(this, OnNoInternet);
         }
 
@@ -129,6 +130,11 @@ namespace Ixdetec.Client.ClientService
         /// Unlike the error and information handlers, this runs on whatever thread published the
         /// message.
         /// </summary>
+        private void OnShowHUDError(ShowHUDError message)
+        {
+            Device.BeginInvokeOnMainThread(() => TelraTec.Client.CxApp.ProgressIndicator.Show(message.Message, TelraTec.CxProgressIndicatorType.Error));
+        }
+
         private void OnShowWarning(ShowWarning message)
         {
             DismissUIInteractions();

@@ -246,6 +246,10 @@ namespace Ixdetec.Client.ClientService
                 {
                     return string.Format(CxTranslationManager.GetText("Screens.LastNameField", "Last name", languageId ?? CurrentLanguageId));
                 }
+                public static string NameField(string languageId = null)
+                {
+                    return string.Format(CxTranslationManager.GetText("Screens.NameField", "Name", languageId ?? CurrentLanguageId));
+                }
                 public static string PasswordField(string languageId = null)
                 {
                     return string.Format(CxTranslationManager.GetText("Screens.PasswordField", "Password", languageId ?? CurrentLanguageId));
@@ -1024,6 +1028,14 @@ namespace Ixdetec.Client.ClientService
                 public static string InvalidUrl(string languageId = null)
                 {
                     return string.Format(CxTranslationManager.GetText("Messages.InvalidUrl", "The Url is not in a correct format.", languageId ?? CurrentLanguageId));
+                }
+                public static string MessageNeedDifferentMobileNumber(string languageId = null)
+                {
+                    return string.Format(CxTranslationManager.GetText("Messages.MessageNeedDifferentMobileNumber", "This is your own mobile number. Please enter the mobile number of your contact.", languageId ?? CurrentLanguageId));
+                }
+                public static string MessageNeedDifferentEmail(string languageId = null)
+                {
+                    return string.Format(CxTranslationManager.GetText("Messages.MessageNeedDifferentEmail", "This is your own email address. Please enter the email address of your contact.", languageId ?? CurrentLanguageId));
                 }
         }
 

@@ -3,7 +3,6 @@ using Ixdetec.Client.ClientService.Style;
 using Ixdetec.Client.ClientService.ViewModels;
 using Ixdetec.Client.ClientService.ViewModels.Contact;
 using Ixdetec.Client.ClientService.Views.Controls;
-using Ixdetec.Client.ClientService.Views.Message;
 using Xamarin.Forms;
 
 namespace Ixdetec.Client.ClientService.Views.Contact

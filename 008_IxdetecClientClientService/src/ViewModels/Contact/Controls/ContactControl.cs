@@ -1,6 +1,5 @@
 using System;
 using TelraTec.Forms;
-using TelraTec.Forms.Core;
 using Ixdetec.Client.ClientService.Views.Controls;
 using Xamarin.Forms;
 
@@ -62,7 +61,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Contact.Controls
 			_button = new CLButton()
 			{
 				BackgroundColor = Color.Transparent,
-				TextColor = Style.Colors.White
+				TextColor = ClientService.Style.Colors.White
 			};
 			_button.Clicked += (o, e) =>
 			{
@@ -71,7 +70,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Contact.Controls
 			_label = new CLLabel()
 			{
 				XAlign = TextAlignment.Center,
-				Font = Style.Fonts.Light(12)
+				Font = ClientService.Style.Fonts.Light(12)
 			};
 			_label.SetBinding(CLLabel.TextProperty, new Binding(nameof(ContactViewModel.ShortName)));
 
