@@ -61,7 +61,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 TextColor = Color.White,
                 XAlign = TextAlignment.Center,
                 YAlign = TextAlignment.Center,
-                Text = Resources.Screens.FreeSeats()
+                Text = Ixdetec.Client.ClientService.Resources.Screens.FreeSeats()
             };
 
             internalGrid.Children.Add(bottomMessage);

@@ -185,13 +185,13 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 switch (_inviteStatus)
                 {
                     case InviteStatus.Accepted:
-                        return Resources.Screens.InviteeListStatusAccepted();
+                        return Ixdetec.Client.ClientService.Resources.Screens.InviteeListStatusAccepted();
 
                     case InviteStatus.Declined:
-                        return Resources.Screens.InviteeListStatusDeclined();
+                        return Ixdetec.Client.ClientService.Resources.Screens.InviteeListStatusDeclined();
 
                     case InviteStatus.Invited:
-                        return Resources.Screens.InviteeListStatusUnAnswered();
+                        return Ixdetec.Client.ClientService.Resources.Screens.InviteeListStatusUnAnswered();
 
                     // Any other status gets an empty label under the count.
                     default:
