@@ -641,6 +641,26 @@ namespace Ixdetec.Client.ClientService
                 {
                     return string.Format(CxTranslationManager.GetText("Screens.ConfirmMobile", "Confirm mobile", languageId ?? CurrentLanguageId));
                 }
+                public static string VerifyEmailText(string languageId = null)
+                {
+                    return string.Format(CxTranslationManager.GetText("Screens.VerifyEmailText", "We sent a link to this email address. Open it to confirm the address, then tap Confirm email.", languageId ?? CurrentLanguageId));
+                }
+                public static string VerifyEmailPlaceholder(string languageId = null)
+                {
+                    return string.Format(CxTranslationManager.GetText("Screens.VerifyEmailPlaceholder", "Confirmation", languageId ?? CurrentLanguageId));
+                }
+                public static string VerifyMobileText(string languageId = null)
+                {
+                    return string.Format(CxTranslationManager.GetText("Screens.VerifyMobileText", "We sent a link to this mobile number. Open it to confirm the number, then tap Confirm mobile.", languageId ?? CurrentLanguageId));
+                }
+                public static string VerifyMobilePlaceholder(string languageId = null)
+                {
+                    return string.Format(CxTranslationManager.GetText("Screens.VerifyMobilePlaceholder", "Confirmation", languageId ?? CurrentLanguageId));
+                }
+                public static string RestartForLanguage(string languageId = null)
+                {
+                    return string.Format(CxTranslationManager.GetText("Screens.RestartForLanguage", "Some texts change to the new language the next time Ixdetec starts.", languageId ?? CurrentLanguageId));
+                }
                 public static string MobileNumberFormatDescription(string languageId = null)
                 {
                     return string.Format(CxTranslationManager.GetText("Screens.MobileNumberFormatDescription", "Your mobile number in international format.\n (+ countrycode + area code + number)", languageId ?? CurrentLanguageId));

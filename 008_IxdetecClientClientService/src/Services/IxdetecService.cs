@@ -958,6 +958,23 @@ namespace Ixdetec.Client.ClientService.Services
             });
         }
 
+        /// <summary>
+        /// Whether the key named in the registration is confirmed. The server confirms a key through
+        /// the link it sent to it, so the user is read again from the server and stored first.
+        /// </summary>
+        public async Task<bool> VerifyUserKeyAsync(UserKeyRegistration registration)
+        {
+            var result = await this.WebService.RetrieveUser();
+            if (result != null && result.User != null)
+            {
+                this.DataService.RegisterUserFromServer(result.User);
+                this.ActiveAccount = this.DataService.RetrieveAccount(this.ActiveAccount.AccountId);
+                MessengerHub.ReloadUserKeys.Publish(this);
+            }
+            var key = registration.Email ?? registration.Mobile;
+            return this.ActiveAccount.UserKeySet.Any(k => k.Key == key && k.IsActive);
+        }
+
         public async Task SaveActiveAccount(String password = null, Boolean saveOnServer = false)
         {
             if (saveOnServer == true)
@@ -991,7 +1008,7 @@ namespace Ixdetec.Client.ClientService.Services
             this.DataService.RegisterAccount(this.ActiveAccount);
         }
 
-        public async Task SaveAvatar(byte[] image)
+        public async Task<bool> SaveAvatar(byte[] image)
         {
             var avatarUrl = await this.WebService.PostAvatar(new PostAvatar { Data = image });
             // An empty URL leaves the account as it was; the change event is published either way.
@@ -1002,6 +1019,7 @@ namespace Ixdetec.Client.ClientService.Services
             }
 
             MessengerHub.AvatarChanged.Publish(this);
+            return !String.IsNullOrEmpty(avatarUrl);
         }
 
         public void SaveSettings()

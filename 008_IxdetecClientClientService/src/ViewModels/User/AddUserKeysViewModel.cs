@@ -9,6 +9,8 @@ using Ixdetec.Shared.Model;
 using FluentValidation;
 using FluentValidation.Results;
 using Xamarin.Forms;
+using KeyType = Ixdetec.Shared.Model.KeyType;
+using UserKey = Ixdetec.Client.ClientService.Model.UserKey;
 
 namespace Ixdetec.Client.ClientService.ViewModels.User
 {
@@ -175,7 +177,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
             if (PlatformImplementation.FacebookService.AccessToken != null)
             {
                 ShowHUD();
-                SaveUserKey(PlatformImplementation.FacebookService.AccessToken, KeyType.Facebook);
+                SaveUserKey(PlatformImplementation.FacebookService.AccessToken, KeyType.FacebookId);
                 // The token is cleared right after SaveUserKey starts; because SaveUserKey is not
                 // awaited, the HUD closes before the save completes.
                 PlatformImplementation.FacebookService.CloseAndClearTokenInformation();
@@ -205,16 +207,15 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
             var userKey = new UserKey
             {
                 Key = key,
-                KeyType = keyType
+                KeyType = keyType.ToStringValue()
             };
 
             if (FromSetup)
             {
-                // hardSave false keeps the setup path from committing the key as a final save; the
-                // returned flag is passed back unchanged.
+                // The returned flag is passed back unchanged.
                 var success = await App
                     .IxdetecService
-                    .UpdateUserKeysAsync(userKeys: new[] { userKey }, hardSave: false);
+                    .PostUserKey(userKey);
 
                 ((ConfirmationPage)PresentedPage).Value = success;
                 // PresentedPage must be a ConfirmationPage on this path, or the cast throws before
@@ -223,7 +224,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
             }
             else
             {
-                var success = await App.IxdetecService.AddUserKeysAsync(new[] {userKey});
+                var success = await App.IxdetecService.PostUserKey(userKey);
                 // On failure nothing is shown here, and the user stays on this screen.
                 if (success)
                 {
@@ -264,7 +265,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
 
                         // Facebook keys are proved by the access token itself, so no verification
                         // screen is needed.
-                        case KeyType.Facebook:
+                        case KeyType.FacebookId:
                             break;
                         default:
                             // Any new KeyType must get its own case here or adding it throws.

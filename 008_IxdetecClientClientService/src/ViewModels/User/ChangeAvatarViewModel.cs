@@ -60,7 +60,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
         /// </summary>
         private readonly TaskScheduler _scheduler = TaskScheduler.FromCurrentSynchronizationContext();
 
-        public ChangeAvatarViewModel(INavigation navigation, bool fromRegistration)
+        public ChangeAvatarViewModel(INavigation navigation, bool fromRegistration = false)
             : base(navigation)
         {
             FromRegistration = fromRegistration;
@@ -116,8 +116,8 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
                     return stream;
                 });
 
-                // Avatar must already be bound by the view; if it is null this throws and the
-                // loading flag is still released by the finally block.
+                // Avatar is the view's image, handed over by the page; the bytes are the picture
+                // as picked until the view sends back a zoomed copy.
                 ZoomedImage = Avatar.LoadImage(source);
 
                 // You are supposed to dispose this thing once you don't need the image bytes anymore
@@ -201,7 +201,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
 
             try
             {
-                var success = await App.IxdetecService.UpdateAvatarAsync(ZoomedImage);
+                var success = await App.IxdetecService.SaveAvatar(ZoomedImage);
                 if (success)
                 {
                     // After registration the flow continues to the next setup screen; from

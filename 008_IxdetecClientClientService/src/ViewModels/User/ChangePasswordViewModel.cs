@@ -1,11 +1,9 @@
 using System;
-using TelraTec.Forms.Core;
 using Xamarin.Forms;
 using Ixdetec.Client.ClientService.Views;
 using FluentValidation;
 using FluentValidation.Results;
 using Ixdetec.Client.ClientService.Style;
-using TelraTec.Forms.Core.ViewModel;
 using System.Globalization;
 
 namespace Ixdetec.Client.ClientService.ViewModels.User
@@ -23,7 +21,8 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
 
         /// <summary>
         /// Stays on the screen when validation fails, so the view can show the errors stored in
-        /// ValidationResult; it only goes back when every rule passes.
+        /// ValidationResult; only when every rule passes is the new password sent and the screen
+        /// closed.
         /// </summary>
         protected async override void ExecuteAcceptCommand ()
         {
@@ -32,16 +31,17 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
             ValidationResult = new Validator().Validate(this);
             if (ValidationResult.IsValid)
             {
-                await Navigation.PopAsync ();
+                await App.IxdetecService.SaveActiveAccount(Password1, true);
+                await PopViewModelAsync ();
             }
         }
 
         /// <summary>
-        /// Goes back without the page transition animation and without validating the entries.
+        /// Goes back without validating the entries.
         /// </summary>
         protected async override void ExecuteCancelCommand ()
         {
-            await Navigation.PopAsync (false);
+            await PopViewModelAsync ();
         }
 
         #region Properties

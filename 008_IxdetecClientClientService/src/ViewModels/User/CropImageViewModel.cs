@@ -1,12 +1,5 @@
-using TelraTec.Forms.Core;
 using Xamarin.Forms;
 using Ixdetec.Client.ClientService.Views;
-using Shared.ServiceStack.Service.Operations;
-using Shared.ServiceStack.Models;
-using Shared.Shared.Models;
-using Ixdetec.Client.ClientService.Plugins;
-using Shared.ServiceStack.Service;
-using TelraTec.Client.ServiceStack.Services;
 
 namespace Ixdetec.Client.ClientService.ViewModels.User
 {

@@ -1,7 +1,6 @@
 using System;
 using TelraTec;
 using TelraTec.Client.DI;
-using TelraTec.Client.Forms;
 using Xamarin.Forms;
 using FluentValidation;
 using FluentValidation.Results;
@@ -33,6 +32,21 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
         #endregion
 
         #region Readonly Properties
+
+        public const string AccountPropertyName = "Account";
+        private Account _account = default(Account);
+        public Account Account
+        {
+            get
+            {
+                return _account;
+            }
+
+            set
+            {
+                SetProperty(ref _account, value, AccountPropertyName);
+            }
+        }
 
         public const string FirstNamePropertyName = "FirstName";
         private string _firstName = default(string);
@@ -242,6 +256,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
 
         void CustomOnLanguageChanged()
         {
+            Language = Resources.CurrentLanguage.Name;
         }
 
         #region Events
@@ -364,25 +379,22 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
                 return;
             } 
 
-            // The avatar URL is recovered from the ImageSource's string form by removing the
-            // "File: " prefix. Any other kind of source would keep its own ToString text.
-            var account = new Account
-            {
-                Firstname = FirstName,
-                Lastname = LastName,
-                AvatarUrl = AvatarSource.ToString().Replace("File: ", "")
-            };
+            // The names go into the active account, which is sent to the server and stored
+            // locally; the avatar is saved on its own screen.
+            var account = App.IxdetecService.ActiveAccount;
+            account.Firstname = FirstName;
+            account.Lastname = LastName;
 
-            await App.IxdetecService.UpdateProfile(account);
+            await App.IxdetecService.SaveActiveAccount(null, true);
 
-            // Dismiss runs only after UpdateProfile completes, so an exception from the update
+            // The page closes only after the save completes, so an exception from the update
             // leaves the screen open.
-            await Dismiss();
+            await PopViewModelAsync();
         }
        
         protected async override void ExecuteCancelCommand()
         {
-            await Dismiss();
+            await PopViewModelAsync();
         }
         #endregion
     }

@@ -1,5 +1,4 @@
 using FluentValidation;
-using TelraTec.Client.Forms;
 using Xamarin.Forms;
 using TelraTec;
 using Style = Ixdetec.Client.ClientService.Style;

@@ -1,6 +1,5 @@
 using System;
 using FluentValidation;
-using TelraTec.Client.Forms;
 using Xamarin.Forms;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -76,7 +75,14 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
         async void ExecuteSelectCommand(LanguageViewModel language)
         {
 
-            Resources.CurrentLanguage = language.Language;
+            Resources.CurrentLanguageId = language.Language.Id;
+            // Kept for the next start, on the device and with the account, whose language wins at
+            // sign-in; then every open view model retranslates.
+            App.IxdetecService.Setting.LastUsedLanguageCode = language.Language.Id;
+            App.IxdetecService.SaveSettings();
+            App.IxdetecService.ActiveAccount.Language = language.Language.Id;
+            await App.IxdetecService.SaveActiveAccount(null, true);
+            SendLanguageChanged();
            
             if (!FromSetup)
             {

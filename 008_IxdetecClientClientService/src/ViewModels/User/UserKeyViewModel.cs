@@ -1,9 +1,8 @@
+using System;
+using System.Threading.Tasks;
 using TelraTec.Forms;
 using Ixdetec.Client.ClientService.Style;
-using Ixdetec.Client.ClientService.ViewModels.Activity;
-using Ixdetec.Client.ClientService.ViewModels.Event;
 using Ixdetec.Client.ClientService.Views;
-using Ixdetec.Client.ClientService.Views.Event;
 using Ixdetec.Shared.Model;
 using Xamarin.Forms;
 
@@ -40,7 +39,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
                 return Images.MailCircleIconBlue;
             else if (_userKey.KeyType == KeyType.Mobile.ToStringValue())
                 return Images.PhoneCircleIconBlue;
-            else if (_userKey.KeyType == KeyType.Facebook.ToStringValue())
+            else if (_userKey.KeyType == KeyType.FacebookId.ToStringValue())
                 return Images.FacebookCircleIconBlue;
 
             // Key types other than email, mobile and Facebook get no icon.
@@ -70,6 +69,25 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
                     return FontAttributes.None;
             }
         }
+        public enum Mode
+        {
+            Add
+        }
+
+        /// <summary>
+        /// Shows the confirmation of a key just added: the server has sent a link to the key, the
+        /// text asks the user to open it, and the button hands the token to the register callback,
+        /// which tells whether the key is now confirmed.
+        /// </summary>
+        public static async Task Show(INavigation navigation, string title, string field, string key, string button, string text,
+            string placeholder, Func<Mode> getMode, Func<string, Task<bool>> getRegisterCallback, Func<string> getAuthenticationToken)
+        {
+            if (await Application.Current.MainPage.DisplayAlert(title, field + ": " + key + "\n\n" + text, button, Resources.Screens.Cancel()))
+            {
+                await getRegisterCallback(getAuthenticationToken());
+            }
+        }
+
         #region services
 
         public override void OnLanguageChanged()

@@ -2,7 +2,6 @@ using TelraTec.Forms;
 using Ixdetec.Client.ClientService.Model;
 using Ixdetec.Client.ClientService.MessengerHub;
 using Ixdetec.Client.ClientService.Style;
-using Ixdetec.Client.ClientService.ViewModels.Event;
 using Ixdetec.Client.ClientService.Views;
 using Xamarin.Forms;
 using System;
@@ -203,8 +202,9 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
         protected override async void ExecuteCancelCommand()
         {
             // Cancel leaves the whole stack and goes back to the root page, not just one level.
-            await App.NavigationPage.Navigation.PopToRootAsync();
-            App.NavigationPage.IsBusy = false;
+            await PopViewModelAsync();
+            await Navigation.PopToRootAsync();
+            IsBusy = false;
         }
 
         #endregion

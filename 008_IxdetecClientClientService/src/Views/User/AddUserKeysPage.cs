@@ -1,5 +1,4 @@
 using Xamarin.Forms;
-using TelraTec.Interfaces;
 using Ixdetec.Client.ClientService.ViewModels.User;
 using Ixdetec.Client.ClientService.Style;
 using TelraTec.Forms;

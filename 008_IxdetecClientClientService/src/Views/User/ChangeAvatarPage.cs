@@ -1,5 +1,4 @@
 using Xamarin.Forms;
-using TelraTec.Interfaces;
 using Ixdetec.Client.ClientService.ViewModels.User;
 using TelraTec.Forms;
 using Ixdetec.Client.ClientService.Style;
@@ -60,6 +59,7 @@ namespace Ixdetec.Client.ClientService.Views.User
 			Avatar.SetBinding(ZoomImage.ZoomedImageProperty, "ZoomedImage");
 			Avatar.SetBinding(ZoomImage.ProcessImageCommandProperty, "ProcessImageCommand");
 
+			ViewModel.Avatar = Avatar;
 			stackChildren.Children.Add(Avatar);
 
 			var buttonChooseFromLibrary = new CLButton

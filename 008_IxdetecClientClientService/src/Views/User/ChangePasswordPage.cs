@@ -1,6 +1,5 @@
 using Xamarin.Forms;
 using TelraTec.Forms;
-using TelraTec.Interfaces;
 using Ixdetec.Client.ClientService.ViewModels.User;
 using Ixdetec.Client.ClientService.Style;
 using Ixdetec.Client.ClientService.Views.Controls;

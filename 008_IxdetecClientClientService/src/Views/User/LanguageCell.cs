@@ -1,9 +1,5 @@
 using Xamarin.Forms;
-using TelraTec.Forms.Core.Interfaces;
-using TelraTec.Forms.Core;
-using Shared.Shared.Models;
 using Ixdetec.Client.ClientService.Views.Controls;
-using Shared.Helpers.Interfaces;
 using Ixdetec.Client.ClientService.Style;
 
 namespace Ixdetec.Client.ClientService.Views.User

@@ -12,9 +12,9 @@ namespace Ixdetec.Client.ClientService.Views.User
 
 		protected override void SetContent ()
 		{
-			var navigationHeader = new NavigationHeader (this.ViewModel, Style.Colors.IxdetecBlue);
+			var navigationHeader = new NavigationHeader (this.ViewModel, Colors.IxdetecBlue);
 			navigationHeader.RightButtonCommand = "AddCommand";
-			navigationHeader.CustomButtonRight = Style.Images.AddIconCircle;
+			navigationHeader.CustomButtonRight = Images.AddIconCircle;
 			this.LayoutGrid.Children.Add (navigationHeader, 0, 0);
 			var stackLayout = new StackLayout {
 				Spacing = 10
