@@ -19,7 +19,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
     /// </summary>
     public class DetailIxdetecViewModel : BaseViewModel
     {
-        public const string ShowLocationMapCommandPropertyName = "ShowLocationMapCommand";
+        public string ShowLocationMapCommandPropertyName => nameof(ShowLocationMapCommand);
 
         private readonly Guid _ixdetecId;
         private Model.Ixdetec _ixdetec;
