@@ -86,8 +86,20 @@ namespace Xamarin.Forms.Platform.Android
                 return;
             Watch(page);
             EnablePlatform(page);
-            page.SendAppearing();
+            Appear(page, true);
             PageShown?.Invoke(this, Current(page));
+        }
+
+        /// <summary>As the master-detail renderer does, its master and detail pages appear and disappear with it.</summary>
+        private static void Appear(Page page, bool appearing)
+        {
+            foreach (var shown in page is MasterDetailPage masterDetail ? new[] { page, masterDetail.Master, masterDetail.Detail } : new[] { page })
+            {
+                if (appearing)
+                    shown?.SendAppearing();
+                else
+                    shown?.SendDisappearing();
+            }
         }
 
         /// <summary>The page the user sees inside a container page.</summary>
@@ -108,7 +120,7 @@ namespace Xamarin.Forms.Platform.Android
                 {
                     var stack = navigation.Navigation.NavigationStack;
                     if (stack.Count > 1)
-                        stack[stack.Count - 2].SendDisappearing();
+                        Appear(stack[stack.Count - 2], false);
                     Show(e.Page);
                 };
                 navigation.Popped += (sender, e) =>
