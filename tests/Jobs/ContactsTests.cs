@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using Android.Content;
 using Android.Host;
@@ -10,10 +11,13 @@ using Ixdetec.Client.ClientService;
 using Ixdetec.Client.ClientService.MessengerHub;
 using Ixdetec.Client.ClientService.Model;
 using Ixdetec.Client.ClientService.Services;
+using Ixdetec.Client.ClientService.ViewModels.Contact;
+using Ixdetec.Client.ClientService.Views.Contact;
 using Ixdetec.Client.Native.Utilities;
 using Ixdetec.Server;
 using Ixdetec.Tests.Droid;
 using TelraTec.Client;
+using Xamarin.Forms;
 using Xunit;
 using Data = Android.Provider.ContactsContract.CommonDataKinds;
 
@@ -29,6 +33,7 @@ namespace Ixdetec.Tests.Jobs
         public ContactsTests()
         {
             AndroidHost.Start();
+            Xamarin.Forms.Forms.Init(new Android.App.Activity(), null);
             _url = _server.Start(0);
             if (string.IsNullOrEmpty(System.Environment.GetEnvironmentVariable(CxFileStorage.DataDirectoryVariable)))
                 System.Environment.SetEnvironmentVariable(CxFileStorage.DataDirectoryVariable, Path.Combine(Path.GetTempPath(), "ixdetec-tests-" + Guid.NewGuid().ToString("N")));
@@ -44,6 +49,10 @@ namespace Ixdetec.Tests.Jobs
         private async Task<IxdetecService> StartApp()
         {
             typeof(IxdetecService).GetField("CachedSetting", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            // A new process has no open database connection: the cleared files are opened afresh.
+            foreach (var db in new[] { typeof(Client.ClientService.Database.Contact.ContactDatabase), typeof(Client.ClientService.Database.Main.MainDatabase) })
+                foreach (var field in new[] { "_sqlLiteConnection", "_sqlLiteAsyncConnection" })
+                    db.GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             System.Environment.SetEnvironmentVariable("IXDETEC_SERVICE_URL", _url);
             Register.AppStart();
             Assert.True(await Register.Init(true));
@@ -89,23 +98,32 @@ namespace Ixdetec.Tests.Jobs
             Assert.Equal(new[] { "other_7", null }, merged.Select(c => c.ExternalId));
         }
     
-        [Fact]
-        public void SyncAllContactsPostsThePhonesContactsAndMarksTheOneWithAnAccount()
+        /// <summary>
+        /// Bob (who has an account), Carl (a mobile only) and Nobody (neither) in the phone's address book; Ann
+        /// registers on a fresh app and syncs her contacts.
+        /// </summary>
+        private async Task<IxdetecService> SyncedApp()
         {
             PhoneContact(1, "Bob", "Berg", "bob@example.org", null);
             PhoneContact(2, "Carl", "Cox", null, "+45 20 12 34 56");
             PhoneContact(3, "Nobody", "Nothing", null, null);
+            await new Ixdetec.ServiceAgent.Client(_url).Register(new Ixdetec.ServiceInterface.Register { Email = "bob@example.org", Password = "secret", User = new Ixdetec.Shared.Model.User { Firstname = "Bob" } });
+            var app = await StartApp();
+            Assert.True(await app.Register("ann@example.org", "Ann", "Lee", "secret"));
+            app.ContactManager = new ContactManager();
+            await app.SyncAllContacts();
+            return app;
+        }
+
+        [Fact]
+        public void SyncAllContactsPostsThePhonesContactsAndMarksTheOneWithAnAccount()
+        {
             bool? fromPhone = null, fromServer = null;
             AndroidHost.MainLoop.Run(async () =>
             {
-                await new Ixdetec.ServiceAgent.Client(_url).Register(new Ixdetec.ServiceInterface.Register { Email = "bob@example.org", Password = "secret", User = new Ixdetec.Shared.Model.User { Firstname = "Bob" } });
-                var app = await StartApp();
-                Assert.True(await app.Register("ann@example.org", "Ann", "Lee", "secret"));
-                app.ContactManager = new ContactManager();
+                var app = await SyncedApp();
                 ContactsSyncedFromPhone.Subscribe(m => fromPhone = m.ItemsSynced);
                 ContactsSyncedFromServer.Subscribe(m => fromServer = m.ItemsSynced);
-
-                await app.SyncAllContacts();
                 await app.SyncAllContacts();
             });
 
@@ -114,6 +132,80 @@ namespace Ixdetec.Tests.Jobs
             Assert.True(contacts[0].IsIxdetecr);
             Assert.False(contacts[1].IsIxdetecr);
             Assert.Equal((true, true), (fromPhone, fromServer));
+        }
+
+        [Fact]
+        public void AContactAddedByHandIsStoredPostedAndShownUnlessItsMobileIsMalformed()
+        {
+            AndroidHost.MainLoop.Run(async () =>
+            {
+                var app = await SyncedApp();
+                var root = new NavigationPage(new ContentPage());
+                var select = new SelectContactsViewModel(root.Navigation, new ObservableCollection<ContactForList>());
+                await root.PushAsync(new SelectContactsPage(select));
+                select.ContactToolbarAddContactCommandCommand.Execute(null);
+                var page = Assert.IsType<AddContactPage>(root.CurrentPage);
+                var add = (AddContactViewModel)page.BindingContext;
+                (add.FirstName, add.LastName, add.Email, add.Mobile) = ("Dora", "Dahl", "dora@example.org", "12 34");
+
+                add.OKCommand.Execute(null);
+                Assert.False(add.MobileAndMailValidationResult.IsValid);
+                Assert.Same(page, root.CurrentPage);
+
+                add.Mobile = "+45 30 12 34 56";
+                add.OKCommand.Execute(null);
+                await Task.Delay(500);
+                var detail = Assert.IsType<ContactDetailScreen>(root.CurrentPage);
+                Assert.Equal("Dora Dahl", ((ContactViewModel)detail.BindingContext).DisplayName);
+                Assert.Equal("Dora Dahl", select.SelectedContact.DisplayName);
+                Assert.True(select.SelectedContact.IsSelected);
+                var stored = app.RetrieveContact(add.ContactId);
+                Assert.Equal(("dora@example.org", "+45 30 12 34 56"), (stored.Email, stored.Mobile));
+            });
+            var server = _server.Backend.Handle(new Ixdetec.ServiceInterface.PostContacts { UserId = App.IxdetecService.ActiveAccount.UserId, OnlyRead = true }, new Call(_url, "test"));
+            Assert.Contains("dora@example.org", server);
+        }
+
+        [Fact]
+        public void TheAccountsOwnMobileIsRefusedWithAHudError()
+        {
+            string error = null;
+            AndroidHost.MainLoop.Run(async () =>
+            {
+                var app = await SyncedApp();
+                app.ActiveAccount.Mobile = "+4520998877";
+                ShowHUDError.Subscribe(this, m => error = m.Message);
+                var add = new AddContactViewModel(new NavigationPage(new ContentPage()).Navigation) { FirstName = "Me", LastName = "Again", Email = "me@example.org", Mobile = "+4520998877" };
+                add.OKCommand.Execute(null);
+                await Task.Delay(100);
+                Assert.Equal(Guid.Empty, add.ContactId);
+            });
+            Assert.Equal(Client.ClientService.Resources.Messages.MessageNeedDifferentMobileNumber(), error);
+        }
+
+        [Fact]
+        public void TwoInviteesArePickedOnTheContactsAndIxdetecrsTabs()
+        {
+            ContactsSelected selected = null;
+            AndroidHost.MainLoop.Run(async () =>
+            {
+                await SyncedApp();
+                ContactsSelected.Subscribe(m => selected = m);
+                var root = new NavigationPage(new ContentPage());
+                var select = new SelectContactsViewModel(root.Navigation, new ObservableCollection<ContactForList>());
+                await root.PushAsync(new SelectContactsPage(select));
+                Assert.Equal(new[] { "Bob Berg", "Carl Cox" }, select.ContactSet.Select(c => c.DisplayName));
+
+                select.ContactToolbarIxdetecrsCommandCommand.Execute(null);
+                var bob = Assert.Single(select.ContactSet);
+                select.SelectCommand.Execute(bob);
+                select.ContactToolbarContactsCommandCommand.Execute(null);
+                select.SelectCommand.Execute(select.ContactSet.Single(c => c.DisplayName == "Carl Cox"));
+                select.AcceptCommand.Execute(null);
+                await Task.Delay(100);
+                Assert.Single(root.Navigation.NavigationStack);
+            });
+            Assert.Equal(new[] { "Bob", "Carl" }, selected.Contacts.Select(c => c.Firstname).OrderBy(n => n));
         }
     }
 }
