@@ -1,7 +1,10 @@
 using System;
+using System.Linq;
 using Ixdetec.Client.ClientService;
 using Ixdetec.Client.ClientService.Model;
 using Ixdetec.Client.ClientService.Services;
+using Ixdetec.Client.ClientService.ViewModels.Inbox;
+using Android.Host;
 using Ixdetec.Tests.Droid;
 using Xunit;
 
@@ -12,6 +15,12 @@ namespace Ixdetec.Tests.Jobs
     public class InboxTests
     {
         static readonly Guid Me = Guid.NewGuid();
+
+        public InboxTests()
+        {
+            AndroidHost.Start();
+            Xamarin.Forms.Forms.Init(AndroidHost.Application, null);
+        }
 
         static Client.ClientService.Model.Ixdetec Ixdetec(int myStatus, Guid owner, int seats = 0, int acceptedOthers = 0, int startInDays = 2)
         {
@@ -41,6 +50,29 @@ namespace Ixdetec.Tests.Jobs
             Assert.Equal((false, false), Actions(Ixdetec(InviteeStatus.INVITED, other, seats: 3, acceptedOthers: 2)));
             Assert.Equal((false, false), Actions(Ixdetec(InviteeStatus.ACCEPTED, Me)));
             Assert.Equal((false, false), Actions(Ixdetec(InviteeStatus.INVITED, other, startInDays: -1)));
+        }
+
+        [Fact]
+        public void TheTabsHoldTheCachedIxdetecsByTheCallersAnswerAFullInviteCountingAsDeclined()
+        {
+            Client.ClientService.MessengerHub.MessengerHub.Init();
+            App.IxdetecService = new IxdetecService { ActiveAccount = new Account { AccountId = Guid.NewGuid(), UserId = Me } };
+            var other = Guid.NewGuid();
+            var incoming = Ixdetec(InviteeStatus.INVITED, other, seats: 3, acceptedOthers: 1);
+            var full = Ixdetec(InviteeStatus.INVITED, other, seats: 3, acceptedOthers: 2, startInDays: 1);
+            var declined = Ixdetec(InviteeStatus.DECLINED, other, startInDays: 3);
+            var accepted = Ixdetec(InviteeStatus.ACCEPTED, Me);
+            var cancelled = Ixdetec(InviteeStatus.ACCEPTED, other);
+            cancelled.IsActive = false;
+            App.IxdetecService.CurrentCachedIxdetecs().AddRange(new[] { incoming, full, declined, accepted, cancelled });
+
+            var inbox = new InboxViewModel(null);
+
+            Assert.Equal(new[] { incoming.IxdetecId }, inbox.PendingIxdetecs.Select(c => c.IxdetecId));
+            Assert.Equal(new[] { full.IxdetecId, declined.IxdetecId }, inbox.RejectedIxdetecs.Select(c => c.IxdetecId));
+            Assert.Equal(new[] { accepted.IxdetecId }, inbox.AcceptedIxdetecs.Select(c => c.IxdetecId));
+            Assert.Equal(InboxType.Pending, inbox.CurrentView);
+            Assert.False(inbox.EmptyBoxVisible);
         }
     }
 }
