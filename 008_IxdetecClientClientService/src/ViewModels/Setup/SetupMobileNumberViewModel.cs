@@ -79,6 +79,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Setup
 
             if (await App.IxdetecService.PostUserKey(userKey))
             {
+              MessengerHub.ReloadUserKeys.Publish(this);
               MessengerHub.ShowInformation.Publish(this, Resources.Messages.MobileMessageSent());
               NextCommand.Execute(null);
             }

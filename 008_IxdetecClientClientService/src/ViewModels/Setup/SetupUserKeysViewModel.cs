@@ -35,6 +35,8 @@ namespace Ixdetec.Client.ClientService.ViewModels.Setup
     private void Initialize()
     {
       LoadData();
+      // A key added on another step (the mobile number) or screen shows here too.
+      MessengerHub.ReloadUserKeys.Subscribe(this, message => LoadData());
     }
 
     /// <summary>
