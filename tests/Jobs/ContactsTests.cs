@@ -17,6 +17,8 @@ using Ixdetec.Client.Native.Utilities;
 using Ixdetec.Server;
 using Ixdetec.Tests.Droid;
 using TelraTec.Client;
+using FluentValidation;
+using FluentValidation.Internal;
 using Xamarin.Forms;
 using Xunit;
 using Data = Android.Provider.ContactsContract.CommonDataKinds;
@@ -206,6 +208,40 @@ namespace Ixdetec.Tests.Jobs
                 Assert.Single(root.Navigation.NavigationStack);
             });
             Assert.Equal(new[] { "Bob", "Carl" }, selected.Contacts.Select(c => c.Firstname).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void DeleteHidesTheContactHereAndOnTheServer()
+        {
+            AndroidHost.MainLoop.Run(async () =>
+            {
+                var app = await SyncedApp();
+                var carl = app.CachedContacts().Single(c => c.Firstname == "Carl");
+                var cell = new ContactCell { BindingContext = new ContactViewModel(null, carl) };
+                ((IMenuItemController)cell.ContextActions.Single(a => a.Text == "Delete")).Activate();
+                await Task.Delay(500);
+                Assert.DoesNotContain(app.RetrieveContactsWithStatistics(), c => c.Firstname == "Carl");
+            });
+            var server = _server.Backend.Handle(new Ixdetec.ServiceInterface.PostContacts { UserId = App.IxdetecService.ActiveAccount.UserId, OnlyRead = true }, new Call(_url, "test"));
+            Assert.Contains("\"Firstname\":\"Carl\",\"Lastname\":\"Cox\"", server);
+            Assert.Matches("\"Firstname\":\"Carl\"[^}]*\"IsActive\":false", server);
+        }
+
+        [Fact]
+        public void AMobileIsReadInTheAccountsCountryOrElseInInternationalForm()
+        {
+            Register.AppStart();
+            App.IxdetecService = new IxdetecService { ActiveAccount = new Account { AccountId = Guid.NewGuid(), Mobile = "+45 20 99 88 77" } };
+            var country = App.IxdetecService.ActiveAccount.CountryCode;
+            bool Valid(string country, string mobile) => new AddContactViewModel.Validator(country).Validate(new ValidationContext<AddContactViewModel>(
+                new AddContactViewModel(null) { Email = "dora@example.org", Mobile = mobile }, null, new RulesetValidatorSelector(AddContactViewModel.Validator.ValidatorRules.MobileAndEmail))).IsValid;
+
+            Assert.Equal("DK", country);
+            Assert.True(Valid(country, "20 12 34 56"));
+            Assert.False(Valid(null, "20 12 34 56"));
+            Assert.True(Valid(null, "+45 20 12 34 56"));
+            Assert.False(Valid(country, "+45 20 12"));
+            Assert.False(Valid(country, "not a number"));
         }
     }
 }
