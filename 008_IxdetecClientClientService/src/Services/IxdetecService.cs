@@ -1665,6 +1665,8 @@ namespace Ixdetec.Client.ClientService.Services
             if (this.ActiveAccount.LastSync > 0L && moreData)
                 await this.InnerSyncActivities(false);
 
+            MessengerHub.ActivitiesSynced.Publish(this, response != null && response.Activities != null && response.Activities.Count > 0);
+
             if (checkRevisions)
                 this.CheckRevisions();
         }
