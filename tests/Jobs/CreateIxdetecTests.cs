@@ -73,6 +73,12 @@ namespace Ixdetec.Tests.Jobs
             return app.ActiveAccount.UserId;
         }
 
+        /// <summary>The activity that shows the app's pages.</summary>
+        class Head : Xamarin.Forms.Platform.Android.FormsApplicationActivity
+        {
+            public void Show(Application application) => LoadApplication(application);
+        }
+
         static T Top<T>(INavigation navigation) => (T)navigation.NavigationStack.Last().BindingContext;
 
         static async Task Until(Func<bool> done)
@@ -85,117 +91,72 @@ namespace Ixdetec.Tests.Jobs
         public async Task CreateAnIxdetecWithAPlaceAndTwoInviteesThatReachesTheirInbox()
         {
             await Join("bob@example.org", "Bob");
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "83\n");
             await Join("cid@example.org", "Cid");
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "84\n");
             var ann = await Join("ann@example.org", "Ann");
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "85\n");
             ContactsTests.PhoneContact(1, "Bob", "Test", "bob@example.org", null);
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "86\n");
             ContactsTests.PhoneContact(2, "Cid", "Test", "cid@example.org", null);
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "87\n");
 
             AndroidHost.MainLoop.Run(async () =>
             {
                 await App.IxdetecService.SyncContactsFromPhone(false);
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "91\n");
-                var navigation = new NavigationPage(new ContentPage()).Navigation;
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "92\n");
+                var main = new NavigationPage(new ContentPage());
+                new Head().Show(new Application { MainPage = main });
+                var navigation = main.Navigation;
                 var add = new AddIxdetecViewModel(navigation);
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "93\n");
                 await navigation.PushAsync(new AddIxdetecPage(add));
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "94\n");
                 string error = null;
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "95\n");
                 var token = ShowError.Subscribe(m => error = m.Message);
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "96\n");
 
                 add.AcceptCommand.Execute(null);
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "98\n");
                 Assert.Equal(Resources.Messages.ValidationMandatory(add.TextDescriptionPlaceHolder), error);
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "99\n");
 
                 add.ExecuteAddDescriptionCommand();
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "101\n");
                 var what = Top<DescriptionViewModel>(navigation);
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "102\n");
                 what.InnerDescription = "Coffee and a walk";
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "103\n");
                 what.AcceptCommand.Execute(null);
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "104\n");
 
                 add.ExecuteAddStartDateTimeCommand();
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "106\n");
                 var when = Top<SelectDateTimeViewModel>(navigation);
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "107\n");
                 when.SelectedDate = DateTime.Today.AddDays(1);
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "108\n");
                 when.SelectedTime = new TimeSpan(18, 30, 0);
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "109\n");
                 when.AcceptCommand.Execute(null);
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "110\n");
 
                 add.ExecuteAddLocationCommand();
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "112\n");
                 var where = Top<SelectLocationViewModel>(navigation);
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "113\n");
                 where.SearchTextChanged("philz coffee");
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "114\n");
                 await Until(() => where.LocationSet.Any(l => l.Location.Type == LocationType.VenueLocation));
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "115\n");
                 where.SelectCommand.Execute(where.LocationSet.First(l => l.Location.Type == LocationType.VenueLocation));
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "116\n");
 
                 add.ExecuteSelectContactsCommand();
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "118\n");
                 var who = Top<SelectContactsViewModel>(navigation);
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "119\n");
                 foreach (var friend in who.ContactSet.Where(c => c.DisplayName.EndsWith(" Test")).ToList())
                     who.ExecuteSelectCommand(friend);
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "121\n");
                 who.AcceptCommand.Execute(null);
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "122\n");
 
                 add.IxdetecSeatPlusCommand.Execute(null);
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "124\n");
                 add.IxdetecSeatPlusCommand.Execute(null);
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "125\n");
                 add.CreateWizardCommand.Execute(null);
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "126\n");
+                await Until(() => AndroidHost.OpenDialog != null || !(navigation.NavigationStack.Last() is AddIxdetecPage));
+                if (AndroidHost.OpenDialog != null)
+                    AndroidHost.PressDialogButton(Resources.Screens.No()); // share it? asked when the platform can share
                 await Until(() => !(navigation.NavigationStack.Last() is AddIxdetecPage));
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "127\n");
                 ShowError.Unsubscribe(token);
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "128\n");
 
                 var mine = Assert.Single(App.IxdetecService.CurrentCachedIxdetecs());
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "130\n");
                 Assert.Equal(("Coffee and a walk", "Philz Coffee", DateTime.Today.AddDays(1).AddHours(18.5), 3, 2), (mine.Description, mine.LocationName, mine.Start, mine.Seats, mine.Invitees.Count));
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "131\n");
                 var onServer = _server.Backend.Handle(new ListIxdetecs { UserId = ann, Revision = 0 }, new Call(_url, "test"));
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "132\n");
                 Assert.Contains("Philz Coffee", onServer);
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "133\n");
             }, TimeSpan.FromSeconds(60));
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "134\n");
 
             var bob = await StartApp();
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "136\n");
             Assert.True(await bob.Login("bob@example.org", "secret"));
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "137\n");
             var synced = new TaskCompletionSource<bool>();
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "138\n");
             var syncToken = IxdetecsSynced.Subscribe(m => synced.TrySetResult(m.ItemsSynced));
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "139\n");
             bob.SyncIxdetecs();
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "140\n");
             Assert.True(await synced.Task.WaitAsync(TimeSpan.FromSeconds(20)));
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "141\n");
             IxdetecsSynced.Unsubscribe(syncToken);
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "142\n");
             var invited = Assert.Single(bob.CurrentCachedIxdetecs());
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "143\n");
             Assert.Equal(("Coffee and a walk", "Philz Coffee", 0, "Ann"), (invited.Description, invited.LocationName, invited.MyInviteStatus, invited.OwnerFirstname));
-System.IO.File.AppendAllText("/tmp/j13_progress.txt", "144\n");
         }
 
         [Fact]
