@@ -100,6 +100,17 @@ namespace Ixdetec.Tests.Jobs
             Assert.Equal(new[] { "other_7", null }, merged.Select(c => c.ExternalId));
         }
     
+        /// <summary>The signed-in account's contacts as the backend replacement holds them (its JSON answer).</summary>
+        private string ServerContacts() =>
+            _server.Backend.Handle(new Ixdetec.ServiceInterface.PostContacts { UserId = App.IxdetecService.ActiveAccount.UserId, OnlyRead = true }, new Call(_url, "test"));
+
+        /// <summary>Lets the main loop run until the condition holds (at most 10 s).</summary>
+        private static async Task Until(Func<bool> condition)
+        {
+            for (var i = 0; i < 200 && !condition(); i++)
+                await Task.Delay(50);
+        }
+
         /// <summary>
         /// Bob (who has an account), Carl (a mobile only) and Nobody (neither) in the phone's address book; Ann
         /// registers on a fresh app and syncs her contacts.
@@ -156,7 +167,7 @@ namespace Ixdetec.Tests.Jobs
 
                 add.Mobile = "+45 30 12 34 56";
                 add.OKCommand.Execute(null);
-                await Task.Delay(500);
+                await Until(() => root.CurrentPage is ContactDetailScreen);
                 var detail = Assert.IsType<ContactDetailScreen>(root.CurrentPage);
                 Assert.Equal("Dora Dahl", ((ContactViewModel)detail.BindingContext).DisplayName);
                 Assert.Equal("Dora Dahl", select.SelectedContact.DisplayName);
@@ -164,8 +175,7 @@ namespace Ixdetec.Tests.Jobs
                 var stored = app.RetrieveContact(add.ContactId);
                 Assert.Equal(("dora@example.org", "+45 30 12 34 56"), (stored.Email, stored.Mobile));
             });
-            var server = _server.Backend.Handle(new Ixdetec.ServiceInterface.PostContacts { UserId = App.IxdetecService.ActiveAccount.UserId, OnlyRead = true }, new Call(_url, "test"));
-            Assert.Contains("dora@example.org", server);
+            Assert.Contains("dora@example.org", ServerContacts());
         }
 
         [Fact]
@@ -179,7 +189,6 @@ namespace Ixdetec.Tests.Jobs
                 ShowHUDError.Subscribe(this, m => error = m.Message);
                 var add = new AddContactViewModel(new NavigationPage(new ContentPage()).Navigation) { FirstName = "Me", LastName = "Again", Email = "me@example.org", Mobile = "+4520998877" };
                 add.OKCommand.Execute(null);
-                await Task.Delay(100);
                 Assert.Equal(Guid.Empty, add.ContactId);
             });
             Assert.Equal(Client.ClientService.Resources.Messages.MessageNeedDifferentMobileNumber(), error);
@@ -191,23 +200,27 @@ namespace Ixdetec.Tests.Jobs
             ContactsSelected selected = null;
             AndroidHost.MainLoop.Run(async () =>
             {
+                await new Ixdetec.ServiceAgent.Client(_url).Register(new Ixdetec.ServiceInterface.Register { Email = "eve@example.org", Password = "secret", User = new Ixdetec.Shared.Model.User { Firstname = "Eve", Lastname = "Ek" } });
                 await SyncedApp();
                 ContactsSelected.Subscribe(m => selected = m);
                 var root = new NavigationPage(new ContentPage());
                 var select = new SelectContactsViewModel(root.Navigation, new ObservableCollection<ContactForList>());
                 await root.PushAsync(new SelectContactsPage(select));
                 Assert.Equal(new[] { "Bob Berg", "Carl Cox" }, select.ContactSet.Select(c => c.DisplayName));
+                select.SearchTextChanged("car");
+                await Until(() => select.ContactSet.Count == 1);
+                select.SelectCommand.Execute(Assert.Single(select.ContactSet));
 
                 select.ContactToolbarIxdetecrsCommandCommand.Execute(null);
-                var bob = Assert.Single(select.ContactSet);
-                select.SelectCommand.Execute(bob);
-                select.ContactToolbarContactsCommandCommand.Execute(null);
-                select.SelectCommand.Execute(select.ContactSet.Single(c => c.DisplayName == "Carl Cox"));
+                Assert.Equal("Bob Berg", Assert.Single(select.ContactSet).DisplayName);
+                select.SearchTextChanged("eve");
+                await Until(() => select.ContactSet.Any(c => c.DisplayName == "Eve Ek"));
+                select.SelectCommand.Execute(Assert.Single(select.ContactSet));
                 select.AcceptCommand.Execute(null);
-                await Task.Delay(100);
+                await Until(() => selected != null);
                 Assert.Single(root.Navigation.NavigationStack);
             });
-            Assert.Equal(new[] { "Bob", "Carl" }, selected.Contacts.Select(c => c.Firstname).OrderBy(n => n));
+            Assert.Equal(new[] { "Carl", "Eve" }, selected.Contacts.Select(c => c.Firstname).OrderBy(n => n));
         }
 
         [Fact]
@@ -219,12 +232,10 @@ namespace Ixdetec.Tests.Jobs
                 var carl = app.CachedContacts().Single(c => c.Firstname == "Carl");
                 var cell = new ContactCell { BindingContext = new ContactViewModel(null, carl) };
                 ((IMenuItemController)cell.ContextActions.Single(a => a.Text == "Delete")).Activate();
-                await Task.Delay(500);
                 Assert.DoesNotContain(app.RetrieveContactsWithStatistics(), c => c.Firstname == "Carl");
+                await Until(() => ServerContacts().Contains("\"IsActive\":false"));
             });
-            var server = _server.Backend.Handle(new Ixdetec.ServiceInterface.PostContacts { UserId = App.IxdetecService.ActiveAccount.UserId, OnlyRead = true }, new Call(_url, "test"));
-            Assert.Contains("\"Firstname\":\"Carl\",\"Lastname\":\"Cox\"", server);
-            Assert.Matches("\"Firstname\":\"Carl\"[^}]*\"IsActive\":false", server);
+            Assert.Matches("\"Firstname\":\"Carl\"[^}]*\"IsActive\":false", ServerContacts());
         }
 
         [Fact]
