@@ -302,7 +302,7 @@ namespace Ixdetec.Client.ClientService
 
         public static async void ShowOKCancelMessageBox(string title, string message, Action okAction = null)
         {
-                var result = await (new Page()).DisplayAlert(title, message, Ixdetec.Client.ClientService.Resources.Screens.Yes(), Ixdetec.Client.ClientService.Resources.Screens.No());
+                var result = await Application.Current.MainPage.DisplayAlert(title, message, Ixdetec.Client.ClientService.Resources.Screens.Yes(), Ixdetec.Client.ClientService.Resources.Screens.No());
                 if (result && okAction != null)
                 {
                     okAction();
@@ -311,7 +311,7 @@ namespace Ixdetec.Client.ClientService
 
         public static async void ShowOKMessageBox(string title, string message, Action okAction = null)
         {
-            await (new Page()).DisplayAlert(title, message, Ixdetec.Client.ClientService.Resources.Screens.OK());
+            await Application.Current.MainPage.DisplayAlert(title, message, Ixdetec.Client.ClientService.Resources.Screens.OK());
             if (okAction != null)
             {
                 okAction();

@@ -73,7 +73,7 @@ namespace Android.Host
         public T Run<T>(Func<Task<T>> work, TimeSpan? timeout = null)
         {
             Task<T> task = null;
-            Run(() => task = work(), timeout);
+            Run(() => (Task)(task = work()), timeout);
             return task.Result;
         }
 

@@ -1,0 +1,143 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using Android.Host;
+using Ixdetec.Client.ClientService;
+using Ixdetec.Client.ClientService.Services;
+using Ixdetec.Client.ClientService.ViewModels.User;
+using Ixdetec.Server;
+using Ixdetec.Tests.Droid;
+using ServiceStack.Text;
+using TelraTec.Client;
+using Plugin.Media;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+
+namespace Ixdetec.Tests.Jobs
+{
+    /// <summary>Profile, avatar, password, user keys, language (issue 15), with a signed-in account against the backend replacement.</summary>
+    [Collection(AndroidHostCollection.Name)]
+    public class UserTests : IDisposable
+    {
+        private readonly BackendServer _server = new BackendServer();
+        private readonly string _url;
+
+        public UserTests()
+        {
+            _url = _server.Start(0);
+            if (string.IsNullOrEmpty(System.Environment.GetEnvironmentVariable(CxFileStorage.DataDirectoryVariable)))
+                System.Environment.SetEnvironmentVariable(CxFileStorage.DataDirectoryVariable, Path.Combine(Path.GetTempPath(), "ixdetec-tests-" + Guid.NewGuid().ToString("N")));
+        }
+
+        public void Dispose()
+        {
+            System.Environment.SetEnvironmentVariable("IXDETEC_SERVICE_URL", null);
+            _server.Stop();
+        }
+
+        private class Host : FormsApplicationActivity
+        {
+            public void Show(Application application) => LoadApplication(application);
+        }
+
+        /// <summary>The app started on the host against the backend replacement, an account for this e-mail signed in, and its main page shown.</summary>
+        private INavigation SignIn(string email, string password = "secret", bool? register = true) => SignIn(email, password, register, out _);
+
+        /// <summary>register null: the app only starts again, with what it kept.</summary>
+        private INavigation SignIn(string email, string password, bool? register, out bool signedIn)
+        {
+            AndroidHost.Start();
+            Resources.CurrentLanguageId = "en";
+            typeof(IxdetecService).GetField("CachedSetting", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            System.Environment.SetEnvironmentVariable("IXDETEC_SERVICE_URL", _url);
+            var host = new Host();
+            Forms.Init(host, null);
+            Register.AppStart();
+            signedIn = AndroidHost.MainLoop.Run(async () =>
+            {
+                Assert.True(await Register.Init(register != null));
+                var done = register == null || (register.Value ? await App.IxdetecService.Register(email, "Ann", "Lee", password) : await App.IxdetecService.Login(email, password));
+                host.Show(new Application { MainPage = new NavigationPage(new ContentPage()) });
+                return done;
+            });
+            return Application.Current.MainPage.Navigation;
+        }
+
+        private Ixdetec.Shared.Model.User ServerUser() =>
+            JsonSerializer.DeserializeFromString<ServiceInterface.RetrieveUserResponse>(_server.Backend.Handle(new ServiceInterface.RetrieveUser { UserId = App.IxdetecService.ActiveAccount.UserId }, new Call(_url, null))).User;
+
+        private static Page Top(INavigation navigation) => navigation.ModalStack.LastOrDefault() ?? navigation.NavigationStack.Last();
+
+        private static void Run(Action action)
+        {
+            AndroidHost.MainLoop.Run(() => { action(); return Task.CompletedTask; });
+            AndroidHost.MainLoop.Run(() => Task.Delay(300));
+        }
+
+        [Fact]
+        public void ChangePasswordRefusesTwoEntriesThatDifferAndSendsAMatchingOne()
+        {
+            var navigation = SignIn("ann@example.org");
+            var profile = new DetailUserViewModel(navigation);
+            Run(() => profile.ChangePasswordCommand.Execute(null));
+            var page = Top(navigation);
+            var password = (ChangePasswordViewModel)page.BindingContext;
+
+            password.Password1 = "newpass";
+            password.Password2 = "newpasx";
+            Run(() => password.AcceptCommand.Execute(null));
+            Assert.False(password.ValidationResult.IsValid);
+            Assert.Same(page, Top(navigation));
+
+            password.Password2 = "newpass";
+            Run(() => password.AcceptCommand.Execute(null));
+            Assert.NotSame(page, Top(navigation));
+
+            SignIn("ann@example.org", "secret", false, out var withOld);
+            SignIn("ann@example.org", "newpass", false, out var withNew);
+            Assert.Equal((false, true), (withOld, withNew));
+        }
+
+        [Fact]
+        public void ChangeAvatarUploadsThePictureFromTheLibrary()
+        {
+            var navigation = SignIn("ann@example.org");
+            var profile = new DetailUserViewModel(navigation);
+            Run(() => profile.ChangeAvatarCommand.Execute(null));
+            var avatar = (ChangeAvatarViewModel)Top(navigation).BindingContext;
+            var picture = Path.GetTempFileName();
+            File.WriteAllBytes(picture, new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3 });
+
+            MediaImplementation.NextFile = picture;
+            Run(() => avatar.ChooseFromLibraryCommand.Execute(null));
+            Run(() => avatar.OkCommand.Execute(null));
+
+            var url = ServerUser().AvatarUrl;
+            Assert.Equal(File.ReadAllBytes(picture), _server.Backend.Blob(url.Substring(url.IndexOf("blob/") + 5)));
+            Assert.Equal(url, App.IxdetecService.RetrieveAccount(App.IxdetecService.ActiveAccount.AccountId).AvatarUrl);
+            Assert.Equal(new Uri(url), ((UriImageSource)profile.AvatarSource).Uri);
+            Assert.Empty(navigation.ModalStack);
+        }
+
+        [Fact]
+        public void ALanguageChosenOnTheProfileRetranslatesItAndLastsOverARestart()
+        {
+            var navigation = SignIn("ann@example.org");
+            var profile = new DetailUserViewModel(navigation);
+            Run(() => profile.ChangeLanguageCommand.Execute(null));
+            var languages = (LanguagesViewModel)Top(navigation).BindingContext;
+            var dutch = languages.Languages.Single(l => l.Language.Id == "nl");
+
+            Run(() => languages.SelectCommand.Execute(dutch));
+
+            Assert.Equal(dutch.Name, profile.Language);
+            Assert.Equal("nl", ServerUser().Language);
+            Assert.Empty(navigation.ModalStack);
+            SignIn("ann@example.org", null, null);
+            Assert.Equal("nl", Resources.CurrentLanguageId);
+        }
+    }
+}
