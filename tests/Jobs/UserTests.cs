@@ -35,6 +35,8 @@ namespace Ixdetec.Tests.Jobs
         public void Dispose()
         {
             System.Environment.SetEnvironmentVariable("IXDETEC_SERVICE_URL", null);
+            Resources.CurrentLanguageId = "en";
+            Application.Current = null;
             _server.Stop();
         }
 

@@ -141,6 +141,9 @@ namespace Ixdetec.Client.ClientService.Database.Contact
 		
 		private static void DeleteDatabase()
 		{
+		    // A connection kept from before would go on writing to the deleted file.
+		    _sqlLiteConnection = null;
+		    _sqlLiteAsyncConnection = null;
 		    if (CxFileStorage.Exists(Path))
 			{
 			    CxFileStorage.DeleteFile(Path);

@@ -181,6 +181,9 @@ namespace Ixdetec.Client.ClientService.Database.MainIxdetec
 
         static void DeleteDatabase()
         {
+            // A connection kept from before would go on writing to the deleted file.
+            _sqlLiteConnection = null;
+            _sqlLiteAsyncConnection = null;
             if (CxFileStorage.Exists(Path))
                 CxFileStorage.DeleteFile(Path);
 
