@@ -302,6 +302,7 @@ namespace Ixdetec.Client.ClientService
 
         public static async void ShowOKCancelMessageBox(string title, string message, Action okAction = null)
         {
+                // Over the page shown: with Xamarin.Forms 5 a page never shown keeps its alert waiting.
                 var result = await Application.Current.MainPage.DisplayAlert(title, message, Ixdetec.Client.ClientService.Resources.Screens.Yes(), Ixdetec.Client.ClientService.Resources.Screens.No());
                 if (result && okAction != null)
                 {
