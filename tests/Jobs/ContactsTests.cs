@@ -224,6 +224,32 @@ namespace Ixdetec.Tests.Jobs
         }
 
         [Fact]
+        public void InviteesPickedForAnExistingIxdetecAreAddedToIt()
+        {
+            AndroidHost.MainLoop.Run(async () =>
+            {
+                var app = await SyncedApp();
+                var bob = app.CachedContacts().Single(c => c.Firstname == "Bob");
+                var ixdetec = new Client.ClientService.Model.Ixdetec { IxdetecId = Guid.NewGuid(), Description = "Lunch", Start = DateTime.Now.AddDays(1),
+                    Created = DateTime.Now, OwnerUserId = app.ActiveAccount.UserId, Invitees = new InviteeSet { new Invitee { UserId = bob.UserId } } };
+                Assert.True(await app.AddIxdetec(ixdetec));
+                var root = new NavigationPage(new ContentPage());
+                var select = new SelectContactsViewModel(root.Navigation, ixdetec.Invitees, ixdetec.IxdetecId, ixdetec.OwnerUserId, true);
+                await root.PushAsync(new SelectContactsPage(select));
+
+                select.SelectCommand.Execute(select.ContactSet.Single(c => c.DisplayName == "Bob Berg"));
+                Assert.True(select.ContactSet.Single(c => c.DisplayName == "Bob Berg").IsSelected);
+                select.SelectCommand.Execute(select.ContactSet.Single(c => c.DisplayName == "Carl Cox"));
+                select.AcceptCommand.Execute(null);
+                await Until(() => root.Navigation.NavigationStack.Count == 1);
+
+                var invitees = app.RetrieveIxdetec(ixdetec.IxdetecId).Invitees;
+                Assert.Equal(2, invitees.Count);
+                Assert.Contains(invitees, i => i.ContactId == app.CachedContacts().Single(c => c.Firstname == "Carl").Id);
+            });
+        }
+
+        [Fact]
         public void DeleteHidesTheContactHereAndOnTheServer()
         {
             AndroidHost.MainLoop.Run(async () =>
