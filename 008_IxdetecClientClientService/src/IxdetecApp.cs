@@ -99,7 +99,7 @@ namespace Ixdetec.Client.ClientService
                             // other environments, with a debug prefix.
                             if (App.Environment == Environment.Production) return;
 
-                            var text = string.Format("{0}\n{1}", Resources.Messages.SystemErrorInDebug(), message.Message);
+                            var text = string.Format("{0}\n{1}", ClientService.Resources.Messages.SystemErrorInDebug(), message.Message);
                             PopoverAlertView.ToastError(text, message.Sticky);
                         }
                         else
@@ -148,7 +148,7 @@ namespace Ixdetec.Client.ClientService
         {
             DismissUIInteractions();
             TelraTec.Client.CxApp.Log.Trace("No internet showed.");
-            PopoverAlertView.ToastError(Resources.Messages.NoNetwork());
+            PopoverAlertView.ToastError(ClientService.Resources.Messages.NoNetwork());
         }
 
         #endregion

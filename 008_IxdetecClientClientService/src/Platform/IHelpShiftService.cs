@@ -11,7 +11,7 @@ namespace Ixdetec.Client.ClientService.Platform
 
         void InstallForApiKey(string apiKey, string domainName, string appId);
         void SetName(string displayName, string email);
-        void ShowConversation(NavigationPage navigationPage);
-        void ShowFaqs(NavigationPage navigationPage);
+        void ShowConversation();
+        void ShowFaqs();
     }
 }

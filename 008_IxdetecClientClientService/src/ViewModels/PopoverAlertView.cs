@@ -34,7 +34,7 @@ namespace Ixdetec.Client.ClientService.ViewModels
         /// <summary>
         /// An activity shows as information, titled with the name of the one it is about.
         /// </summary>
-        public static void ToastActivityInformation(Activity activity)
+        public static void ToastActivityInformation(Model.Activity activity)
         {
             Toast(PopoverAlertViewType.Information, activity.DisplayName, activity.Message, false);
         }

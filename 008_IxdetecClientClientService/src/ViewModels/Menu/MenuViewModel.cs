@@ -134,7 +134,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Menu
 		{
 			var aboutViewModel = new AboutViewModel { Navigation = Navigation };
 
-			await Navigation.PushAsync(new Views.About.AboutPage(aboutViewModel));
+			await Navigation.PushAsync(new Views.Menu.AboutPage(aboutViewModel));
 		}
 
 		async void ExecuteEditProfileCommand()
@@ -645,6 +645,12 @@ namespace Ixdetec.Client.ClientService.ViewModels.Menu
 		void OnNavigate2Activities(Navigate2Activities message)
 		{
 			Device.BeginInvokeOnMainThread(ShowActivityUIViewController);
+		}
+
+		async void ShowActivityUIViewController()
+		{
+			_activityViewModel = new ActivitiesViewModel(Navigation);
+			await Navigation.PushAsync(new Views.Activity.ActivityPage(_activityViewModel));
 		}
 
 		public InboxViewModel InboxViewModel { get; set; }

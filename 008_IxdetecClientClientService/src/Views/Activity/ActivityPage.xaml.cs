@@ -1,9 +1,7 @@
 using TelraTec.Forms;
-using Ixdetec.Client.ClientService.Controls;
 using Ixdetec.Client.ClientService.Style;
 using Ixdetec.Client.ClientService.ViewModels.Activity;
 using Ixdetec.Client.ClientService.Views.Controls;
-using Ixdetec.Client.ClientService.Views.Event;
 using Xamarin.Forms;
 
 namespace Ixdetec.Client.ClientService.Views.Activity

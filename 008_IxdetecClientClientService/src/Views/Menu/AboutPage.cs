@@ -1,9 +1,6 @@
 using System;
 using TelraTec.Client;
 using TelraTec.Forms;
-using TelraTec.Forms.PageMaster;
-using TelraTec.Forms.Resources;
-using TelraTec.Forms.Views;
 using Ixdetec.Client.ClientService.Style;
 using Ixdetec.Client.ClientService.ViewModels.Menu;
 using Ixdetec.Client.ClientService.Views.Controls;

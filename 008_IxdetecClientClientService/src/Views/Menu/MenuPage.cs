@@ -1,6 +1,4 @@
 using TelraTec.Forms;
-using TelraTec.Forms.PageMaster;
-using TelraTec.Forms.Views;
 using Ixdetec.Client.ClientService.Style;
 using Ixdetec.Client.ClientService.ViewModels.Menu;
 using Ixdetec.Client.ClientService.Views.Controls;
