@@ -1835,6 +1835,9 @@ namespace Ixdetec.Client.ClientService.Services
                 await this.InnerSyncIxdetecs(false);
 
             MessengerHub.IxdetecsSynced.Publish(this, response != null && response.Ixdetecs != null && response.Ixdetecs.Count > 0);
+            // Activities whose ixdetec had not come in yet were left out of the feed; they can be shown now.
+            if (response != null && response.Ixdetecs != null && response.Ixdetecs.Count > 0)
+                MessengerHub.ReloadActivities.Publish(this);
 
             if (checkRevisions)
                 this.CheckRevisions();

@@ -4,13 +4,13 @@ using System.Linq;
 using Ixdetec.Client.ClientService;
 using Ixdetec.Client.ClientService.Platform;
 using TelraTec.Client;
+using Android.Content;
 
 [assembly: Xamarin.Forms.Dependency(typeof(Ixdetec.Client.Native.Services.ShareService))]
 namespace Ixdetec.Client.Native.Services
 {
     /// <summary>
-    /// Sharing on Android. Only the device log upload is here, which the start calls (App.StartupTask); the
-    /// shares come with the issues of the jobs that use them.
+    /// Sharing on Android: the device log upload, mails and shares as intents started from the app's activity.
     /// </summary>
     public class ShareService : IShareService
     {
@@ -31,29 +31,69 @@ namespace Ixdetec.Client.Native.Services
                 return reader.ReadToEnd();
         }
 
+        /// <summary>
+        /// A mail (mailto:, the address may be left out) with subject and body, for the user's mail app.
+        /// </summary>
         public bool ShareWithMail(string address, string subject, string body)
         {
-            throw new NotImplementedException("Sharing comes with its job's issue.");
+            var intent = new Intent(Intent.ActionSendto, Android.Net.Uri.Parse("mailto:" + Uri.EscapeDataString(address ?? string.Empty)));
+            intent.PutExtra(Intent.ExtraSubject, subject);
+            intent.PutExtra(Intent.ExtraText, body);
+            return Start(intent);
         }
 
+        /// <summary>
+        /// Facebook's share page for the URL, in the browser or the Facebook app; Facebook takes no preset text.
+        /// </summary>
         public bool ShareOnFacebook(string url, string body)
         {
-            throw new NotImplementedException("Sharing comes with its job's issue.");
+            return Start(new Intent(Intent.ActionView, Android.Net.Uri.Parse("https://www.facebook.com/sharer/sharer.php?u=" + Uri.EscapeDataString(url))));
         }
 
+        /// <summary>
+        /// Twitter's tweet page with the text and the URL, in the browser or the Twitter app.
+        /// </summary>
         public bool ShareOnTwitter(string url, string body)
         {
-            throw new NotImplementedException("Sharing comes with its job's issue.");
+            return Start(new Intent(Intent.ActionView, Android.Net.Uri.Parse("https://twitter.com/intent/tweet?text=" + Uri.EscapeDataString(body ?? string.Empty) + "&url=" + Uri.EscapeDataString(url))));
         }
 
+        /// <summary>
+        /// A mail to the helpdesk, naming the app version and the device it runs on.
+        /// </summary>
         public bool ShareHelpdeskMail()
         {
-            throw new NotImplementedException("Sharing comes with its job's issue.");
+            var body = string.Format("\n\n{0} v.{1}\n{2} {3}", CxApp.Name, CxApp.Version, CxApp.DeviceInfo.Model, CxApp.DeviceInfo.PlatformVersion);
+            return ShareWithMail(Resources.Messages.ContactMailAddress(), Resources.Messages.ContactMailSubject(), body);
         }
 
+        /// <summary>
+        /// The ixdetec's link as text, through Android's app picker (the same text the create screen shares).
+        /// </summary>
         public bool ShareIxdetec(ClientService.Model.Ixdetec ixdetec)
         {
-            throw new NotImplementedException("Sharing comes with its job's issue.");
+            var intent = new Intent(Intent.ActionSend).SetType("text/plain");
+            intent.PutExtra(Intent.ExtraSubject, Resources.Screens.TitleEmailInvite());
+            intent.PutExtra(Intent.ExtraText, Resources.Screens.AddIxdetecToMyFeed().Replace("$1", ixdetec.ShareLink));
+            return Start(Intent.CreateChooser(intent, Resources.Screens.ShareIxdetec()));
+        }
+
+        /// <summary>
+        /// Started from the app's activity; no app to take it (ActivityNotFoundException) is logged and
+        /// answers false.
+        /// </summary>
+        private static bool Start(Intent intent)
+        {
+            try
+            {
+                CxApp.MainActivity.StartActivity(intent);
+                return true;
+            }
+            catch (Exception e)
+            {
+                CxApp.Log.Error(e.ToString());
+                return false;
+            }
         }
     }
 }

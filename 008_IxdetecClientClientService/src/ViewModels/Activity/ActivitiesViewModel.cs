@@ -20,11 +20,20 @@ namespace Ixdetec.Client.ClientService.ViewModels.Activity
             RefreshCommand = new Command(() =>
             {
                 IsRefreshing = true;
+                // The menu reloads the feed only when the sync brought activities; the spinner stops either way.
+                TelraTec.Client.DI.TinyMessageSubscriptionToken token = null;
+                token = ActivitiesSynced.Subscribe(message =>
+                {
+                    ActivitiesSynced.Unsubscribe(token);
+                    Device.BeginInvokeOnMainThread(() => IsRefreshing = false);
+                });
                 SyncActivities.Publish(this, true);
             });
             SelectCommand = new Command<Model.Activity>(activity => activity?.Action?.Invoke());
             Reload();
             MarkRead();
+            // The inbox's bell took the loading flag for the tap that opened this screen.
+            App.IsLoading = false;
         }
 
         public ObservableCollection<Model.Activity> ActivitySet { get; }

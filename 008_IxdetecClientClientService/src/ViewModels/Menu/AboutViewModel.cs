@@ -5,8 +5,8 @@ using Xamarin.Forms;
 namespace Ixdetec.Client.ClientService.ViewModels.Menu
 {
     /// <summary>
-    /// The about screen: where to find ixdetec (Facebook, Twitter, website, opened in the browser) and the
-    /// helpdesk mail.
+    /// The about screen: where to find ixdetec (its Facebook and Twitter profiles and its website, opened in the
+    /// browser) and, under the version line, the helpdesk mail.
     /// </summary>
     public class AboutViewModel : BaseViewModel
     {
@@ -17,15 +17,11 @@ namespace Ixdetec.Client.ClientService.ViewModels.Menu
 
         public AboutViewModel() : base(null)
         {
-            FacebookCommand = new Command(() => CxApp.Browser.OpenUrl(FacebookUrl));
-            TwitterCommand = new Command(() => CxApp.Browser.OpenUrl(TwitterUrl));
+            FacebookCommand = new Command(() => CxApp.Facebook.ShowProfile(Resources.Messages.IxdetecFacebookProfileId()));
+            TwitterCommand = new Command(() => CxApp.Twitter.ShowProfile(Resources.Messages.IxdetecTwitterProfileId()));
             WebsiteCommand = new Command(() => CxApp.Browser.OpenUrl(Resources.Urls.Website()));
             HelpdeskMailCommand = new Command(() => PlatformImplementation.ShareService.ShareHelpdeskMail());
         }
-
-        public static string FacebookUrl => "https://www.facebook.com/" + Resources.Messages.IxdetecFacebookProfileId();
-
-        public static string TwitterUrl => "https://twitter.com/" + Resources.Messages.IxdetecTwitterProfileId();
 
         public Command FacebookCommand { get; }
 

@@ -458,7 +458,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Menu
 			// The cache is loaded before the reload so the screens show the cached data.
 			App.IxdetecService.LoadActivitiesCache();
 
-			ReloadActivities();
+			Device.BeginInvokeOnMainThread(ReloadActivities);
 		}
 
 		async Task InnerSyncAllContacts(bool withCheckOnHUD = true, bool forceHUD =false)

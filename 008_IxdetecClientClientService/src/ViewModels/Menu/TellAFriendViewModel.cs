@@ -21,7 +21,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Menu
             FacebookCommand = new Command(() => PlatformImplementation.ShareService.ShareOnFacebook(Resources.Urls.Website(), Resources.Messages.ShareFacebookMessage()));
             TwitterCommand = new Command(() => PlatformImplementation.ShareService.ShareOnTwitter(Resources.Urls.Website(), Resources.Messages.ShareTwitterMessage()));
             EmailCommand = new Command(() => PlatformImplementation.ShareService.ShareWithMail(null, Resources.Messages.TellAFriendMailSubject(), Resources.Messages.TellAFriendMailBody()));
-            LikeCommand = new Command(() => CxApp.Browser.OpenUrl(AboutViewModel.FacebookUrl));
+            LikeCommand = new Command(() => CxApp.Facebook.ShowProfile(Resources.Messages.IxdetecFacebookProfileId()));
         }
 
         public Command FacebookCommand { get; }
