@@ -1,25 +1,72 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using Android.Host;
+using Android.Provider;
 using Ixdetec.Client.ClientService;
+using Ixdetec.Client.ClientService.MessengerHub;
 using Ixdetec.Client.ClientService.Model;
+using Ixdetec.Client.ClientService.Platform;
 using Ixdetec.Client.ClientService.Services;
 using Ixdetec.Client.ClientService.ViewModels.Inbox;
-using Android.Host;
+using Ixdetec.Client.ClientService.ViewModels.Menu;
+using Ixdetec.Client.ClientService.Views;
+using Ixdetec.Client.ClientService.Views.Inbox;
+using Ixdetec.Server;
+using PostIxdetec = Ixdetec.ServiceInterface.PostIxdetec;
+using Ixdetec.Shared.Model;
 using Ixdetec.Tests.Droid;
+using TelraTec.Client;
+using Xamarin.Forms;
 using Xunit;
+using Account = Ixdetec.Client.ClientService.Model.Account;
+using Invitee = Ixdetec.Client.ClientService.Model.Invitee;
+using InviteeSet = Ixdetec.Client.ClientService.Model.InviteeSet;
 
 namespace Ixdetec.Tests.Jobs
 {
     /// <summary>Inbox, ixdetec detail, accept / decline, background sync (issue 12).</summary>
+    /// <summary>What SplashActivity.OnCreate does after the licence check (which refuses its placeholder key).</summary>
+    public class TestLaunchActivity : Xamarin.Forms.Platform.Android.FormsApplicationActivity
+    {
+        protected override void OnCreate(Android.OS.Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            Assembly.Load("Ixdetec.Client.Android");
+            Xamarin.Forms.Forms.Init(this, bundle);
+            CxApp.MessageBox = new CxMessageBox();
+            CxApp.ProgressIndicator = new CxProgressIndicator();
+            CxApp.MainActivity = this;
+            LoadApplication(new IxdetecApp());
+        }
+    }
+
     [Collection(AndroidHostCollection.Name)]
-    public class InboxTests
+    public class InboxTests : IDisposable
     {
         static readonly Guid Me = Guid.NewGuid();
 
         public InboxTests()
         {
+            _url = _server.Start(0);
             AndroidHost.Start();
             Xamarin.Forms.Forms.Init(AndroidHost.Application, null);
+            if (DependencyService.Get<INotificationService>() == null)
+                DependencyService.Register<INotificationService, NoPushRegistrationYet>();
+        }
+
+        /// <summary>Until the Android head's push registration (issue 17) is in, MainPage.OnAppearing finds none.</summary>
+        class NoPushRegistrationYet : INotificationService
+        {
+            public void Register() { }
+        }
+
+        public void Dispose()
+        {
+            System.Environment.SetEnvironmentVariable("IXDETEC_SERVICE_URL", null);
+            _server.Stop();
         }
 
         static Client.ClientService.Model.Ixdetec Ixdetec(int myStatus, Guid owner, int seats = 0, int acceptedOthers = 0, int startInDays = 2)
@@ -73,6 +120,167 @@ namespace Ixdetec.Tests.Jobs
             Assert.Equal(new[] { accepted.IxdetecId }, inbox.AcceptedIxdetecs.Select(c => c.IxdetecId));
             Assert.Equal(InboxType.Pending, inbox.CurrentView);
             Assert.False(inbox.EmptyBoxVisible);
+        }
+
+        // ---- the jobs, run from the start with two accounts against the backend replacement ----
+
+        readonly BackendServer _server = new BackendServer();
+        readonly string _url, _run = Guid.NewGuid().ToString("N");
+
+        /// <summary>A phone of each account's own (its data directory), with a fresh process state.</summary>
+        void Phone(string name)
+        {
+            AndroidHost.Start();
+            typeof(IxdetecService).GetField("CachedSetting", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            System.Environment.SetEnvironmentVariable("IXDETEC_SERVICE_URL", _url);
+            System.Environment.SetEnvironmentVariable(CxFileStorage.DataDirectoryVariable, Path.Combine(Path.GetTempPath(), "ixdetec-inbox-" + _run + "-" + name));
+        }
+
+        /// <summary>An account signed up and set up on its phone; gives its user id.</summary>
+        async Task<Guid> SignedUp(string name)
+        {
+            Phone(name);
+            Register.AppStart();
+            Assert.True(await Register.Init(true));
+            Assert.True(await App.IxdetecService.Register(name + "@example.org", name, "Test", "secret"));
+            App.IxdetecService.ActiveAccount.HasBeenSetup = true;
+            await App.IxdetecService.SaveActiveAccount();
+            return App.IxdetecService.ActiveAccount.UserId;
+        }
+
+        static async Task Until(Func<bool> done, string what)
+        {
+            for (var i = 0; i < 400 && !done(); i++)
+                await Task.Delay(25);
+            Assert.True(done(), what);
+        }
+
+        static Page Shown => ((NavigationPage)Application.Current.MainPage).CurrentPage;
+
+        static WebService Web => (WebService)typeof(IxdetecService).GetProperty("WebService", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(App.IxdetecService);
+
+        /// <summary>No sync running and every area as new as the server says it is.</summary>
+        static bool Settled()
+        {
+            var account = App.IxdetecService.ActiveAccount;
+            var server = Web.Revisions;
+            return !MenuViewModel.IsIxdetecSyncing && !MenuViewModel.IsNotificationsSyncing && server != null && server.User == account.LastServerUserUpdate
+                && server.Ixdetecs == account.LastServerIxdetecUpdate && server.Activities == account.LastServerActivitiesUpdate;
+        }
+
+        /// <summary>The app started on the account's phone up to its inbox; work runs on the main thread, then the app settles.</summary>
+        void OnPhone(string name, Func<InboxViewModel, Task> work)
+        {
+            Phone(name);
+            AndroidHost.MainLoop.Run(async () =>
+            {
+                AndroidHost.Launch(new Android.Content.Intent(AndroidHost.Application, typeof(TestLaunchActivity)));
+                await Until(() => Shown is MainPage, "the inbox is shown");
+                await work((InboxViewModel)((MainPage)Shown).Detail.BindingContext);
+                await Until(Settled, "the app settles");
+            }, TimeSpan.FromSeconds(60));
+        }
+
+        async Task<Guid> Invite(Guid invitee, string description, int seats = 0)
+        {
+            var ixdetec = new Client.ClientService.Model.Ixdetec { IxdetecId = Guid.NewGuid(), Description = description, Start = DateTime.Now.AddDays(2), Seats = seats,
+                Created = DateTime.Now, Invitees = new InviteeSet { new Invitee { UserId = invitee } } };
+            Assert.True(await App.IxdetecService.AddIxdetec(ixdetec));
+            return ixdetec.IxdetecId;
+        }
+
+        [Fact]
+        public async Task TheInviteesInboxShowsTheInviteUnderIncomingAfterTheSync()
+        {
+            var bob = await SignedUp("bob");
+            await SignedUp("ann");
+            await Invite(bob, "Lunch");
+
+            OnPhone("bob", async inbox =>
+            {
+                await Until(() => inbox.PendingIxdetecs.Count == 1, "the invite is under Incoming");
+                Assert.Equal(("Lunch", "ann Test"), (inbox.PendingIxdetecs[0].Description, inbox.PendingIxdetecs[0].CellOwnerText));
+                Assert.Empty(inbox.AcceptedIxdetecs);
+                Assert.False(inbox.EmptyBoxVisible);
+            });
+        }
+
+        [Fact]
+        public async Task AnAcceptedInviteMovesToAcceptedAndTheOwnersDetailShowsTheInviteeAccepted()
+        {
+            var bob = await SignedUp("bob");
+            await SignedUp("ann");
+            var lunch = await Invite(bob, "Lunch");
+
+            OnPhone("bob", async inbox =>
+            {
+                await Until(() => inbox.PendingIxdetecs.Count == 1, "the invite is under Incoming");
+                inbox.PendingIxdetecs[0].RightAction();
+                await Until(() => inbox.AcceptedIxdetecs.Count == 1 && inbox.PendingIxdetecs.Count == 0, "the invite moved to Accepted");
+            });
+            OnPhone("ann", async inbox =>
+            {
+                await Until(Settled, "the owner's sync");
+                IxdetecDetail.Publish(this, lunch, null);
+                await Until(() => Shown is DetailIxdetecPage, "the detail is shown");
+                var detail = (DetailIxdetecViewModel)Shown.BindingContext;
+                Assert.Equal(bob, Assert.Single(detail.AcceptedInvitees).UserId);
+                Assert.Empty(detail.InvitedInvitees);
+            });
+        }
+
+        [Fact]
+        public async Task TheInviteesDetailShowsTheIxdetecAndItsActions()
+        {
+            var bob = await SignedUp("bob");
+            await SignedUp("ann");
+            var lunch = await Invite(bob, "Lunch", seats: 4);
+
+            OnPhone("bob", async inbox =>
+            {
+                await Until(() => inbox.PendingIxdetecs.Count == 1, "the invite is under Incoming");
+                inbox.PendingIxdetecs[0].SelectAction();
+                await Until(() => Shown is DetailIxdetecPage, "the detail is shown");
+                var detail = (DetailIxdetecViewModel)Shown.BindingContext;
+                Assert.Equal(("ann Test", "Lunch", "blue"), (detail.TextTitle, detail.IxdetecDescription, detail.IxdetecStatusColorName));
+                Assert.Equal((true, true, 3), (detail.LeftButtonVisible, detail.RightButtonVisible, detail.SeatsAvailable));
+                Assert.Equal(bob, Assert.Single(detail.InvitedInvitees).UserId);
+
+                detail.MuteIxdetecCommand.Execute(null);
+                await Until(() => App.IxdetecService.RetrieveIxdetec(lunch).Invitees[0].IsMuted, "muted on the server and here");
+                detail.AddCalendarCommand.Execute(null);
+                await Until(() => AndroidHost.OpenDialog != null, "asked to add it to the calendar");
+                AndroidHost.PressDialogButton(Client.ClientService.Resources.Screens.Yes());
+                await Until(() => AndroidHost.Tables.ContainsKey(CalendarContract.Events.ContentUri.ToString()), "added to the calendar");
+                Assert.Equal("Lunch", AndroidHost.Tables[CalendarContract.Events.ContentUri.ToString()].Single().Get("title"));
+                detail.ShowInviteeList(InviteeStatus.INVITED);
+                await Until(() => Shown is InviteeListPage, "the invitee list is shown");
+                Assert.True(((InviteeListViewModel)Shown.BindingContext).InvitedInviteesVisible);
+                await Shown.Navigation.PopAsync();
+
+                detail.RightButtonCommand.Execute(null);
+                await Until(() => inbox.AcceptedIxdetecs.Count == 1, "accepted from the detail");
+            });
+        }
+
+        [Fact]
+        public async Task OnResumeTheRevisionCheckSyncsEachStaleAreaUntilNoneIsLeft()
+        {
+            var bob = await SignedUp("bob");
+            var ann = await SignedUp("ann");
+
+            OnPhone("bob", async inbox =>
+            {
+                await Until(Settled, "the start sync");
+                var invite = new PostIxdetec { UserId = ann, Ixdetec = new Ixdetec.Shared.Model.Ixdetec { Id = Guid.NewGuid(), Description = "Tennis",
+                    Start = DateTimeOffset.UtcNow.AddDays(2).ToUnixTimeMilliseconds() }, Invitees = new InviteeToAddSet { new InviteeToAdd(bob, "USER") } };
+                Assert.Null((await new ServiceAgent.Client(_url).PostIxdetec(invite)).ErrorCode);
+
+                Application.Current.SendResume();
+                await Until(() => inbox.PendingIxdetecs.Count == 1, "the invite came with the ixdetecs area");
+                await Until(Settled, "every stale area synced");
+                Assert.NotEmpty(App.IxdetecService.CachedActivities());
+            });
         }
     }
 }
