@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Android.Host;
 using Ixdetec.Client.ClientService;
@@ -56,6 +57,8 @@ namespace Ixdetec.Tests.Jobs
             typeof(IxdetecService).GetField("CachedSetting", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             System.Environment.SetEnvironmentVariable("IXDETEC_SERVICE_URL", _url);
             var host = new Host();
+            // The Android head, whose [assembly: Dependency] services Forms.Init registers.
+            RuntimeHelpers.RunClassConstructor(typeof(Ixdetec.Client.Native.Services.FacebookService).TypeHandle);
             Forms.Init(host, null);
             Register.AppStart();
             signedIn = AndroidHost.MainLoop.Run(async () =>
@@ -140,6 +143,49 @@ namespace Ixdetec.Tests.Jobs
             Assert.Empty(navigation.ModalStack);
             SignIn("ann@example.org", null, null);
             Assert.Equal("nl", Resources.CurrentLanguageId);
+        }
+
+        [Fact]
+        public void UserKeysAddedOnTheProfileAreConfirmedByTheirLinkResentMadePrimaryAndDeleted()
+        {
+            var navigation = SignIn("ann@example.org");
+            var profile = new DetailUserViewModel(navigation);
+            Run(() => profile.UserKeysCommand.Execute(null));
+            var keysPage = Top(navigation);
+            var keys = (UserKeysViewModel)keysPage.BindingContext;
+            Run(() => keys.AddCommand.Execute(null));
+            var add = (AddUserKeysViewModel)Top(navigation).BindingContext;
+
+            add.Email = "ann.work@example.org";
+            Run(() => add.AddEmailCommand.Execute(null));
+            Assert.False(ServerUser().UserKeys.Single(k => k.Key == add.Email).IsActive);
+            var sent = _server.Backend.Messages.Single(m => m.To == add.Email).Text;
+            Assert.NotNull(_server.Backend.FollowLink("verify", sent.Substring(sent.IndexOf("verify/") + 7)));
+            Run(() => AndroidHost.PressDialogButton(Resources.Screens.ConfirmEmail()));
+            var work = keys.UserKeySet.Single(k => k.Key == add.Email);
+            Assert.True(work.UserKey.IsActive);
+
+            Run(() => keys.SelectCommand.Execute(work));
+            Run(() => AndroidHost.PressDialogButton(Resources.Screens.Yes()));
+            Assert.Equal(add.Email, App.IxdetecService.RetrieveAccount(App.IxdetecService.ActiveAccount.AccountId).Email);
+
+            add.Mobile = "+45 20 12 34 56";
+            Run(() => add.AddMobileCommand.Execute(null));
+            Run(() => AndroidHost.PressDialogButton(Resources.Screens.Cancel()));
+            // Any change on the add screen reloads the list behind it.
+            add.Mobile = null;
+            var mobile = keys.UserKeySet.Single(k => k.UserKey.KeyType == "MOBILE");
+            Run(() => keys.SelectCommand.Execute(mobile));
+            Run(() => AndroidHost.PressDialogButton(Resources.Screens.Yes()));
+            Assert.Equal(2, _server.Backend.Messages.Count(m => m.To == mobile.Key));
+
+            var list = (ListView)((StackLayout)((Grid)((ContentPage)keysPage).Content).Children.OfType<ScrollView>().Single().Content).Children[0];
+            var cell = (Cell)list.ItemTemplate.CreateContent();
+            cell.BindingContext = mobile;
+            cell.SendAppearing();
+            Run(() => ((IMenuItemController)cell.ContextActions.Single()).Activate());
+            Assert.DoesNotContain(ServerUser().UserKeys, k => k.Key == mobile.Key);
+            Assert.DoesNotContain(keys.UserKeySet, k => k.Key == mobile.Key);
         }
     }
 }
