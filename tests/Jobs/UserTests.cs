@@ -5,9 +5,12 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Android.Host;
+using FluentValidation;
 using Ixdetec.Client.ClientService;
 using Ixdetec.Client.ClientService.Services;
+using Ixdetec.Client.ClientService.ViewModels.Menu;
 using Ixdetec.Client.ClientService.ViewModels.User;
+using Ixdetec.Client.ClientService.Views.User;
 using Ixdetec.Server;
 using Ixdetec.Tests.Droid;
 using ServiceStack.Text;
@@ -74,6 +77,13 @@ namespace Ixdetec.Tests.Jobs
         private Ixdetec.Shared.Model.User ServerUser() =>
             JsonSerializer.DeserializeFromString<ServiceInterface.RetrieveUserResponse>(_server.Backend.Handle(new ServiceInterface.RetrieveUser { UserId = App.IxdetecService.ActiveAccount.UserId }, new Call(_url, null))).User;
 
+        /// <summary>The profile editor, opened from the menu's avatar.</summary>
+        private static DetailUserViewModel Profile(INavigation navigation)
+        {
+            Run(() => new MenuViewModel(navigation).EditProfileCommand.Execute(null));
+            return (DetailUserViewModel)((DetailUserPage)Top(navigation)).BindingContext;
+        }
+
         private static Page Top(INavigation navigation) => navigation.ModalStack.LastOrDefault() ?? navigation.NavigationStack.Last();
 
         private static void Run(Action action)
@@ -83,10 +93,26 @@ namespace Ixdetec.Tests.Jobs
         }
 
         [Fact]
+        public void EditProfileSavesTheNamesOnTheServerAndTheAccount()
+        {
+            var navigation = SignIn("ann@example.org");
+            var profile = Profile(navigation);
+
+            profile.FirstName = "Anna";
+            profile.LastName = "Lind";
+            Run(() => profile.AcceptCommand.Execute(null));
+
+            Assert.Equal(("Anna", "Lind"), (ServerUser().Firstname, ServerUser().Lastname));
+            var account = App.IxdetecService.RetrieveAccount(App.IxdetecService.ActiveAccount.AccountId);
+            Assert.Equal(("Anna", "Lind"), (account.Firstname, account.Lastname));
+            Assert.IsNotType<DetailUserPage>(Top(navigation));
+        }
+
+        [Fact]
         public void ChangePasswordRefusesTwoEntriesThatDifferAndSendsAMatchingOne()
         {
             var navigation = SignIn("ann@example.org");
-            var profile = new DetailUserViewModel(navigation);
+            var profile = Profile(navigation);
             Run(() => profile.ChangePasswordCommand.Execute(null));
             var page = Top(navigation);
             var password = (ChangePasswordViewModel)page.BindingContext;
@@ -110,7 +136,7 @@ namespace Ixdetec.Tests.Jobs
         public void ChangeAvatarUploadsThePictureFromTheLibrary()
         {
             var navigation = SignIn("ann@example.org");
-            var profile = new DetailUserViewModel(navigation);
+            var profile = Profile(navigation);
             Run(() => profile.ChangeAvatarCommand.Execute(null));
             var avatar = (ChangeAvatarViewModel)Top(navigation).BindingContext;
             var picture = Path.GetTempFileName();
@@ -131,7 +157,7 @@ namespace Ixdetec.Tests.Jobs
         public void ALanguageChosenOnTheProfileRetranslatesItAndLastsOverARestart()
         {
             var navigation = SignIn("ann@example.org");
-            var profile = new DetailUserViewModel(navigation);
+            var profile = Profile(navigation);
             Run(() => profile.ChangeLanguageCommand.Execute(null));
             var languages = (LanguagesViewModel)Top(navigation).BindingContext;
             var dutch = languages.Languages.Single(l => l.Language.Id == "nl");
@@ -149,7 +175,7 @@ namespace Ixdetec.Tests.Jobs
         public void UserKeysAddedOnTheProfileAreConfirmedByTheirLinkResentMadePrimaryAndDeleted()
         {
             var navigation = SignIn("ann@example.org");
-            var profile = new DetailUserViewModel(navigation);
+            var profile = Profile(navigation);
             Run(() => profile.UserKeysCommand.Execute(null));
             var keysPage = Top(navigation);
             var keys = (UserKeysViewModel)keysPage.BindingContext;
@@ -186,6 +212,31 @@ namespace Ixdetec.Tests.Jobs
             Run(() => ((IMenuItemController)cell.ContextActions.Single()).Activate());
             Assert.DoesNotContain(ServerUser().UserKeys, k => k.Key == mobile.Key);
             Assert.DoesNotContain(keys.UserKeySet, k => k.Key == mobile.Key);
+        }
+
+        [Fact]
+        public void NewPasswordsMustBeFourCharactersOrMoreAndTheSameEvenWhenTooShort()
+        {
+            var password = new ChangePasswordViewModel(null) { Password1 = "abc", Password2 = "abd" };
+
+            var errors = new ChangePasswordViewModel.Validator().Validate(password).Errors;
+
+            Assert.Equal(new[] { "Password1", "Password2", "Password2" }, errors.Select(e => e.PropertyName));
+            Assert.Equal(Resources.Screens.PasswordCompareError(), errors.Last().ErrorMessage);
+        }
+
+        [Fact]
+        public void AnEmailKeyIsCheckedWithoutTheMobileAndAMobileKeyMustBeAnInternationalNumber()
+        {
+            var keys = new AddUserKeysViewModel.Validator();
+            var add = new AddUserKeysViewModel(null) { Email = "ann.work@example.org", Mobile = "20 12 34 56" };
+
+            Assert.True(keys.Validate(add, ruleSet: AddUserKeysViewModel.Validator.ValidatorRules.Email).IsValid);
+            Assert.Equal(Resources.Messages.InvalidPhoneNumber(), keys.Validate(add, ruleSet: AddUserKeysViewModel.Validator.ValidatorRules.Mobile).Errors.Single().ErrorMessage);
+            add.Mobile = "+45 20 12 34 56";
+            add.Email = "ann.work@";
+            Assert.True(keys.Validate(add, ruleSet: AddUserKeysViewModel.Validator.ValidatorRules.Mobile).IsValid);
+            Assert.False(keys.Validate(add, ruleSet: AddUserKeysViewModel.Validator.ValidatorRules.Email).IsValid);
         }
     }
 }
