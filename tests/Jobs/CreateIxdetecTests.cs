@@ -159,6 +159,34 @@ namespace Ixdetec.Tests.Jobs
             Assert.Equal(("Coffee and a walk", "Philz Coffee", 0, "Ann"), (invited.Description, invited.LocationName, invited.MyInviteStatus, invited.OwnerFirstname));
         }
 
+        /// <summary>The message the create button shows for an ixdetec as an app link would fill it.</summary>
+        static string Refusal(Client.ClientService.Model.Ixdetec ixdetec, int contacts = 0, bool inviteOnly = false, int seatSteps = 0)
+        {
+            var add = new AddIxdetecViewModel(new NavigationPage(new ContentPage()).Navigation, ixdetec);
+            if (contacts > 0)
+                add.Contacts = new System.Collections.ObjectModel.ObservableCollection<ContactForList>(Enumerable.Range(0, contacts).Select(i => new ContactForList { Id = Guid.NewGuid() }));
+            if (inviteOnly)
+                add.IxdetecTypeToggleCommand.Execute(null);
+            for (var i = 0; i < seatSteps; i++)
+                add.IxdetecSeatPlusCommand.Execute(null);
+            string error = null;
+            var token = ShowError.Subscribe(m => error = m.Message);
+            add.AcceptCommand.Execute(null);
+            ShowError.Unsubscribe(token);
+            return error;
+        }
+
+        [Fact]
+        public async Task ValidationRefusesAPastStartNoInviteesAndSeatsAnInviteOnlyIxdetecCannotFill()
+        {
+            await Join("ann@example.org", "Ann");
+            Func<DateTime, Client.ClientService.Model.Ixdetec> at = start => new Client.ClientService.Model.Ixdetec { Type = 1, Description = "Drinks", LocationTitle = "Dam 1", Start = start };
+
+            Assert.Equal(Resources.Messages.StartDateNotFutureEnough(), Refusal(at(DateTime.Now.AddMinutes(-6))));
+            Assert.Equal(Resources.Messages.NoContactsSelected(), Refusal(at(DateTime.Now.AddMinutes(-4))));
+            Assert.Equal(Resources.Messages.TooMuchSeats(), Refusal(at(DateTime.Now.AddDays(1)), contacts: 2, inviteOnly: true, seatSteps: 3));
+        }
+
         [Fact]
         public void VenueSearchFindsTheVenuesAroundTheSearchPointByTheirWords()
         {
