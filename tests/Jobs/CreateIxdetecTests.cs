@@ -1,27 +1,190 @@
 using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using Android.Host;
+using Ixdetec.Client.ClientService;
+using Ixdetec.Client.ClientService.MessengerHub;
 using Ixdetec.Client.ClientService.Model;
+using Ixdetec.Client.ClientService.Services;
 using Ixdetec.Client.ClientService.Utilities;
+using Ixdetec.Client.ClientService.ViewModels.Contact;
+using Ixdetec.Client.ClientService.ViewModels.Inbox;
+using Ixdetec.Client.ClientService.Views.Inbox;
 using Ixdetec.Client.Native.Services;
 using Ixdetec.Places;
+using Ixdetec.Server;
+using ListIxdetecs = Ixdetec.ServiceInterface.ListIxdetecs;
+using Ixdetec.Tests.Droid;
+using TelraTec.Client;
+using Xamarin.Forms;
 using Xunit;
 
 namespace Ixdetec.Tests.Jobs
 {
     /// <summary>Create an ixdetec: description, date, place, invitees, type, seats (issue 13).</summary>
+    [Collection(AndroidHostCollection.Name)]
     public class CreateIxdetecTests : IDisposable
     {
         readonly PlacesServer _places = new PlacesServer();
+        readonly BackendServer _server = new BackendServer();
+        readonly string _url;
 
         public CreateIxdetecTests()
         {
-            var url = _places.Start(0);
-            System.Environment.SetEnvironmentVariable("IXDETEC_FOURSQUARE_URL", url + "v2/");
-            System.Environment.SetEnvironmentVariable("IXDETEC_GOOGLE_MAPS_URL", url + "maps/api/");
+            var places = _places.Start(0);
+            System.Environment.SetEnvironmentVariable("IXDETEC_FOURSQUARE_URL", places + "v2/");
+            System.Environment.SetEnvironmentVariable("IXDETEC_GOOGLE_MAPS_URL", places + "maps/api/");
+            _url = _server.Start(0);
+            if (string.IsNullOrEmpty(System.Environment.GetEnvironmentVariable(CxFileStorage.DataDirectoryVariable)))
+                System.Environment.SetEnvironmentVariable(CxFileStorage.DataDirectoryVariable, Path.Combine(Path.GetTempPath(), "ixdetec-tests-" + Guid.NewGuid().ToString("N")));
         }
 
         public void Dispose()
         {
+            System.Environment.SetEnvironmentVariable("IXDETEC_SERVICE_URL", null);
+            _server.Stop();
             _places.Stop();
+        }
+
+        /// <summary>A freshly installed app started as the app starts, up to IxdetecService.Initialize, against the replacements.</summary>
+        async Task<IxdetecService> StartApp()
+        {
+            AndroidHost.Start();
+            Assert.NotNull(typeof(LocalSearchService).Assembly);
+            Forms.Init(new Android.App.Activity(), null);
+            typeof(IxdetecService).GetField("CachedSetting", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            // A new process opens the databases anew.
+            foreach (var field in typeof(IxdetecService).Assembly.GetTypes().SelectMany(t => t.GetFields(BindingFlags.NonPublic | BindingFlags.Static))
+                         .Where(f => f.FieldType == typeof(SQLite.SQLiteConnection) || f.FieldType == typeof(SQLite.SQLiteAsyncConnection)))
+                field.SetValue(null, null);
+            System.Environment.SetEnvironmentVariable("IXDETEC_SERVICE_URL", _url);
+            Register.AppStart();
+            Assert.True(await Register.Init(true));
+            return App.IxdetecService;
+        }
+
+        /// <summary>A new account on the backend replacement, signed in on a fresh app.</summary>
+        async Task<Guid> Join(string email, string firstname)
+        {
+            var app = await StartApp();
+            Assert.True(await app.Register(email, firstname, "Test", "secret"));
+            return app.ActiveAccount.UserId;
+        }
+
+        /// <summary>The activity that shows the app's pages.</summary>
+        class Head : Xamarin.Forms.Platform.Android.FormsApplicationActivity
+        {
+            public void Show(Application application) => LoadApplication(application);
+        }
+
+        static T Top<T>(INavigation navigation) => (T)navigation.NavigationStack.Last().BindingContext;
+
+        static async Task Until(Func<bool> done)
+        {
+            for (var i = 0; i < 200 && !done(); i++) await Task.Delay(50);
+            Assert.True(done());
+        }
+
+        [Fact]
+        public async Task CreateAnIxdetecWithAPlaceAndTwoInviteesThatReachesTheirInbox()
+        {
+            await Join("bob@example.org", "Bob");
+            await Join("cid@example.org", "Cid");
+            var ann = await Join("ann@example.org", "Ann");
+            ContactsTests.PhoneContact(1, "Bob", "Test", "bob@example.org", null);
+            ContactsTests.PhoneContact(2, "Cid", "Test", "cid@example.org", null);
+
+            AndroidHost.MainLoop.Run(async () =>
+            {
+                await App.IxdetecService.SyncContactsFromPhone(false);
+                var main = new NavigationPage(new ContentPage());
+                new Head().Show(new Application { MainPage = main });
+                var navigation = main.Navigation;
+                var add = new AddIxdetecViewModel(navigation);
+                await navigation.PushAsync(new AddIxdetecPage(add));
+                string error = null;
+                var token = ShowError.Subscribe(m => error = m.Message);
+
+                add.AcceptCommand.Execute(null);
+                Assert.Equal(Resources.Messages.ValidationMandatory(add.TextDescriptionPlaceHolder), error);
+
+                add.ExecuteAddDescriptionCommand();
+                var what = Top<DescriptionViewModel>(navigation);
+                what.InnerDescription = "Coffee and a walk";
+                what.AcceptCommand.Execute(null);
+
+                add.ExecuteAddStartDateTimeCommand();
+                var when = Top<SelectDateTimeViewModel>(navigation);
+                when.SelectedDate = DateTime.Today.AddDays(1);
+                when.SelectedTime = new TimeSpan(18, 30, 0);
+                when.AcceptCommand.Execute(null);
+
+                add.ExecuteAddLocationCommand();
+                var where = Top<SelectLocationViewModel>(navigation);
+                where.SearchTextChanged("philz coffee");
+                await Until(() => where.LocationSet.Any(l => l.Location.Type == LocationType.VenueLocation));
+                where.SelectCommand.Execute(where.LocationSet.First(l => l.Location.Type == LocationType.VenueLocation));
+
+                add.ExecuteSelectContactsCommand();
+                var who = Top<SelectContactsViewModel>(navigation);
+                foreach (var friend in who.ContactSet.Where(c => c.DisplayName.EndsWith(" Test")).ToList())
+                    who.ExecuteSelectCommand(friend);
+                who.AcceptCommand.Execute(null);
+
+                add.IxdetecSeatPlusCommand.Execute(null);
+                add.IxdetecSeatPlusCommand.Execute(null);
+                add.CreateWizardCommand.Execute(null);
+                await Until(() => AndroidHost.OpenDialog != null || !(navigation.NavigationStack.Last() is AddIxdetecPage));
+                if (AndroidHost.OpenDialog != null)
+                    AndroidHost.PressDialogButton(Resources.Screens.No()); // share it? asked when the platform can share
+                await Until(() => !(navigation.NavigationStack.Last() is AddIxdetecPage));
+                ShowError.Unsubscribe(token);
+
+                var mine = Assert.Single(App.IxdetecService.CurrentCachedIxdetecs());
+                Assert.Equal(("Coffee and a walk", "Philz Coffee", DateTime.Today.AddDays(1).AddHours(18.5), 3, 2), (mine.Description, mine.LocationName, mine.Start, mine.Seats, mine.Invitees.Count));
+                var onServer = _server.Backend.Handle(new ListIxdetecs { UserId = ann, Revision = 0 }, new Call(_url, "test"));
+                Assert.Contains("Philz Coffee", onServer);
+            }, TimeSpan.FromSeconds(60));
+
+            var bob = await StartApp();
+            Assert.True(await bob.Login("bob@example.org", "secret"));
+            var synced = new TaskCompletionSource<bool>();
+            var syncToken = IxdetecsSynced.Subscribe(m => synced.TrySetResult(m.ItemsSynced));
+            bob.SyncIxdetecs();
+            Assert.True(await synced.Task.WaitAsync(TimeSpan.FromSeconds(20)));
+            IxdetecsSynced.Unsubscribe(syncToken);
+            var invited = Assert.Single(bob.CurrentCachedIxdetecs());
+            Assert.Equal(("Coffee and a walk", "Philz Coffee", 0, "Ann"), (invited.Description, invited.LocationName, invited.MyInviteStatus, invited.OwnerFirstname));
+        }
+
+        /// <summary>The message the create button shows for an ixdetec as an app link would fill it.</summary>
+        static string Refusal(Client.ClientService.Model.Ixdetec ixdetec, int contacts = 0, bool inviteOnly = false, int seatSteps = 0)
+        {
+            var add = new AddIxdetecViewModel(new NavigationPage(new ContentPage()).Navigation, ixdetec);
+            if (contacts > 0)
+                add.Contacts = new System.Collections.ObjectModel.ObservableCollection<ContactForList>(Enumerable.Range(0, contacts).Select(i => new ContactForList { Id = Guid.NewGuid() }));
+            if (inviteOnly)
+                add.IxdetecTypeToggleCommand.Execute(null);
+            for (var i = 0; i < seatSteps; i++)
+                add.IxdetecSeatPlusCommand.Execute(null);
+            string error = null;
+            var token = ShowError.Subscribe(m => error = m.Message);
+            add.AcceptCommand.Execute(null);
+            ShowError.Unsubscribe(token);
+            return error;
+        }
+
+        [Fact]
+        public async Task ValidationRefusesAPastStartNoInviteesAndSeatsAnInviteOnlyIxdetecCannotFill()
+        {
+            await Join("ann@example.org", "Ann");
+            Func<DateTime, Client.ClientService.Model.Ixdetec> at = start => new Client.ClientService.Model.Ixdetec { Type = 1, Description = "Drinks", LocationTitle = "Dam 1", Start = start };
+
+            Assert.Equal(Resources.Messages.StartDateNotFutureEnough(), Refusal(at(DateTime.Now.AddMinutes(-6))));
+            Assert.Equal(Resources.Messages.NoContactsSelected(), Refusal(at(DateTime.Now.AddMinutes(-4))));
+            Assert.Equal(Resources.Messages.TooMuchSeats(), Refusal(at(DateTime.Now.AddDays(1)), contacts: 2, inviteOnly: true, seatSteps: 3));
         }
 
         [Fact]
