@@ -2,11 +2,15 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Android.Host;
+using FluentValidation;
 using Ixdetec.Client.ClientService;
 using Ixdetec.Client.ClientService.Services;
+using Ixdetec.Client.ClientService.ViewModels.Menu;
 using Ixdetec.Client.ClientService.ViewModels.User;
+using Ixdetec.Client.ClientService.Views.User;
 using Ixdetec.Server;
 using Ixdetec.Tests.Droid;
 using ServiceStack.Text;
@@ -56,6 +60,8 @@ namespace Ixdetec.Tests.Jobs
             typeof(IxdetecService).GetField("CachedSetting", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             System.Environment.SetEnvironmentVariable("IXDETEC_SERVICE_URL", _url);
             var host = new Host();
+            // The Android head, whose [assembly: Dependency] services Forms.Init registers.
+            RuntimeHelpers.RunClassConstructor(typeof(Ixdetec.Client.Native.Services.FacebookService).TypeHandle);
             Forms.Init(host, null);
             Register.AppStart();
             signedIn = AndroidHost.MainLoop.Run(async () =>
@@ -71,6 +77,13 @@ namespace Ixdetec.Tests.Jobs
         private Ixdetec.Shared.Model.User ServerUser() =>
             JsonSerializer.DeserializeFromString<ServiceInterface.RetrieveUserResponse>(_server.Backend.Handle(new ServiceInterface.RetrieveUser { UserId = App.IxdetecService.ActiveAccount.UserId }, new Call(_url, null))).User;
 
+        /// <summary>The profile editor, opened from the menu's avatar.</summary>
+        private static DetailUserViewModel Profile(INavigation navigation)
+        {
+            Run(() => new MenuViewModel(navigation).EditProfileCommand.Execute(null));
+            return (DetailUserViewModel)((DetailUserPage)Top(navigation)).BindingContext;
+        }
+
         private static Page Top(INavigation navigation) => navigation.ModalStack.LastOrDefault() ?? navigation.NavigationStack.Last();
 
         private static void Run(Action action)
@@ -80,10 +93,26 @@ namespace Ixdetec.Tests.Jobs
         }
 
         [Fact]
+        public void EditProfileSavesTheNamesOnTheServerAndTheAccount()
+        {
+            var navigation = SignIn("ann@example.org");
+            var profile = Profile(navigation);
+
+            profile.FirstName = "Anna";
+            profile.LastName = "Lind";
+            Run(() => profile.AcceptCommand.Execute(null));
+
+            Assert.Equal(("Anna", "Lind"), (ServerUser().Firstname, ServerUser().Lastname));
+            var account = App.IxdetecService.RetrieveAccount(App.IxdetecService.ActiveAccount.AccountId);
+            Assert.Equal(("Anna", "Lind"), (account.Firstname, account.Lastname));
+            Assert.IsNotType<DetailUserPage>(Top(navigation));
+        }
+
+        [Fact]
         public void ChangePasswordRefusesTwoEntriesThatDifferAndSendsAMatchingOne()
         {
             var navigation = SignIn("ann@example.org");
-            var profile = new DetailUserViewModel(navigation);
+            var profile = Profile(navigation);
             Run(() => profile.ChangePasswordCommand.Execute(null));
             var page = Top(navigation);
             var password = (ChangePasswordViewModel)page.BindingContext;
@@ -107,7 +136,7 @@ namespace Ixdetec.Tests.Jobs
         public void ChangeAvatarUploadsThePictureFromTheLibrary()
         {
             var navigation = SignIn("ann@example.org");
-            var profile = new DetailUserViewModel(navigation);
+            var profile = Profile(navigation);
             Run(() => profile.ChangeAvatarCommand.Execute(null));
             var avatar = (ChangeAvatarViewModel)Top(navigation).BindingContext;
             var picture = Path.GetTempFileName();
@@ -128,7 +157,7 @@ namespace Ixdetec.Tests.Jobs
         public void ALanguageChosenOnTheProfileRetranslatesItAndLastsOverARestart()
         {
             var navigation = SignIn("ann@example.org");
-            var profile = new DetailUserViewModel(navigation);
+            var profile = Profile(navigation);
             Run(() => profile.ChangeLanguageCommand.Execute(null));
             var languages = (LanguagesViewModel)Top(navigation).BindingContext;
             var dutch = languages.Languages.Single(l => l.Language.Id == "nl");
@@ -140,6 +169,74 @@ namespace Ixdetec.Tests.Jobs
             Assert.Empty(navigation.ModalStack);
             SignIn("ann@example.org", null, null);
             Assert.Equal("nl", Resources.CurrentLanguageId);
+        }
+
+        [Fact]
+        public void UserKeysAddedOnTheProfileAreConfirmedByTheirLinkResentMadePrimaryAndDeleted()
+        {
+            var navigation = SignIn("ann@example.org");
+            var profile = Profile(navigation);
+            Run(() => profile.UserKeysCommand.Execute(null));
+            var keysPage = Top(navigation);
+            var keys = (UserKeysViewModel)keysPage.BindingContext;
+            Run(() => keys.AddCommand.Execute(null));
+            var add = (AddUserKeysViewModel)Top(navigation).BindingContext;
+
+            add.Email = "ann.work@example.org";
+            Run(() => add.AddEmailCommand.Execute(null));
+            Assert.False(ServerUser().UserKeys.Single(k => k.Key == add.Email).IsActive);
+            var sent = _server.Backend.Messages.Single(m => m.To == add.Email).Text;
+            Assert.NotNull(_server.Backend.FollowLink("verify", sent.Substring(sent.IndexOf("verify/") + 7)));
+            Run(() => AndroidHost.PressDialogButton(Resources.Screens.ConfirmEmail()));
+            var work = keys.UserKeySet.Single(k => k.Key == add.Email);
+            Assert.True(work.UserKey.IsActive);
+
+            Run(() => keys.SelectCommand.Execute(work));
+            Run(() => AndroidHost.PressDialogButton(Resources.Screens.Yes()));
+            Assert.Equal(add.Email, App.IxdetecService.RetrieveAccount(App.IxdetecService.ActiveAccount.AccountId).Email);
+
+            add.Mobile = "+45 20 12 34 56";
+            Run(() => add.AddMobileCommand.Execute(null));
+            Run(() => AndroidHost.PressDialogButton(Resources.Screens.Cancel()));
+            // Any change on the add screen reloads the list behind it.
+            add.Mobile = null;
+            var mobile = keys.UserKeySet.Single(k => k.UserKey.KeyType == "MOBILE");
+            Run(() => keys.SelectCommand.Execute(mobile));
+            Run(() => AndroidHost.PressDialogButton(Resources.Screens.Yes()));
+            Assert.Equal(2, _server.Backend.Messages.Count(m => m.To == mobile.Key));
+
+            var list = (ListView)((StackLayout)((Grid)((ContentPage)keysPage).Content).Children.OfType<ScrollView>().Single().Content).Children[0];
+            var cell = (Cell)list.ItemTemplate.CreateContent();
+            cell.BindingContext = mobile;
+            cell.SendAppearing();
+            Run(() => ((IMenuItemController)cell.ContextActions.Single()).Activate());
+            Assert.DoesNotContain(ServerUser().UserKeys, k => k.Key == mobile.Key);
+            Assert.DoesNotContain(keys.UserKeySet, k => k.Key == mobile.Key);
+        }
+
+        [Fact]
+        public void NewPasswordsMustBeFourCharactersOrMoreAndTheSameEvenWhenTooShort()
+        {
+            var password = new ChangePasswordViewModel(null) { Password1 = "abc", Password2 = "abd" };
+
+            var errors = new ChangePasswordViewModel.Validator().Validate(password).Errors;
+
+            Assert.Equal(new[] { "Password1", "Password2", "Password2" }, errors.Select(e => e.PropertyName));
+            Assert.Equal(Resources.Screens.PasswordCompareError(), errors.Last().ErrorMessage);
+        }
+
+        [Fact]
+        public void AnEmailKeyIsCheckedWithoutTheMobileAndAMobileKeyMustBeAnInternationalNumber()
+        {
+            var keys = new AddUserKeysViewModel.Validator();
+            var add = new AddUserKeysViewModel(null) { Email = "ann.work@example.org", Mobile = "20 12 34 56" };
+
+            Assert.True(keys.Validate(add, ruleSet: AddUserKeysViewModel.Validator.ValidatorRules.Email).IsValid);
+            Assert.Equal(Resources.Messages.InvalidPhoneNumber(), keys.Validate(add, ruleSet: AddUserKeysViewModel.Validator.ValidatorRules.Mobile).Errors.Single().ErrorMessage);
+            add.Mobile = "+45 20 12 34 56";
+            add.Email = "ann.work@";
+            Assert.True(keys.Validate(add, ruleSet: AddUserKeysViewModel.Validator.ValidatorRules.Mobile).IsValid);
+            Assert.False(keys.Validate(add, ruleSet: AddUserKeysViewModel.Validator.ValidatorRules.Email).IsValid);
         }
     }
 }
