@@ -6,6 +6,7 @@
 using System;
 using Android.Host;
 using ServiceStack;
+using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
 namespace Ixdetec.Launcher
@@ -28,7 +29,7 @@ namespace Ixdetec.Launcher
             AppHost.Start(options);
             Console.WriteLine("Android host: package " + options.PackageName + ", label " + options.Label
                 + ", version " + options.VersionName + ", android_id " + options.AndroidId);
-            FormsApplicationActivity.PageShown += (sender, page) => Console.WriteLine("page: " + page.GetType().FullName);
+            FormsApplicationActivity.PageShown += (sender, page) => Console.WriteLine("page: " + Describe(page));
             Console.CancelKeyPress += (sender, e) =>
             {
                 e.Cancel = true;
@@ -53,6 +54,13 @@ namespace Ixdetec.Launcher
             }
             Console.WriteLine(AppHost.ProcessKilled ? "the app ended its process" : "stopped");
             return 0;
+        }
+
+        /// <summary>The page's type, after the page holding it (a carousel's current child as "Carousel > Child").</summary>
+        private static string Describe(Page page)
+        {
+            var name = page.GetType().FullName;
+            return page.Parent is Page container && !(container is NavigationPage) ? Describe(container) + " > " + name : name;
         }
     }
 }
