@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using static Ixdetec.Client.ClientService.Platform.PlatformImplementation;
+using Ixdetec.Client.ClientService.ViewModels;
 using Ixdetec.Client.ClientService.ViewModels.Setup;
 using Ixdetec.Client.ClientService.ViewModels.Welcome;
 using Ixdetec.Client.ClientService.Views;
@@ -92,7 +93,7 @@ namespace Ixdetec.Client.ClientService
                             // Pushed without animation and before cleaning, so the stack is never
                             // empty while the splash page is removed.
                             await Navigation.PushAsync(new MainPage(), false);
-                            CleanAllButMainPage();
+                            BaseViewModel.CleanAllButMainPage(Navigation);
 
                             // Checked only after the main page is in place, so a link has a page
                             // to open from.
@@ -102,14 +103,14 @@ namespace Ixdetec.Client.ClientService
                         {
                             var model = new SetupViewModel(Navigation);
                             await Navigation.PushAsync(new SetupPage(model), false);
-                            CleanAllButSetupPage();
+                            BaseViewModel.CleanAllButSetupPage(Navigation);
                         }
                     }
                     else
                     {
                         var model = new WelcomeViewModel(Navigation, false);
                         await Navigation.PushAsync(new WelcomePage(model), false);
-                        CleanAllButWelcomePage();
+                        BaseViewModel.CleanAllButWelcomePage(Navigation);
                     }
                 }
                 else
@@ -117,38 +118,6 @@ namespace Ixdetec.Client.ClientService
                     TelraTec.Client.CxApp.Log.Trace("No internet showed. Quit?");
                     App.ShowOKMessageBox(string.Empty, Ixdetec.Client.ClientService.Resources.Messages.NoNetwork(), ApplicationService.Quit);
                 }
-            }
-        }
-
-        private void CleanAllButMainPage()
-        {
-            if (Navigation != null && Navigation.NavigationStack != null && Navigation.NavigationStack.Count > 0)
-            {
-                // Inbox and menu pages are kept as well as the main page, since they may sit on
-                // the stack beside it.
-                var toRemove = Navigation.NavigationStack.Where(page => !(page is InboxPage) && !(page is MenuPage) && !(page is MainPage)).ToList();
-                // The list is copied first because removing pages while enumerating the live stack
-                // would change it during the loop.
-                foreach (var page in toRemove) Navigation.RemovePage(page);
-            }
-        }
-
-        private void CleanAllButWelcomePage()
-        {
-            if (Navigation != null && Navigation.NavigationStack != null && Navigation.NavigationStack.Count > 0)
-            {
-                // Any page other than the welcome page goes, the splash page included.
-                var toRemove = Navigation.NavigationStack.Where(page => !(page is WelcomePage)).ToList();
-                foreach (var page in toRemove) Navigation.RemovePage(page);
-            }
-        }
-
-        private void CleanAllButSetupPage()
-        {
-            if (Navigation != null && Navigation.NavigationStack != null && Navigation.NavigationStack.Count > 0)
-            {
-                var toRemove = Navigation.NavigationStack.Where(page => !(page is SetupPage)).ToList();
-                foreach (var page in toRemove) Navigation.RemovePage(page);
             }
         }
 

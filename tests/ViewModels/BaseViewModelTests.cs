@@ -3,12 +3,14 @@ using Ixdetec.Client.ClientService;
 using Ixdetec.Client.ClientService.Model;
 using Ixdetec.Client.ClientService.ViewModels;
 using Ixdetec.Client.ClientService.ViewModels.Inbox;
+using Ixdetec.Tests.Droid;
 using Xamarin.Forms;
 using Xunit;
 
 namespace Ixdetec.Tests.ViewModels
 {
     /// <summary>The loading guard and the stack-cleaning rule the screens rest on.</summary>
+    [Collection(AndroidHostCollection.Name)]
     public class BaseViewModelTests
     {
         class KeptPage : ContentPage { }

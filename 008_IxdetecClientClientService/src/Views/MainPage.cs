@@ -3,6 +3,7 @@ using System.Linq;
 using TelraTec.Client;
 using Ixdetec.Client.ClientService.MessengerHub;
 using Ixdetec.Client.ClientService.Platform;
+using Ixdetec.Client.ClientService.ViewModels;
 using Ixdetec.Client.ClientService.ViewModels.Inbox;
 using Ixdetec.Client.ClientService.ViewModels.Menu;
 using Ixdetec.Client.ClientService.Views.Inbox;
@@ -53,18 +54,7 @@ namespace Ixdetec.Client.ClientService.Views
 	    {
 	        if (!_stackCleanedUp)
 	        {
-	            if (Navigation != null && Navigation.NavigationStack != null && Navigation.NavigationStack.Count > 0)
-	            {
-	                // ToList takes a copy first, since RemovePage changes NavigationStack while it
-	                // is being read.
-	                var removing = Navigation.NavigationStack.Where(
-	                    page => !(page is InboxPage) && 
-                            !(page is MenuPage) && 
-                            !(page is MainPage)).ToList();
-
-	                foreach (var page in removing)
-	                    Navigation.RemovePage(page);
-	            }
+	            BaseViewModel.CleanAllButMainPage(Navigation);
 
 	            _stackCleanedUp = true;
 	        }
