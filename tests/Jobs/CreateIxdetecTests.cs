@@ -8,9 +8,11 @@ using Ixdetec.Client.ClientService;
 using Ixdetec.Client.ClientService.MessengerHub;
 using Ixdetec.Client.ClientService.Model;
 using Ixdetec.Client.ClientService.Services;
+using Ixdetec.Client.ClientService.Style;
 using Ixdetec.Client.ClientService.Utilities;
 using Ixdetec.Client.ClientService.ViewModels.Contact;
 using Ixdetec.Client.ClientService.ViewModels.Inbox;
+using Ixdetec.Client.ClientService.ViewModels.Menu;
 using Ixdetec.Client.ClientService.Views.Inbox;
 using Ixdetec.Client.Native.Services;
 using Ixdetec.Places;
@@ -79,6 +81,15 @@ namespace Ixdetec.Tests.Jobs
             public void Show(Application application) => LoadApplication(application);
         }
 
+        /// <summary>The app's pages shown by an activity, with the menu's view model handling the navigation messages.</summary>
+        static INavigation Shell()
+        {
+            var main = new NavigationPage(new ContentPage());
+            new Head().Show(new Application { MainPage = main });
+            Assert.NotNull(new MenuViewModel(main.Navigation));
+            return main.Navigation;
+        }
+
         static T Top<T>(INavigation navigation) => (T)navigation.NavigationStack.Last().BindingContext;
 
         static async Task Until(Func<bool> done)
@@ -99,11 +110,10 @@ namespace Ixdetec.Tests.Jobs
             AndroidHost.MainLoop.Run(async () =>
             {
                 await App.IxdetecService.SyncContactsFromPhone(false);
-                var main = new NavigationPage(new ContentPage());
-                new Head().Show(new Application { MainPage = main });
-                var navigation = main.Navigation;
-                var add = new AddIxdetecViewModel(navigation);
-                await navigation.PushAsync(new AddIxdetecPage(add));
+                var navigation = Shell();
+                new InboxViewModel(navigation).CreateCommand.Execute(null);
+                await Until(() => navigation.NavigationStack.Last() is AddIxdetecPage);
+                var add = Top<AddIxdetecViewModel>(navigation);
                 string error = null;
                 var token = ShowError.Subscribe(m => error = m.Message);
 
@@ -211,10 +221,19 @@ namespace Ixdetec.Tests.Jobs
         }
 
         [Fact]
-        public void AnAppLinkFillsTheIxdetecAndDropsASignedCoordinate()
+        public async Task AnAppLinkOpensTheCreateScreenFilledIn()
         {
-            var ixdetec = Client.ClientService.Model.Ixdetec.CreateFromUrl("?subject=Picnic%20in%20the%20park&location=Vondelpark&date=203001021830&latitude=52.358&longitude=-4.8686");
-            Assert.Equal(("Picnic in the park", "Vondelpark", new DateTime(2030, 1, 2, 18, 30, 0), 52.358, 0d), (ixdetec.Description, ixdetec.LocationTitle, ixdetec.Start, ixdetec.Latitude, ixdetec.Longitude));
+            await Join("ann@example.org", "Ann");
+            var start = DateTime.Today.AddDays(2).AddHours(12);
+            AndroidHost.MainLoop.Run(async () =>
+            {
+                var navigation = Shell();
+                App.AppLink = "ixdetec://add?subject=Picnic%20in%20the%20park&location=Vondelpark&date=" + start.ToString("yyyyMMddHHmm") + "&longitude=-4.8686";
+                App.CheckAppLink();
+                await Until(() => navigation.NavigationStack.Last() is AddIxdetecPage);
+                var add = Top<AddIxdetecViewModel>(navigation);
+                Assert.Equal(("Picnic in the park", "Vondelpark", Formatting.FormatDate(start), 0d), (add.IxdetecDescription, add.IxdetecLocationTitle, add.IxdetecStartDateTime, add.Location.Longitude));
+            });
         }
     }
 }

@@ -748,6 +748,8 @@ namespace Ixdetec.Client.ClientService.ViewModels.Menu
 		{
 			_addIxdetecViewModel = new AddIxdetecViewModel(Navigation);
 			await Navigation.PushAsync(new AddIxdetecPage(_addIxdetecViewModel));
+			// The inbox's create button took the loading flag; the screen is reached.
+			_addIxdetecViewModel.StartNavigation();
 		}
 
 		async void OnCreateFromIxdetec(CreateFromIxdetec message)
