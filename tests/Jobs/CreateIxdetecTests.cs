@@ -103,14 +103,18 @@ namespace Ixdetec.Tests.Jobs
         {
             await Join("bob@example.org", "Bob");
             await Join("cid@example.org", "Cid");
-            var ann = await Join("ann@example.org", "Ann");
+            Start.StartedApp.Start(_url).WaitForPage<Client.ClientService.Views.Welcome.WelcomePage>();
             ContactsTests.PhoneContact(1, "Bob", "Test", "bob@example.org", null);
             ContactsTests.PhoneContact(2, "Cid", "Test", "cid@example.org", null);
+            var ann = Guid.Empty;
 
             AndroidHost.MainLoop.Run(async () =>
             {
+                Assert.True(await App.IxdetecService.Register("ann@example.org", "Ann", "Test", "secret"));
+                ann = App.IxdetecService.ActiveAccount.UserId;
                 await App.IxdetecService.SyncContactsFromPhone(false);
-                var navigation = Shell();
+                var navigation = Application.Current.MainPage.Navigation;
+                Assert.NotNull(new MenuViewModel(navigation));
                 new InboxViewModel(navigation).CreateCommand.Execute(null);
                 await Until(() => navigation.NavigationStack.Last() is AddIxdetecPage);
                 var add = Top<AddIxdetecViewModel>(navigation);
