@@ -3,6 +3,8 @@ using Ixdetec.Client.ClientService;
 using Ixdetec.Client.ClientService.Model;
 using Ixdetec.Client.ClientService.ViewModels;
 using Ixdetec.Client.ClientService.ViewModels.Inbox;
+using Ixdetec.Client.ClientService.Views.Welcome;
+using Android.Host;
 using Ixdetec.Tests.Droid;
 using Xamarin.Forms;
 using Xunit;
@@ -13,7 +15,11 @@ namespace Ixdetec.Tests.ViewModels
     [Collection(AndroidHostCollection.Name)]
     public class BaseViewModelTests
     {
-        class KeptPage : ContentPage { }
+        public BaseViewModelTests()
+        {
+            AndroidHost.Start();
+            Xamarin.Forms.Forms.Init(AndroidHost.Application, null);
+        }
 
         [Fact]
         public void SetLoadingRefusesASecondLoadWhileOneRuns()
@@ -32,15 +38,15 @@ namespace Ixdetec.Tests.ViewModels
         }
 
         [Fact]
-        public void CleanAllButLeavesOnlyTheNamedPage()
+        public void CleanAllButWelcomePageLeavesOnlyTheWelcomePage()
         {
             var root = new NavigationPage(new ContentPage());
-            root.PushAsync(new KeptPage()).Wait();
+            root.PushAsync(new WelcomePage()).Wait();
             root.PushAsync(new ContentPage()).Wait();
 
-            BaseViewModel.CleanAllBut(root.Navigation, typeof(KeptPage));
+            BaseViewModel.CleanAllButWelcomePage(root.Navigation);
 
-            Assert.IsType<KeptPage>(root.Navigation.NavigationStack.Single());
+            Assert.IsType<WelcomePage>(root.Navigation.NavigationStack.Single());
         }
     }
 }
