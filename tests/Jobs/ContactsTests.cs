@@ -47,15 +47,20 @@ namespace Ixdetec.Tests.Jobs
             _server.Stop();
         }
 
+        /// <summary>What a new process starts without: the cached setting and open database connections.</summary>
+        private void ResetProcessState()
+        {
+            typeof(IxdetecService).GetField("CachedSetting", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            foreach (var field in typeof(IxdetecService).Assembly.GetTypes().SelectMany(t => t.GetFields(BindingFlags.NonPublic | BindingFlags.Static))
+                         .Where(f => f.FieldType == typeof(SQLite.SQLiteConnection) || f.FieldType == typeof(SQLite.SQLiteAsyncConnection)))
+                field.SetValue(null, null);
+            System.Environment.SetEnvironmentVariable("IXDETEC_SERVICE_URL", _url);
+        }
+
         /// <summary>The app started afresh up to IxdetecService.Initialize against the backend replacement.</summary>
         private async Task<IxdetecService> StartApp()
         {
-            typeof(IxdetecService).GetField("CachedSetting", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            // A new process has no open database connection: the cleared files are opened afresh.
-            foreach (var db in new[] { typeof(Client.ClientService.Database.Contact.ContactDatabase), typeof(Client.ClientService.Database.Main.MainDatabase) })
-                foreach (var field in new[] { "_sqlLiteConnection", "_sqlLiteAsyncConnection" })
-                    db.GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            System.Environment.SetEnvironmentVariable("IXDETEC_SERVICE_URL", _url);
+            ResetProcessState();
             Register.AppStart();
             Assert.True(await Register.Init(true));
             return App.IxdetecService;
@@ -128,8 +133,80 @@ namespace Ixdetec.Tests.Jobs
             return app;
         }
 
+        /// <summary>Until the Android head's push registration is in, MainPage.OnAppearing finds none.</summary>
+        class NoPushRegistrationYet : Client.ClientService.Platform.INotificationService
+        {
+            public void Register() { }
+        }
+
+        static Page Shown => ((NavigationPage)Application.Current.MainPage).CurrentPage;
+
+        /// <summary>
+        /// The whole run from the app's start: Ann (signed up and set up) opens the create screen's Who, pulls to
+        /// sync her phone's contacts, adds Dora by hand (a malformed mobile first) and picks Dora and Bob.
+        /// </summary>
         [Fact]
-        public void SyncAllContactsPostsThePhonesContactsAndMarksTheOneWithAnAccount()
+        public void FromTheStartContactsAreSyncedOneIsAddedByHandAndTwoArePicked()
+        {
+            AndroidHost.MainLoop.Run(async () =>
+            {
+                await new Ixdetec.ServiceAgent.Client(_url).Register(new Ixdetec.ServiceInterface.Register { Email = "bob@example.org", Password = "secret", User = new Ixdetec.Shared.Model.User { Firstname = "Bob" } });
+                var app = await StartApp();
+                Assert.True(await app.Register("ann@example.org", "Ann", "Lee", "secret"));
+                app.ActiveAccount.HasBeenSetup = true;
+                await app.SaveActiveAccount();
+            });
+
+            AndroidHost.Start();
+            PhoneContact(1, "Bob", "Berg", "bob@example.org", null);
+            PhoneContact(2, "Carl", "Cox", null, "+45 20 12 34 56");
+            if (DependencyService.Get<Client.ClientService.Platform.INotificationService>() == null)
+                DependencyService.Register<Client.ClientService.Platform.INotificationService, NoPushRegistrationYet>();
+            ContactsSelected selected = null;
+            AndroidHost.MainLoop.Run(async () =>
+            {
+                ResetProcessState();
+                AndroidHost.Launch(new Intent(AndroidHost.Application, typeof(TestLaunchActivity)));
+                await Until(() => Shown is Client.ClientService.Views.MainPage);
+                var inbox = (Client.ClientService.ViewModels.Inbox.InboxViewModel)((MasterDetailPage)Shown).Detail.BindingContext;
+                inbox.CreateCommand.Execute(null);
+                await Until(() => Shown is Client.ClientService.Views.Inbox.AddIxdetecPage);
+                var create = (Client.ClientService.ViewModels.Inbox.AddIxdetecViewModel)Shown.BindingContext;
+                create.ExecuteSelectContactsCommand();
+                await Until(() => Shown is SelectContactsPage);
+                var who = (SelectContactsViewModel)Shown.BindingContext;
+                ContactsSelected.Subscribe(m => selected = m);
+
+                who.RefreshCommand.Execute(null);
+                await Until(() => who.ContactSet.Count == 2 && !Client.ClientService.ViewModels.Menu.MenuViewModel.IsContactSyncing);
+                Assert.Equal(new[] { ("Bob Berg", true), ("Carl Cox", false) }, who.ContactSet.Select(c => (c.DisplayName, c.Contact.IsIxdetecr)));
+
+                who.ContactToolbarAddContactCommandCommand.Execute(null);
+                await Until(() => Shown is AddContactPage);
+                var add = (AddContactViewModel)Shown.BindingContext;
+                (add.FirstName, add.LastName, add.Email, add.Mobile) = ("Dora", "Dahl", "dora@example.org", "+45 30 12");
+                add.OKCommand.Execute(null);
+                Assert.False(add.MobileAndMailValidationResult.IsValid);
+                add.Mobile = "+45 30 12 34 56";
+                add.OKCommand.Execute(null);
+                await Until(() => Shown is ContactDetailScreen);
+                await Shown.Navigation.PopAsync();
+                await Shown.Navigation.PopAsync();
+
+                Assert.Same(who, Shown.BindingContext);
+                Assert.Equal(new[] { "Dora Dahl" }, who.ContactSet.Where(c => c.IsSelected).Select(c => c.DisplayName));
+                who.SelectCommand.Execute(who.ContactSet.Single(c => c.DisplayName == "Bob Berg"));
+                who.AcceptCommand.Execute(null);
+                await Until(() => Shown is Client.ClientService.Views.Inbox.AddIxdetecPage);
+            }, TimeSpan.FromSeconds(60));
+
+            Assert.Equal(new[] { "Bob", "Dora" }, selected.Contacts.Select(c => c.Firstname).OrderBy(n => n));
+            Assert.Contains("dora@example.org", ServerContacts());
+            Assert.Contains("bob@example.org", ServerContacts());
+        }
+
+        [Fact]
+        public void ASecondSyncKeepsOneCopyOfEachAndSkipsContactsWithoutEmailOrMobile()
         {
             bool? fromPhone = null, fromServer = null;
             AndroidHost.MainLoop.Run(async () =>
@@ -140,42 +217,8 @@ namespace Ixdetec.Tests.Jobs
                 await app.SyncAllContacts();
             });
 
-            var contacts = App.IxdetecService.RetrieveContactsWithStatistics().OrderBy(c => c.Firstname).ToList();
-            Assert.Equal(new[] { "Bob", "Carl" }, contacts.Select(c => c.Firstname));
-            Assert.True(contacts[0].IsIxdetecr);
-            Assert.False(contacts[1].IsIxdetecr);
+            Assert.Equal(new[] { "Bob", "Carl" }, App.IxdetecService.RetrieveContactsWithStatistics().Select(c => c.Firstname).OrderBy(n => n));
             Assert.Equal((true, true), (fromPhone, fromServer));
-        }
-
-        [Fact]
-        public void AContactAddedByHandIsStoredPostedAndShownUnlessItsMobileIsMalformed()
-        {
-            AndroidHost.MainLoop.Run(async () =>
-            {
-                var app = await SyncedApp();
-                var root = new NavigationPage(new ContentPage());
-                var select = new SelectContactsViewModel(root.Navigation, new ObservableCollection<ContactForList>());
-                await root.PushAsync(new SelectContactsPage(select));
-                select.ContactToolbarAddContactCommandCommand.Execute(null);
-                var page = Assert.IsType<AddContactPage>(root.CurrentPage);
-                var add = (AddContactViewModel)page.BindingContext;
-                (add.FirstName, add.LastName, add.Email, add.Mobile) = ("Dora", "Dahl", "dora@example.org", "12 34");
-
-                add.OKCommand.Execute(null);
-                Assert.False(add.MobileAndMailValidationResult.IsValid);
-                Assert.Same(page, root.CurrentPage);
-
-                add.Mobile = "+45 30 12 34 56";
-                add.OKCommand.Execute(null);
-                await Until(() => root.CurrentPage is ContactDetailScreen);
-                var detail = Assert.IsType<ContactDetailScreen>(root.CurrentPage);
-                Assert.Equal("Dora Dahl", ((ContactViewModel)detail.BindingContext).DisplayName);
-                Assert.Equal("Dora Dahl", select.SelectedContact.DisplayName);
-                Assert.True(select.SelectedContact.IsSelected);
-                var stored = app.RetrieveContact(add.ContactId);
-                Assert.Equal(("dora@example.org", "+45 30 12 34 56"), (stored.Email, stored.Mobile));
-            });
-            Assert.Contains("dora@example.org", ServerContacts());
         }
 
         [Fact]
@@ -195,7 +238,7 @@ namespace Ixdetec.Tests.Jobs
         }
 
         [Fact]
-        public void TwoInviteesArePickedOnTheContactsAndIxdetecrsTabs()
+        public void SearchFiltersTheContactsHereAndOnTheIxdetecrsTabAsksTheServer()
         {
             ContactsSelected selected = null;
             AndroidHost.MainLoop.Run(async () =>

@@ -380,8 +380,14 @@ namespace Ixdetec.Client.ClientService.ViewModels.Contact
         }
 
 
+        /// <summary>
+        /// The selection on screen is folded in before the fresh load clears the flags of the shared
+        /// contact instances, so a sync ending while the page is open keeps what was picked.
+        /// </summary>
         public void Reload()
         {
+            UpdateSelectectedContacts();
+            ContactSet = null;
             LoadContacts();
             SetContacts(_currentContactType);
         }
