@@ -109,11 +109,12 @@ namespace Ixdetec.Tests.Jobs
         private string ServerContacts() =>
             _server.Backend.Handle(new Ixdetec.ServiceInterface.PostContacts { UserId = App.IxdetecService.ActiveAccount.UserId, OnlyRead = true }, new Call(_url, "test"));
 
-        /// <summary>Lets the main loop run until the condition holds (at most 10 s).</summary>
+        /// <summary>Lets the main loop run until the condition holds (it must within 10 s).</summary>
         private static async Task Until(Func<bool> condition)
         {
             for (var i = 0; i < 200 && !condition(); i++)
                 await Task.Delay(50);
+            Assert.True(condition());
         }
 
         /// <summary>
@@ -143,7 +144,7 @@ namespace Ixdetec.Tests.Jobs
 
         /// <summary>
         /// The whole run from the app's start: Ann (signed up and set up) opens the create screen's Who, pulls to
-        /// sync her phone's contacts, adds Dora by hand (a malformed mobile first) and picks Dora and Bob.
+        /// sync her phone's contacts, adds Dora by hand (a malformed mobile, then her own e-mail first) and picks Dora and Bob.
         /// </summary>
         [Fact]
         public void FromTheStartContactsAreSyncedOneIsAddedByHandAndTwoArePicked()
@@ -187,7 +188,10 @@ namespace Ixdetec.Tests.Jobs
                 (add.FirstName, add.LastName, add.Email, add.Mobile) = ("Dora", "Dahl", "dora@example.org", "+45 30 12");
                 add.OKCommand.Execute(null);
                 Assert.False(add.MobileAndMailValidationResult.IsValid);
-                add.Mobile = "+45 30 12 34 56";
+                (add.Email, add.Mobile) = ("ann@example.org", "+45 30 12 34 56");
+                add.OKCommand.Execute(null);
+                await Until(() => AndroidHost.Hud.Contains("Error " + Client.ClientService.Resources.Messages.MessageNeedDifferentEmail()));
+                add.Email = "dora@example.org";
                 add.OKCommand.Execute(null);
                 await Until(() => Shown is ContactDetailScreen);
                 await Shown.Navigation.PopAsync();
