@@ -251,7 +251,7 @@ namespace Ixdetec.Tests.Jobs
                 await SyncedApp();
                 ContactsSelected.Subscribe(m => selected = m);
                 var root = new NavigationPage(new ContentPage());
-                var select = new SelectContactsViewModel(root.Navigation, new ObservableCollection<ContactForList>());
+                var select = new SelectContactsViewModel(root.Navigation, new ObservableCollection<ContactForList>(), Guid.Empty, null);
                 await root.PushAsync(new SelectContactsPage(select));
                 Assert.Equal(new[] { "Bob Berg", "Carl Cox" }, select.ContactSet.Select(c => c.DisplayName));
                 select.SearchTextChanged("car");

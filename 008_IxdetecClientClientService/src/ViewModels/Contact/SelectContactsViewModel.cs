@@ -115,7 +115,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Contact
         /// working set as it is, so changes made here are visible to the caller. _updateIxdetec
         /// stays false, so no contact is ever fixed by SetContacts.
         /// </summary>
-        public SelectContactsViewModel(INavigation navigation, ObservableCollection<ContactForList> selectedContacts, Guid ixdetecId = default(Guid), Guid? ixdetecOwnerId = null)
+        public SelectContactsViewModel(INavigation navigation, ObservableCollection<ContactForList> selectedContacts, Guid ixdetecId, Guid? ixdetecOwnerId)
             : base(navigation)
         {
             _ixdetecId = ixdetecId;
