@@ -226,6 +226,22 @@ namespace Ixdetec.Tests.Jobs
         }
 
         [Fact]
+        public void AContactWhoJoinsLaterIsAnIxdetecrAfterTheServerSync()
+        {
+            PhoneContact(4, "Dan", "Dyk", "dan@example.org", null);
+            AndroidHost.MainLoop.Run(async () =>
+            {
+                var app = await SyncedApp();
+                Assert.False(app.RetrieveContactsWithStatistics().Single(c => c.Firstname == "Dan").IsIxdetecr);
+                await new Ixdetec.ServiceAgent.Client(_url).Register(new Ixdetec.ServiceInterface.Register { Email = "dan@example.org", Password = "secret", User = new Ixdetec.Shared.Model.User { Firstname = "Dan" } });
+
+                await app.SyncContactsFromServer();
+
+                Assert.True(app.RetrieveContactsWithStatistics().Single(c => c.Firstname == "Dan").IsIxdetecr);
+            });
+        }
+
+        [Fact]
         public void TheAccountsOwnMobileIsRefusedWithAHudError()
         {
             string error = null;

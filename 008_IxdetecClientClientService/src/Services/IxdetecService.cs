@@ -1744,7 +1744,7 @@ namespace Ixdetec.Client.ClientService.Services
                     serverContacts.ForEach(c =>
                     {
                         // A contact inactive on the server is removed locally by ExternalId before
-                        // it is registered again, and the list cache is reloaded afterwards.
+                        // it is registered again; the list cache is reloaded afterwards.
                         if (!c.IsActive)
                         {
                             DataService.RemoveContactByExternalId(c.ExternalId);
@@ -1754,7 +1754,8 @@ namespace Ixdetec.Client.ClientService.Services
                     });
                 }
 
-                if (hasRemoveContacts)
+                // Reloaded for changed contacts too (a contact who joined gets its UserId), not only removed ones.
+                if (hasRemoveContacts || (serverContacts != null && serverContacts.Count > 0))
                     LoadContactCache();
             }
 
