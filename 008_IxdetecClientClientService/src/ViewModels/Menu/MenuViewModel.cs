@@ -842,6 +842,9 @@ namespace Ixdetec.Client.ClientService.ViewModels.Menu
 		void OnIxdetecDetail(IxdetecDetail message)
 		{
 			Device.BeginInvokeOnMainThread(async () => {
+				// An action chosen on a notification (ACCEPT / DECLINE) is carried out before the detail opens.
+				if(message.ActionIdentifier != null)
+					await ExecuteAction(message.IxdetecId, message.ActionIdentifier);
 				_detailIxdetecViewModel = new DetailIxdetecViewModel(Navigation, message.IxdetecId);
 				await Navigation.PushAsync(new Views.Inbox.DetailIxdetecPage(_detailIxdetecViewModel));
 			});
