@@ -1,10 +1,13 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using Android.Content;
 using Android.Host;
 using Gcm.Client;
 using Ixdetec.Client.ClientService;
+using Ixdetec.Client.ClientService.Services;
+using Ixdetec.Client.ClientService.ViewModels.Menu;
 using Ixdetec.Client.ClientService.Views;
 using Ixdetec.Client.ClientService.Views.Inbox;
 using Ixdetec.Client.NativeImplementation.Notifications;
@@ -63,6 +66,15 @@ namespace Ixdetec.Tests.Jobs
             });
         }
 
+        /// <summary>No sync running and every area as new as the server says (a sync left running would hold the process-wide flags).</summary>
+        static bool Settled()
+        {
+            var account = App.IxdetecService.ActiveAccount;
+            var server = ((WebService)typeof(IxdetecService).GetProperty("WebService", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(App.IxdetecService)).Revisions;
+            return !MenuViewModel.IsIxdetecSyncing && !MenuViewModel.IsNotificationsSyncing && server != null && server.User == account.LastServerUserUpdate
+                && server.Ixdetecs == account.LastServerIxdetecUpdate && server.Activities == account.LastServerActivitiesUpdate;
+        }
+
         [Fact]
         public async Task TheDeviceRegistersAndAcceptOnANewInviteNotificationAcceptsIt()
         {
@@ -82,6 +94,11 @@ namespace Ixdetec.Tests.Jobs
                 Start = DateTimeOffset.UtcNow.AddDays(2).ToUnixTimeMilliseconds() }, Invitees = new InviteeToAddSet { new InviteeToAdd(bob, "USER") } })).ErrorCode);
             var activity = (await agent.ListActivities(new ListActivities { UserId = bob })).Activities.Single(a => a.IxdetecId == lunch);
 
+            // The app in front: no notification, the activity as a toast.
+            AndroidHost.MainLoop.Run(async () => Push("Ann invites you: Lunch", bob.ToString(), activity.Id.ToString(), "NEW_IXDETEC"));
+            StartedApp.RunUntil(() => AndroidHost.Toasts.Any(t => t.StartsWith("Info: Ann Test")));
+            Assert.Empty(AndroidHost.Notifications);
+
             AndroidHost.MainLoop.Run(async () =>
             {
                 Application.Current.SendSleep();
@@ -96,6 +113,22 @@ namespace Ixdetec.Tests.Jobs
             StartedApp.RunUntil(() => App.IxdetecService.RetrieveIxdetec(lunch)?.MyInviteStatus == 1);
             var onServer = (await agent.ListIxdetecs(new ListIxdetecs { UserId = ann, Revision = 0 })).Ixdetecs.Single();
             Assert.Equal(1, onServer.Invitees.Single().InviteStatus);
+            StartedApp.RunUntil(Settled);
+        }
+
+        [Fact]
+        public void OnlyAnAlertForAnAppNotInFrontIsNotifiedAndOnlyANewInviteGetsAcceptAndDecline()
+        {
+            App.IsAwake = false;
+            Push("Cid joined ixdetec", null, null, "NEW_CONTACT");
+            Push(null, null, null, "NEW_IXDETEC");
+            App.IsAwake = true;
+            Push("Ann invites you: Lunch", null, null, "NEW_IXDETEC");
+
+            var notification = Assert.Single(AndroidHost.Notifications);
+            Assert.Equal("Cid joined ixdetec", notification.Text);
+            Assert.Empty(notification.Actions);
+            Assert.Equal(typeof(NotificationLaunchActivity), notification.ContentIntent.Intent.ActivityType);
         }
     }
 }
