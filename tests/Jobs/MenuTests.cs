@@ -19,6 +19,9 @@ using Ixdetec.Client.ClientService.Views.Menu;
 using Ixdetec.Client.ClientService.Views.Welcome;
 using Ixdetec.Server;
 using Logout = Ixdetec.ServiceInterface.Logout;
+using PostIxdetec = Ixdetec.ServiceInterface.PostIxdetec;
+using Ixdetec.Shared.Model;
+using Ixdetec.Client.ClientService.MessengerHub;
 using BaseMessage = Ixdetec.ServiceInterface.BaseMessage;
 using Ixdetec.Tests.Droid;
 using Ixdetec.Tests.Start;
@@ -49,12 +52,6 @@ namespace Ixdetec.Tests.Jobs
         {
             System.Environment.SetEnvironmentVariable("IXDETEC_SERVICE_URL", null);
             _server.Stop();
-        }
-
-        /// <summary>Until the Android head's push registration (issue 17) is in, MainPage.OnAppearing finds none.</summary>
-        class NoPushRegistrationYet : INotificationService
-        {
-            public void Register() { }
         }
 
         /// <summary>Each phone keeps its data in its own folder.</summary>
@@ -90,8 +87,6 @@ namespace Ixdetec.Tests.Jobs
             {
                 SignedIn(name);
                 MenuViewModel.IsIxdetecSyncing = MenuViewModel.IsNotificationsSyncing = MenuViewModel.IsContactSyncing = false; // a new process
-                if (!typeof(Client.Native.Services.ShareService).Assembly.GetTypes().Any(typeof(INotificationService).IsAssignableFrom))
-                    DependencyService.Register<INotificationService, NoPushRegistrationYet>();
             });
             var main = app.WaitForPage<MainPage>();
             AndroidHost.MainLoop.Run(async () =>
@@ -144,6 +139,32 @@ namespace Ixdetec.Tests.Jobs
                 feed.SelectCommand.Execute(invite);
                 await Until(() => Shown is DetailIxdetecPage, "the ixdetec is opened");
                 Assert.Equal("Lunch", ((DetailIxdetecViewModel)Shown.BindingContext).IxdetecDescription);
+            });
+        }
+
+        [Fact]
+        public void AnActivityWhoseIxdetecCameAfterItIsShownOnceTheIxdetecsAreSynced()
+        {
+            var bob = SignedIn("bob", signUp: true);
+            var ann = SignedIn("ann", signUp: true);
+            OnPhone("bob", async (app, menu) =>
+            {
+                menu.InboxViewModel.ShowNotificationsCommand.Execute(null);
+                await Until(() => Shown is ActivityPage, "the feed is shown");
+                var feed = (ActivitiesViewModel)Shown.BindingContext;
+                var tennis = Guid.NewGuid();
+                Assert.Null((await new ServiceAgent.Client(_url).PostIxdetec(new PostIxdetec { UserId = ann, Ixdetec = new Ixdetec.Shared.Model.Ixdetec { Id = tennis,
+                    Description = "Tennis", Start = DateTimeOffset.UtcNow.AddDays(2).ToUnixTimeMilliseconds() }, Invitees = new InviteeToAddSet { new InviteeToAdd(bob, "USER") } })).ErrorCode);
+
+                var synced = new TaskCompletionSource<bool>();
+                var token = ActivitiesSynced.Subscribe(m => synced.TrySetResult(m.ItemsSynced));
+                App.IxdetecService.SyncActivities();
+                Assert.True(await synced.Task);
+                ActivitiesSynced.Unsubscribe(token);
+                Assert.DoesNotContain(feed.ActivitySet, a => a.IxdetecId == tennis);
+
+                App.IxdetecService.SyncIxdetecs();
+                await Until(() => feed.ActivitySet.Any(a => a.IxdetecId == tennis), "the feed reloaded with it");
             });
         }
 
