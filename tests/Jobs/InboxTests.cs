@@ -8,7 +8,6 @@ using Android.Provider;
 using Ixdetec.Client.ClientService;
 using Ixdetec.Client.ClientService.MessengerHub;
 using Ixdetec.Client.ClientService.Model;
-using Ixdetec.Client.ClientService.Platform;
 using Ixdetec.Client.ClientService.Services;
 using Ixdetec.Client.ClientService.ViewModels.Inbox;
 using Ixdetec.Client.ClientService.ViewModels.Menu;
@@ -53,14 +52,6 @@ namespace Ixdetec.Tests.Jobs
             _url = _server.Start(0);
             AndroidHost.Start();
             Xamarin.Forms.Forms.Init(AndroidHost.Application, null);
-            if (DependencyService.Get<INotificationService>() == null)
-                DependencyService.Register<INotificationService, NoPushRegistrationYet>();
-        }
-
-        /// <summary>Until the Android head's push registration (issue 17) is in, MainPage.OnAppearing finds none.</summary>
-        class NoPushRegistrationYet : INotificationService
-        {
-            public void Register() { }
         }
 
         public void Dispose()
