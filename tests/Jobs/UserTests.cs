@@ -41,6 +41,7 @@ namespace Ixdetec.Tests.Jobs
             System.Environment.SetEnvironmentVariable("IXDETEC_SERVICE_URL", null);
             Resources.CurrentLanguageId = "en";
             Application.Current = null;
+            AndroidHost.MainLoop.Run(() => Task.Delay(1500));
             _server.Stop();
         }
 
