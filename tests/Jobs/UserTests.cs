@@ -1,23 +1,21 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Android.Host;
 using FluentValidation;
 using Ixdetec.Client.ClientService;
-using Ixdetec.Client.ClientService.Services;
 using Ixdetec.Client.ClientService.ViewModels.Menu;
 using Ixdetec.Client.ClientService.ViewModels.User;
 using Ixdetec.Client.ClientService.Views.User;
 using Ixdetec.Server;
+using Ixdetec.Client.ClientService.Views;
+using Ixdetec.Client.ClientService.Views.Welcome;
 using Ixdetec.Tests.Droid;
+using Ixdetec.Tests.Start;
 using ServiceStack.Text;
-using TelraTec.Client;
 using Plugin.Media;
 using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
 using Xunit;
 
 namespace Ixdetec.Tests.Jobs
@@ -32,47 +30,46 @@ namespace Ixdetec.Tests.Jobs
         public UserTests()
         {
             _url = _server.Start(0);
-            if (string.IsNullOrEmpty(System.Environment.GetEnvironmentVariable(CxFileStorage.DataDirectoryVariable)))
-                System.Environment.SetEnvironmentVariable(CxFileStorage.DataDirectoryVariable, Path.Combine(Path.GetTempPath(), "ixdetec-tests-" + Guid.NewGuid().ToString("N")));
         }
 
         public void Dispose()
         {
             System.Environment.SetEnvironmentVariable("IXDETEC_SERVICE_URL", null);
             Resources.CurrentLanguageId = "en";
-            Application.Current = null;
+            // The signed-in app's background calls finish before the backend stops.
             AndroidHost.MainLoop.Run(() => Task.Delay(1500));
             _server.Stop();
         }
 
-        private class Host : FormsApplicationActivity
+        /// <summary>
+        /// The app from its start with a signed-in account: registered on a new install, its setup done, then
+        /// started again (Splash, then the main page).
+        /// </summary>
+        private INavigation SignIn(string email)
         {
-            public void Show(Application application) => LoadApplication(application);
+            StartedApp.Start(_url).WaitForPage<WelcomePage>();
+            AndroidHost.MainLoop.Run(async () =>
+            {
+                Assert.True(await App.IxdetecService.Register(email, "Ann", "Lee", "secret"));
+                App.IxdetecService.ActiveAccount.HasBeenSetup = true;
+                await App.IxdetecService.SaveActiveAccount();
+            });
+            Restart().WaitForPage<MainPage>();
+            return Application.Current.MainPage.Navigation;
         }
 
-        /// <summary>The app started on the host against the backend replacement, an account for this e-mail signed in, and its main page shown.</summary>
-        private INavigation SignIn(string email, string password = "secret", bool? register = true) => SignIn(email, password, register, out _);
-
-        /// <summary>register null: the app only starts again, with what it kept.</summary>
-        private INavigation SignIn(string email, string password, bool? register, out bool signedIn)
+        /// <summary>The app started again with the data it kept, in a new process (whose language starts as English).</summary>
+        private StartedApp Restart()
         {
-            AndroidHost.Start();
             Resources.CurrentLanguageId = "en";
-            typeof(IxdetecService).GetField("CachedSetting", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            System.Environment.SetEnvironmentVariable("IXDETEC_SERVICE_URL", _url);
-            var host = new Host();
-            // The Android head, whose [assembly: Dependency] services Forms.Init registers.
-            RuntimeHelpers.RunClassConstructor(typeof(Ixdetec.Client.Native.Services.FacebookService).TypeHandle);
-            Forms.Init(host, null);
-            Register.AppStart();
-            signedIn = AndroidHost.MainLoop.Run(async () =>
-            {
-                Assert.True(await Register.Init(register != null));
-                var done = register == null || (register.Value ? await App.IxdetecService.Register(email, "Ann", "Lee", password) : await App.IxdetecService.Login(email, password));
-                host.Show(new Application { MainPage = new NavigationPage(new ContentPage()) });
-                return done;
-            });
-            return Application.Current.MainPage.Navigation;
+            return StartedApp.Start(_url, newInstall: false);
+        }
+
+        /// <summary>Signing in on a new install.</summary>
+        private bool SignInAnew(string email, string password)
+        {
+            StartedApp.Start(_url).WaitForPage<WelcomePage>();
+            return AndroidHost.MainLoop.Run(() => App.IxdetecService.Login(email, password));
         }
 
         private Ixdetec.Shared.Model.User ServerUser() =>
@@ -81,7 +78,8 @@ namespace Ixdetec.Tests.Jobs
         /// <summary>The profile editor, opened from the menu's avatar.</summary>
         private static DetailUserViewModel Profile(INavigation navigation)
         {
-            Run(() => new MenuViewModel(navigation).EditProfileCommand.Execute(null));
+            var menu = (MenuViewModel)navigation.NavigationStack.OfType<MainPage>().Single().Master.BindingContext;
+            Run(() => menu.EditProfileCommand.Execute(null));
             return (DetailUserViewModel)((DetailUserPage)Top(navigation)).BindingContext;
         }
 
@@ -128,9 +126,7 @@ namespace Ixdetec.Tests.Jobs
             Run(() => password.AcceptCommand.Execute(null));
             Assert.NotSame(page, Top(navigation));
 
-            SignIn("ann@example.org", "secret", false, out var withOld);
-            SignIn("ann@example.org", "newpass", false, out var withNew);
-            Assert.Equal((false, true), (withOld, withNew));
+            Assert.Equal((false, true), (SignInAnew("ann@example.org", "secret"), SignInAnew("ann@example.org", "newpass")));
         }
 
         [Fact]
@@ -168,12 +164,12 @@ namespace Ixdetec.Tests.Jobs
             Assert.Equal(dutch.Name, profile.Language);
             Assert.Equal("nl", ServerUser().Language);
             Assert.Empty(navigation.ModalStack);
-            SignIn("ann@example.org", null, null);
+            Restart().WaitForPage<MainPage>();
             Assert.Equal("nl", Resources.CurrentLanguageId);
         }
 
         [Fact]
-        public void UserKeysAddedOnTheProfileAreConfirmedByTheirLinkResentMadePrimaryAndDeleted()
+        public void UserKeysAddedOnTheProfileAreConfirmedByTheirLinkResentMadePrimaryDeletedAndFacebookAdded()
         {
             var navigation = SignIn("ann@example.org");
             var profile = Profile(navigation);
@@ -213,6 +209,10 @@ namespace Ixdetec.Tests.Jobs
             Run(() => ((IMenuItemController)cell.ContextActions.Single()).Activate());
             Assert.DoesNotContain(ServerUser().UserKeys, k => k.Key == mobile.Key);
             Assert.DoesNotContain(keys.UserKeySet, k => k.Key == mobile.Key);
+
+            Run(() => add.AddFacebookCommand.Execute(null));
+            Run(() => AndroidHost.AnswerFacebookLogin("fb-ann"));
+            Assert.Equal("fb-ann", ServerUser().FacebookId);
         }
 
         [Fact]

@@ -39,16 +39,17 @@ namespace Ixdetec.Tests.Start
         /// <summary>
         /// Starts the app as a new install: its data (in the process's test data folder) cleared, as
         /// Register.Init(clearDataOnInit: true) clears it, and the settings IxdetecService caches dropped.
-        /// setUpDevice runs on the device's host before the activity is created.
+        /// setUpDevice runs on the device's host before the activity is created. newInstall false: the app
+        /// starts again with the data it kept.
         /// </summary>
-        public static StartedApp Start(string serviceUrl, Action setUpDevice = null)
+        public static StartedApp Start(string serviceUrl, Action setUpDevice = null, bool newInstall = true)
         {
             if (string.IsNullOrEmpty(System.Environment.GetEnvironmentVariable(CxFileStorage.DataDirectoryVariable)))
                 System.Environment.SetEnvironmentVariable(CxFileStorage.DataDirectoryVariable, Path.Combine(Path.GetTempPath(), "ixdetec-tests-" + Guid.NewGuid().ToString("N")));
-            MainDatabase.Init(true);
-            ContactDatabase.Init(true);
-            ActivityDatabase.Init(true);
-            IxdetecDatabase.Init(true);
+            MainDatabase.Init(newInstall);
+            ContactDatabase.Init(newInstall);
+            ActivityDatabase.Init(newInstall);
+            IxdetecDatabase.Init(newInstall);
             IxdetecService.CachedSetting = null;
             System.Environment.SetEnvironmentVariable("IXDETEC_SERVICE_URL", serviceUrl);
             AppHost.Start(new HostOptions());
