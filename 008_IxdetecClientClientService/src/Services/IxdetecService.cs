@@ -1744,7 +1744,7 @@ namespace Ixdetec.Client.ClientService.Services
                     serverContacts.ForEach(c =>
                     {
                         // A contact inactive on the server is removed locally by ExternalId before
-                        // it is registered again, and the list cache is reloaded afterwards.
+                        // it is registered again; the list cache is reloaded afterwards.
                         if (!c.IsActive)
                         {
                             DataService.RemoveContactByExternalId(c.ExternalId);
@@ -1754,7 +1754,8 @@ namespace Ixdetec.Client.ClientService.Services
                     });
                 }
 
-                if (hasRemoveContacts)
+                // Reloaded for changed contacts too (a contact who joined gets its UserId), not only removed ones.
+                if (hasRemoveContacts || (serverContacts != null && serverContacts.Count > 0))
                     LoadContactCache();
             }
 
@@ -1835,6 +1836,9 @@ namespace Ixdetec.Client.ClientService.Services
                 await this.InnerSyncIxdetecs(false);
 
             MessengerHub.IxdetecsSynced.Publish(this, response != null && response.Ixdetecs != null && response.Ixdetecs.Count > 0);
+            // Activities whose ixdetec had not come in yet were left out of the feed; they can be shown now.
+            if (response != null && response.Ixdetecs != null && response.Ixdetecs.Count > 0)
+                MessengerHub.ReloadActivities.Publish(this);
 
             if (checkRevisions)
                 this.CheckRevisions();
