@@ -20,6 +20,9 @@ using Ixdetec.Client.ClientService.Views.Welcome;
 using Ixdetec.Server;
 using Logout = Ixdetec.ServiceInterface.Logout;
 using PostIxdetec = Ixdetec.ServiceInterface.PostIxdetec;
+using PostDeviceLog = Ixdetec.ServiceInterface.PostDeviceLog;
+using ListRevisions = Ixdetec.ServiceInterface.ListRevisions;
+using Initialize = Ixdetec.ServiceInterface.Initialize;
 using Ixdetec.Shared.Model;
 using Ixdetec.Client.ClientService.MessengerHub;
 using BaseMessage = Ixdetec.ServiceInterface.BaseMessage;
@@ -182,6 +185,21 @@ namespace Ixdetec.Tests.Jobs
                 Assert.Empty(App.IxdetecService.CachedActivities());
             });
             Assert.Contains(_received, m => m is Logout);
+        }
+
+        [Fact]
+        public void AResumeInitializesAgainChecksTheRevisionsAndUploadsTheLog()
+        {
+            SignedIn("ann", signUp: true);
+            OnPhone("ann", async (app, menu) =>
+            {
+                await Until(() => _received.Any(m => m is PostDeviceLog), "the start's log upload");
+                _received.Clear();
+                Application.Current.SendResume();
+                await Until(() => _received.Any(m => m is PostDeviceLog) && _received.Any(m => m is ListRevisions), "the log is uploaded and the revisions read");
+                Assert.Contains(_received, m => m is Initialize);
+                Assert.IsType<MainPage>(Shown);
+            });
         }
 
         /// <summary>Initialize fails (null) only when the client is offline; a server error still answers a (blank) response.</summary>
