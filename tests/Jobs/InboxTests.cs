@@ -17,6 +17,7 @@ using Ixdetec.Server;
 using PostIxdetec = Ixdetec.ServiceInterface.PostIxdetec;
 using Ixdetec.Shared.Model;
 using Ixdetec.Tests.Droid;
+using Ixdetec.Tests.Start;
 using TelraTec.Client;
 using Xamarin.Forms;
 using Xunit;
@@ -27,7 +28,7 @@ using InviteeSet = Ixdetec.Client.ClientService.Model.InviteeSet;
 namespace Ixdetec.Tests.Jobs
 {
     /// <summary>Inbox, ixdetec detail, accept / decline, background sync (issue 12).</summary>
-    /// <summary>What SplashActivity.OnCreate does after the licence check (which refuses its placeholder key).</summary>
+    /// <summary>What SplashActivity.OnCreate does after the licence check (which refuses its placeholder key); ContactsTests launch with it.</summary>
     public class TestLaunchActivity : Xamarin.Forms.Platform.Android.FormsApplicationActivity
     {
         protected override void OnCreate(Android.OS.Bundle bundle)
@@ -159,15 +160,14 @@ namespace Ixdetec.Tests.Jobs
                 && server.Ixdetecs == account.LastServerIxdetecUpdate && server.Activities == account.LastServerActivitiesUpdate;
         }
 
-        /// <summary>The app started on the account's phone up to its inbox; work runs on the main thread, then the app settles.</summary>
+        /// <summary>The app started (tests/Start) on the account's phone up to its inbox; work runs on the main thread, then the app settles.</summary>
         void OnPhone(string name, Func<InboxViewModel, Task> work)
         {
             Phone(name);
+            var inbox = (InboxViewModel)StartedApp.Start(_url, newInstall: false).WaitForPage<MainPage>().Detail.BindingContext;
             AndroidHost.MainLoop.Run(async () =>
             {
-                AndroidHost.Launch(new Android.Content.Intent(AndroidHost.Application, typeof(TestLaunchActivity)));
-                await Until(() => Shown is MainPage, "the inbox is shown");
-                await work((InboxViewModel)((MainPage)Shown).Detail.BindingContext);
+                await work(inbox);
                 await Until(Settled, "the app settles");
             }, TimeSpan.FromSeconds(60));
         }
