@@ -27,7 +27,6 @@ using InviteeSet = Ixdetec.Client.ClientService.Model.InviteeSet;
 
 namespace Ixdetec.Tests.Jobs
 {
-    /// <summary>Inbox, ixdetec detail, accept / decline, background sync (issue 12).</summary>
     /// <summary>What SplashActivity.OnCreate does after the licence check (which refuses its placeholder key); ContactsTests launch with it.</summary>
     public class TestLaunchActivity : Xamarin.Forms.Platform.Android.FormsApplicationActivity
     {
@@ -43,6 +42,7 @@ namespace Ixdetec.Tests.Jobs
         }
     }
 
+    /// <summary>Inbox, ixdetec detail, accept / decline, background sync (issue 12).</summary>
     [Collection(AndroidHostCollection.Name)]
     public class InboxTests : IDisposable
     {
