@@ -190,7 +190,7 @@ namespace Ixdetec.Tests.Jobs
 
             Run(() => keys.SelectCommand.Execute(work));
             Run(() => AndroidHost.PressDialogButton(Resources.Screens.Yes()));
-            Assert.Equal(add.Email, App.IxdetecService.RetrieveAccount(App.IxdetecService.ActiveAccount.AccountId).Email);
+            Assert.Equal((add.Email, add.Email), (App.IxdetecService.RetrieveAccount(App.IxdetecService.ActiveAccount.AccountId).Email, ServerUser().Email));
 
             add.Mobile = "+45 20 12 34 56";
             Run(() => add.AddMobileCommand.Execute(null));

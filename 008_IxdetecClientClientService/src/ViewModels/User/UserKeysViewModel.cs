@@ -164,11 +164,12 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
                                     Resources.Screens.SetMailActiveForUserMessage(),
                                     () =>
                                     {
-                                        // The key text is stored as shown; the list is then
-                                        // reloaded so the bold main-contact marker moves to the
-                                        // new row.
+                                        // The key text is stored as shown, here and on the server
+                                        // (whose user would otherwise bring the old one back); the
+                                        // list is then reloaded so the bold main-contact marker
+                                        // moves to the new row.
                                         App.IxdetecService.ActiveAccount.Email = selectedUserKey.Key;
-                                        App.IxdetecService.SaveActiveAccount();
+                                        App.IxdetecService.SaveActiveAccount(null, true);
                                         LoadData();
                                     });
                             }
@@ -185,7 +186,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
                                     () =>
                                     {
                                         App.IxdetecService.ActiveAccount.Mobile = selectedUserKey.Key;
-                                        App.IxdetecService.SaveActiveAccount();
+                                        App.IxdetecService.SaveActiveAccount(null, true);
                                         LoadData();
                                     });
                             }
