@@ -251,6 +251,7 @@ namespace Ixdetec.Tests.Jobs
 
                 detail.RightButtonCommand.Execute(null);
                 await Until(() => inbox.AcceptedIxdetecs.Count == 1, "accepted from the detail");
+                await Until(() => !detail.RightButtonVisible && detail.AcceptedInvitees.Count == 1, "the detail shows the answer");
             });
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.ComponentModel;
 using System.Threading.Tasks;
 using TelraTec.Client;
@@ -868,6 +869,12 @@ namespace Ixdetec.Client.ClientService.ViewModels.Menu
 				if(InboxViewModel != null && message.ItemsSynced)
 				{
 					InboxViewModel.Reload();
+				}
+
+				// An open detail shows the answer just given from its header.
+				if(_detailIxdetecViewModel != null && message.ItemsSynced && Navigation.NavigationStack.LastOrDefault() is DetailIxdetecPage)
+				{
+					_detailIxdetecViewModel.Reload();
 				}
 
 				IsIxdetecSyncing = false;
