@@ -20,6 +20,7 @@ using TelraTec.Client;
 using FluentValidation;
 using FluentValidation.Internal;
 using Xamarin.Forms;
+using Ixdetec.Tests.Start;
 using Xunit;
 using Data = Android.Provider.ContactsContract.CommonDataKinds;
 
@@ -134,12 +135,6 @@ namespace Ixdetec.Tests.Jobs
             return app;
         }
 
-        /// <summary>Until the Android head's push registration is in, MainPage.OnAppearing finds none.</summary>
-        class NoPushRegistrationYet : Client.ClientService.Platform.INotificationService
-        {
-            public void Register() { }
-        }
-
         static Page Shown => ((NavigationPage)Application.Current.MainPage).CurrentPage;
 
         /// <summary>
@@ -158,16 +153,15 @@ namespace Ixdetec.Tests.Jobs
                 await app.SaveActiveAccount();
             });
 
-            AndroidHost.Start();
-            PhoneContact(1, "Bob", "Berg", "bob@example.org", null);
-            PhoneContact(2, "Carl", "Cox", null, "+45 20 12 34 56");
-            if (DependencyService.Get<Client.ClientService.Platform.INotificationService>() == null)
-                DependencyService.Register<Client.ClientService.Platform.INotificationService, NoPushRegistrationYet>();
             ContactsSelected selected = null;
+            ResetProcessState();
+            StartedApp.Start(_url, () =>
+            {
+                PhoneContact(1, "Bob", "Berg", "bob@example.org", null);
+                PhoneContact(2, "Carl", "Cox", null, "+45 20 12 34 56");
+            }, newInstall: false);
             AndroidHost.MainLoop.Run(async () =>
             {
-                ResetProcessState();
-                AndroidHost.Launch(new Intent(AndroidHost.Application, typeof(TestLaunchActivity)));
                 await Until(() => Shown is Client.ClientService.Views.MainPage);
                 var inbox = (Client.ClientService.ViewModels.Inbox.InboxViewModel)((MasterDetailPage)Shown).Detail.BindingContext;
                 inbox.CreateCommand.Execute(null);

@@ -27,21 +27,6 @@ using InviteeSet = Ixdetec.Client.ClientService.Model.InviteeSet;
 
 namespace Ixdetec.Tests.Jobs
 {
-    /// <summary>What SplashActivity.OnCreate does after the licence check (which refuses its placeholder key); ContactsTests launch with it.</summary>
-    public class TestLaunchActivity : Xamarin.Forms.Platform.Android.FormsApplicationActivity
-    {
-        protected override void OnCreate(Android.OS.Bundle bundle)
-        {
-            base.OnCreate(bundle);
-            Assembly.Load("Ixdetec.Client.Android");
-            Xamarin.Forms.Forms.Init(this, bundle);
-            CxApp.MessageBox = new CxMessageBox();
-            CxApp.ProgressIndicator = new CxProgressIndicator();
-            CxApp.MainActivity = this;
-            LoadApplication(new IxdetecApp());
-        }
-    }
-
     /// <summary>Inbox, ixdetec detail, accept / decline, background sync (issue 12).</summary>
     [Collection(AndroidHostCollection.Name)]
     public class InboxTests : IDisposable
