@@ -3,35 +3,60 @@ using Android.Host;
 using Ixdetec.Client.ClientService;
 using Ixdetec.Client.ClientService.ViewModels.Setup;
 using Ixdetec.Client.ClientService.ViewModels.User;
+using Ixdetec.Client.ClientService.Views;
 using Ixdetec.Client.ClientService.Views.Setup;
 using Ixdetec.Client.ClientService.Views.User;
 using Ixdetec.Tests.Droid;
+using Ixdetec.Tests.Start;
 using Xunit;
 
 namespace Ixdetec.Tests.Jobs
 {
     /// <summary>The first-run setup wizard (issue 11), reached by registering from the app's start.</summary>
     [Collection(AndroidHostCollection.Name)]
-    public class SetupTests
+    public class SetupTests : FromWelcome
     {
         /// <summary>A new account registered through RegisterPage: the wizard shows.</summary>
-        static SetupPage RegisterNewAccount(WelcomeStart app)
+        SetupPage RegisterNewAccount()
         {
-            WelcomeStart.Do(() => app.LoginPage.SignUpCommand.Execute(null));
-            var register = (RegisterViewModel)WelcomeStart.WaitFor<RegisterPage>().BindingContext;
+            var register = (RegisterViewModel)Open<RegisterPage>(LoginPage.SignUpCommand).BindingContext;
             register.Email = "ann@example.org";
             register.FirstName = "Ann";
             register.LastName = "Smith";
             register.Password = "secret";
-            WelcomeStart.Do(() => register.OkCommand.Execute(null));
-            return WelcomeStart.WaitFor<SetupPage>();
+            return Open<SetupPage>(register.OkCommand);
+        }
+
+        [Fact]
+        public void TheWizardRunsEveryStepToMainPage()
+        {
+            var setup = RegisterNewAccount();
+            SetupBaseViewModel Step() => (SetupBaseViewModel)setup.CurrentPage.BindingContext;
+
+            Do(() => Step().NextCommand.Execute(null));
+            Do(() => ((SetupContactViewModel)Step()).RequestAccess = true);
+            Do(() => Step().NextCommand.Execute(null));
+            Do(() => ((SetupLocationViewModel)Step()).RequestAccess = true);
+            Do(() => Step().NextCommand.Execute(null));
+            Do(() => Step().NextCommand.Execute(null));
+            var mobile = (SetupMobileNumberViewModel)Step();
+            mobile.MobileNumber = "+45 20 12 34 56";
+            Do(() => mobile.AddMobileNumberCommand.Execute(null), 1000);
+            Assert.Contains(((SetupUserKeysViewModel)Step()).UserKeySet, k => k.Key == "+4520123456");
+            Do(() => Step().NextCommand.Execute(null));
+
+            StartedApp.RunUntil(() => Navigation.NavigationStack.OfType<MainPage>().Any());
+            Assert.DoesNotContain(Navigation.NavigationStack, p => p is SetupPage);
+            var account = Data.RetrieveAccount(App.IxdetecService.ActiveAccount.AccountId);
+            Assert.True(account.HasBeenSetup && account.ContactAccessRequested && account.LocationAccessRequested);
+            Assert.Contains(account.UserKeySet, k => k.KeyType == "MOBILE" && k.Key == "+4520123456" && !k.IsActive);
+            Assert.Contains(Server.Backend.Messages, m => m.To == "+4520123456");
         }
 
         [Fact]
         public void StepsWhoseAccessWasAskedAreLeftOutAndSkipped()
         {
-            using var app = new WelcomeStart();
-            RegisterNewAccount(app);
+            RegisterNewAccount();
             App.IxdetecService.ActiveAccount.LocationAccessRequested = true;
             var viewModel = new SetupViewModel(null);
             Assert.Equal(new[] { PageType.Welcome, PageType.Contact, PageType.Profile, PageType.MobileNumber, PageType.UserKeys, PageType.Processing }, viewModel.Items.Select(i => i.PageType));
@@ -52,12 +77,11 @@ namespace Ixdetec.Tests.Jobs
         [Fact]
         public void AMobileNumberThatIsNotValidIsNotSent()
         {
-            using var app = new WelcomeStart();
-            RegisterNewAccount(app);
+            RegisterNewAccount();
             var moved = false;
             var viewModel = new SetupMobileNumberViewModel(null, () => { }, () => moved = true) { MobileNumber = "20 12 34" };
 
-            WelcomeStart.Do(() => viewModel.AddMobileNumberCommand.Execute(null), 500);
+            Do(() => viewModel.AddMobileNumberCommand.Execute(null), 500);
 
             Assert.False(moved);
             Assert.Contains(AndroidHost.Toasts, t => t.Contains(Resources.Messages.InvalidPhoneNumber()));

@@ -1,40 +1,81 @@
+using System;
 using System.Linq;
+using System.Threading.Tasks;
 using Android.Host;
 using FluentValidation;
 using Ixdetec.Client.ClientService;
+using Ixdetec.Client.ClientService.Services;
 using Ixdetec.Client.ClientService.ViewModels.User;
 using Ixdetec.Client.ClientService.ViewModels.Welcome;
 using Ixdetec.Client.ClientService.Views.Setup;
 using Ixdetec.Client.ClientService.Views.User;
 using Ixdetec.Client.ClientService.Views.Welcome;
+using Ixdetec.Server;
 using Ixdetec.Tests.Droid;
+using Ixdetec.Tests.Start;
+using TelraTec.Client.DI;
+using Xamarin.Forms;
 using Xunit;
 
 namespace Ixdetec.Tests.Jobs
 {
-    /// <summary>Welcome, sign in, forgot password, register (issue 10), from the app's start.</summary>
-    [Collection(AndroidHostCollection.Name)]
-    public class WelcomeTests
+    /// <summary>The app started as a new install against the backend replacement, on its WelcomePage.</summary>
+    public abstract class FromWelcome : IDisposable
     {
-        static T Open<T>(WelcomeStart app, Xamarin.Forms.Command command) where T : Xamarin.Forms.Page
+        protected readonly BackendServer Server = new BackendServer();
+        protected readonly WelcomePage Welcome;
+
+        protected FromWelcome()
         {
-            WelcomeStart.Do(() => command.Execute(null));
-            return WelcomeStart.WaitFor<T>();
+            Welcome = StartedApp.Start(Server.Start(0)).WaitForPage<WelcomePage>();
         }
 
+        public void Dispose()
+        {
+            System.Environment.SetEnvironmentVariable("IXDETEC_SERVICE_URL", null);
+            Server.Stop();
+        }
+
+        /// <summary>The intro page that holds Log in and Sign up.</summary>
+        protected IntroItemViewModel LoginPage => (IntroItemViewModel)Welcome.Children.Last().BindingContext;
+
+        protected static INavigation Navigation => Application.Current.MainPage.Navigation;
+
+        internal static DataService Data => TinyIoCContainer.Current.Resolve<DataService>();
+
+        /// <summary>Runs the action on the main thread, then lets what it started go on for a while.</summary>
+        protected static void Do(Action action, int milliseconds = 300)
+        {
+            AndroidHost.MainLoop.Run(() => { action(); return Task.CompletedTask; });
+            AndroidHost.MainLoop.Run(() => Task.Delay(milliseconds));
+        }
+
+        /// <summary>Runs the command, then waits for a page of this type on the navigation stack.</summary>
+        protected static T Open<T>(Command command) where T : Page
+        {
+            Do(() => command.Execute(null), 0);
+            StartedApp.RunUntil(() => Navigation.NavigationStack.OfType<T>().Any());
+            return Navigation.NavigationStack.OfType<T>().Last();
+        }
+
+        protected void RegisterOnServer(string email, string password) =>
+            Server.Backend.Handle(new Ixdetec.ServiceInterface.Register { Email = email, Password = password, User = new Ixdetec.Shared.Model.User { Firstname = "Ann", Lastname = "Smith" } }, new Call(Server.BaseUrl, "test"));
+    }
+
+    /// <summary>Welcome, sign in, forgot password, register (issue 10), from the app's start.</summary>
+    [Collection(AndroidHostCollection.Name)]
+    public class WelcomeTests : FromWelcome
+    {
         [Fact]
         public void SignInKeepsTheAccountAndOpensTheSetupWizard()
         {
-            using var app = new WelcomeStart();
-            app.RegisterOnServer("ann@example.org", "secret");
-            var signIn = (SignInViewModel)Open<SignInPage>(app, app.LoginPage.LoginCommand).BindingContext;
+            RegisterOnServer("ann@example.org", "secret");
+            var signIn = (SignInViewModel)Open<SignInPage>(LoginPage.LoginCommand).BindingContext;
             signIn.Email = "ann@example.org";
             signIn.Password = "secret";
 
-            WelcomeStart.Do(() => signIn.OkCommand.Execute(null));
-
-            Assert.NotNull(WelcomeStart.WaitFor<SetupPage>());
-            var account = WelcomeStart.Data.RetrieveAccount(App.IxdetecService.ActiveAccount.AccountId);
+            Open<SetupPage>(signIn.OkCommand);
+            var account = Data.RetrieveAccount(App.IxdetecService.ActiveAccount.AccountId);
             Assert.Equal(("ann@example.org", false), (account.Email, account.HasBeenSetup));
             Assert.Equal("ann@example.org", App.IxdetecService.Setting.LastUsedUserName);
         }
@@ -42,59 +83,53 @@ namespace Ixdetec.Tests.Jobs
         [Fact]
         public void AWrongPasswordShowsTheServersTextAndStays()
         {
-            using var app = new WelcomeStart();
-            app.RegisterOnServer("ann@example.org", "secret");
-            var signIn = (SignInViewModel)Open<SignInPage>(app, app.LoginPage.LoginCommand).BindingContext;
+            RegisterOnServer("ann@example.org", "secret");
+            var signIn = (SignInViewModel)Open<SignInPage>(LoginPage.LoginCommand).BindingContext;
             signIn.Email = "ann@example.org";
             signIn.Password = "wrong";
 
-            WelcomeStart.Do(() => signIn.OkCommand.Execute(null), 1500);
+            Do(() => signIn.OkCommand.Execute(null), 1500);
 
             Assert.Contains(AndroidHost.Toasts, t => t.Contains(FriendlyError.Get("auth1")));
-            Assert.IsType<SignInPage>(WelcomeStart.Navigation.NavigationStack.Last());
+            Assert.IsType<SignInPage>(Navigation.NavigationStack.Last());
             Assert.False(App.IxdetecService.IsAuthenticated);
         }
 
         [Fact]
         public void ForgotPasswordAsksTheServerAndShowsTheInformation()
         {
-            using var app = new WelcomeStart();
-            app.RegisterOnServer("ann@example.org", "secret");
-            var signIn = (SignInViewModel)Open<SignInPage>(app, app.LoginPage.LoginCommand).BindingContext;
+            RegisterOnServer("ann@example.org", "secret");
+            var signIn = (SignInViewModel)Open<SignInPage>(LoginPage.LoginCommand).BindingContext;
             signIn.Email = "ann@example.org";
 
-            WelcomeStart.Do(() => signIn.ForgetPasswordCommand.Execute(null), 1500);
+            Do(() => signIn.ForgetPasswordCommand.Execute(null), 1500);
 
             Assert.Contains(AndroidHost.Toasts, t => t.Contains(Resources.Screens.ForgotPasswordMessage()));
-            Assert.Contains(app.Server.Backend.Messages, m => m.To == "ann@example.org" && m.Text.Contains("new ixdetec password"));
+            Assert.Contains(Server.Backend.Messages, m => m.To == "ann@example.org" && m.Text.Contains("new ixdetec password"));
         }
 
         [Fact]
         public void RegisterRefusesATakenEmailThenOpensTheSetupWizard()
         {
-            using var app = new WelcomeStart();
-            app.RegisterOnServer("ann@example.org", "secret");
-            var register = (RegisterViewModel)Open<RegisterPage>(app, app.LoginPage.SignUpCommand).BindingContext;
+            RegisterOnServer("ann@example.org", "secret");
+            var register = (RegisterViewModel)Open<RegisterPage>(LoginPage.SignUpCommand).BindingContext;
             register.Email = "ann@example.org";
             register.FirstName = "Bob";
             register.LastName = "Jones";
             register.Password = "secret";
 
-            WelcomeStart.Do(() => register.OkCommand.Execute(null), 1500);
+            Do(() => register.OkCommand.Execute(null), 1500);
             Assert.Contains(AndroidHost.Toasts, t => t.Contains(FriendlyError.Get("auth3")));
-            Assert.IsType<RegisterPage>(WelcomeStart.Navigation.NavigationStack.Last());
+            Assert.IsType<RegisterPage>(Navigation.NavigationStack.Last());
 
             register.Email = "bob@example.org";
-            WelcomeStart.Do(() => register.OkCommand.Execute(null));
-
-            Assert.NotNull(WelcomeStart.WaitFor<SetupPage>());
-            Assert.Equal("Bob", WelcomeStart.Data.RetrieveAccount(App.IxdetecService.ActiveAccount.AccountId).Firstname);
+            Open<SetupPage>(register.OkCommand);
+            Assert.Equal("Bob", Data.RetrieveAccount(App.IxdetecService.ActiveAccount.AccountId).Firstname);
         }
 
         [Fact]
         public void SignInChecksTheEmailAndPasswordWithTheirMessages()
         {
-            using var app = new WelcomeStart();
             var validator = new SignInViewModel.Validator();
             string Messages(string email, string password, bool emailOnly = false)
             {
@@ -112,7 +147,6 @@ namespace Ixdetec.Tests.Jobs
         [Fact]
         public void RegisterNeedsTheNames()
         {
-            using var app = new WelcomeStart();
             var form = new RegisterViewModel(null) { Email = "ann@example.org", Password = "secret" };
 
             var result = new RegisterViewModel.Validator().Validate(form);
@@ -123,13 +157,12 @@ namespace Ixdetec.Tests.Jobs
         [Fact]
         public void HelpOnTheLoginPageAloneBringsBackEveryIntroPage()
         {
-            using var app = new WelcomeStart();
             WelcomePage welcome = null;
-            WelcomeStart.Do(() => welcome = new WelcomePage(new WelcomeViewModel(null, true)));
+            Do(() => welcome = new WelcomePage(new WelcomeViewModel(null, true)));
             var loginPage = (IntroItemViewModel)welcome.Children.Single().BindingContext;
             Assert.True(loginPage.ShowHelp);
 
-            WelcomeStart.Do(() => loginPage.HelpCommand.Execute(null));
+            Do(() => loginPage.HelpCommand.Execute(null));
 
             Assert.Equal(5, welcome.Children.Count);
             Assert.IsType<IntroWithLoginPage>(welcome.Children.Last());
