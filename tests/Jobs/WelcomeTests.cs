@@ -81,6 +81,39 @@ namespace Ixdetec.Tests.Jobs
         }
 
         [Fact]
+        public void AnAccountSetUpOnThisDeviceSignsInToMainPage()
+        {
+            RegisterOnServer("ann@example.org", "secret");
+            var signIn = (SignInViewModel)Open<SignInPage>(LoginPage.LoginCommand).BindingContext;
+            signIn.Email = "ann@example.org";
+            signIn.Password = "secret";
+            Open<SetupPage>(signIn.OkCommand);
+            App.IxdetecService.ActiveAccount.HasBeenSetup = true;
+            Do(() => App.IxdetecService.SaveActiveAccount());
+            var again = new SignInViewModel(Navigation) { Password = "secret" };
+            Do(() => Navigation.PushAsync(new SignInPage(again)));
+
+            Open<Ixdetec.Client.ClientService.Views.MainPage>(again.OkCommand);
+
+            Assert.DoesNotContain(Navigation.NavigationStack, p => p is SetupPage || p is SignInPage);
+            Assert.Equal("ann@example.org", again.Email);
+        }
+
+        [Fact]
+        public void FacebookSignInWaitsForFacebooksAnswerThenOpensTheSetupWizard()
+        {
+            var signIn = (SignInViewModel)Open<SignInPage>(LoginPage.LoginCommand).BindingContext;
+
+            Do(() => signIn.FacebookLoginCommand.Execute(null));
+            Assert.Contains(AndroidHost.StartedActivities, i => i.Action == Xamarin.Facebook.Session.LoginAction);
+            Assert.False(App.IxdetecService.IsAuthenticated);
+
+            Do(() => AndroidHost.AnswerFacebookLogin("facebook-token"), 0);
+            StartedApp.RunUntil(() => Navigation.NavigationStack.OfType<SetupPage>().Any());
+            Assert.True(App.IxdetecService.ActiveAccount.IsFacebookUser);
+        }
+
+        [Fact]
         public void AWrongPasswordShowsTheServersTextAndStays()
         {
             RegisterOnServer("ann@example.org", "secret");
