@@ -5,6 +5,7 @@ using Android.Host;
 using FluentValidation;
 using Ixdetec.Client.ClientService;
 using Ixdetec.Client.ClientService.Services;
+using Ixdetec.Client.ClientService.ViewModels.Menu;
 using Ixdetec.Client.ClientService.ViewModels.User;
 using Ixdetec.Client.ClientService.ViewModels.Welcome;
 using Ixdetec.Client.ClientService.Views.Setup;
@@ -30,8 +31,10 @@ namespace Ixdetec.Tests.Jobs
             Welcome = StartedApp.Start(Server.Start(0)).WaitForPage<WelcomePage>();
         }
 
+        /// <summary>Lets the syncs the main page started end, as their flags are process-wide.</summary>
         public void Dispose()
         {
+            StartedApp.RunUntil(() => !MenuViewModel.IsIxdetecSyncing && !MenuViewModel.IsNotificationsSyncing);
             System.Environment.SetEnvironmentVariable("IXDETEC_SERVICE_URL", null);
             Server.Stop();
         }
