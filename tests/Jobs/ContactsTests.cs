@@ -226,6 +226,22 @@ namespace Ixdetec.Tests.Jobs
         }
 
         [Fact]
+        public void AContactWhoJoinsLaterIsAnIxdetecrAfterTheServerSync()
+        {
+            PhoneContact(4, "Dan", "Dyk", "dan@example.org", null);
+            AndroidHost.MainLoop.Run(async () =>
+            {
+                var app = await SyncedApp();
+                Assert.False(app.RetrieveContactsWithStatistics().Single(c => c.Firstname == "Dan").IsIxdetecr);
+                await new Ixdetec.ServiceAgent.Client(_url).Register(new Ixdetec.ServiceInterface.Register { Email = "dan@example.org", Password = "secret", User = new Ixdetec.Shared.Model.User { Firstname = "Dan" } });
+
+                await app.SyncContactsFromServer();
+
+                Assert.True(app.RetrieveContactsWithStatistics().Single(c => c.Firstname == "Dan").IsIxdetecr);
+            });
+        }
+
+        [Fact]
         public void TheAccountsOwnMobileIsRefusedWithAHudError()
         {
             string error = null;
@@ -251,7 +267,7 @@ namespace Ixdetec.Tests.Jobs
                 await SyncedApp();
                 ContactsSelected.Subscribe(m => selected = m);
                 var root = new NavigationPage(new ContentPage());
-                var select = new SelectContactsViewModel(root.Navigation, new ObservableCollection<ContactForList>());
+                var select = new SelectContactsViewModel(root.Navigation, new ObservableCollection<ContactForList>(), Guid.Empty, null);
                 await root.PushAsync(new SelectContactsPage(select));
                 Assert.Equal(new[] { "Bob Berg", "Carl Cox" }, select.ContactSet.Select(c => c.DisplayName));
                 select.SearchTextChanged("car");

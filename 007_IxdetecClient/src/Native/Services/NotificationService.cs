@@ -1,19 +1,20 @@
-// The Android side of INotificationService (MainPage asks for it each time it appears): registering for push
-// notifications is registering the device with GCM under the app's sender ids, as SplashActivity.OnCreate does
-// at start; GcmService.OnRegistered then hands the token to the app.
 using Gcm.Client;
 using Ixdetec.Client.ClientService.Platform;
 using Ixdetec.Client.NativeImplementation.Notifications;
+using Xamarin.Forms;
 
 [assembly: Xamarin.Forms.Dependency(typeof(Ixdetec.Client.Native.Services.NotificationService))]
-
 namespace Ixdetec.Client.Native.Services
 {
+    /// <summary>
+    /// Registers the device with GCM for the app's senders; GCM answers with the REGISTRATION broadcast that
+    /// GcmBroadcastReceiver hands to GcmService.OnRegistered, which sends the token to the server.
+    /// </summary>
     public class NotificationService : INotificationService
     {
         public void Register()
         {
-            GcmClient.Register(Android.App.Application.Context, GcmBroadcastReceiver.SENDER_IDS);
+            GcmClient.Register(Forms.Context, GcmBroadcastReceiver.SENDER_IDS);
         }
     }
 }
