@@ -1,13 +1,16 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using Android.Host;
 using FluentValidation;
 using Ixdetec.Client.ClientService;
+using Ixdetec.Client.ClientService.Platform;
 using Ixdetec.Client.ClientService.Services;
 using Ixdetec.Client.ClientService.ViewModels.Menu;
 using Ixdetec.Client.ClientService.ViewModels.User;
 using Ixdetec.Client.ClientService.ViewModels.Welcome;
+using Ixdetec.Client.Native.Services;
 using Ixdetec.Client.ClientService.Views.Setup;
 using Ixdetec.Client.ClientService.Views.User;
 using Ixdetec.Client.ClientService.Views.Welcome;
@@ -29,6 +32,8 @@ namespace Ixdetec.Tests.Jobs
         protected FromWelcome()
         {
             Welcome = StartedApp.Start(Server.Start(0)).WaitForPage<WelcomePage>();
+            // As in a new process, no view model of an earlier test listens to the (process-wide) Facebook service.
+            typeof(FacebookService).GetField("LoginCompleted", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(DependencyService.Get<IFacebookService>(), null);
         }
 
         /// <summary>Lets the syncs the main page started end, as their flags are process-wide.</summary>
