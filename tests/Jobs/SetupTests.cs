@@ -41,8 +41,8 @@ namespace Ixdetec.Tests.Jobs
             Do(() => Step().NextCommand.Execute(null));
             var mobile = (SetupMobileNumberViewModel)Step();
             mobile.MobileNumber = "+45 20 12 34 56";
-            Do(() => mobile.AddMobileNumberCommand.Execute(null), 1000);
-            Assert.Contains(((SetupUserKeysViewModel)Step()).UserKeySet, k => k.Key == "+4520123456");
+            Do(() => mobile.AddMobileNumberCommand.Execute(null), 0);
+            StartedApp.RunUntil(() => Step() is SetupUserKeysViewModel keys && keys.UserKeySet.Any(k => k.Key == "+4520123456"));
             Do(() => Step().NextCommand.Execute(null));
 
             StartedApp.RunUntil(() => Navigation.NavigationStack.OfType<MainPage>().Any());
@@ -81,10 +81,10 @@ namespace Ixdetec.Tests.Jobs
             var moved = false;
             var viewModel = new SetupMobileNumberViewModel(null, () => { }, () => moved = true) { MobileNumber = "20 12 34" };
 
-            Do(() => viewModel.AddMobileNumberCommand.Execute(null), 500);
+            Do(() => viewModel.AddMobileNumberCommand.Execute(null), 0);
 
+            StartedApp.RunUntil(() => AndroidHost.Toasts.Any(t => t.Contains(Resources.Messages.InvalidPhoneNumber())));
             Assert.False(moved);
-            Assert.Contains(AndroidHost.Toasts, t => t.Contains(Resources.Messages.InvalidPhoneNumber()));
             Assert.DoesNotContain(App.IxdetecService.ActiveAccount.UserKeySet, k => k.KeyType == "MOBILE");
         }
     }

@@ -129,9 +129,9 @@ namespace Ixdetec.Tests.Jobs
             signIn.Email = "ann@example.org";
             signIn.Password = "wrong";
 
-            Do(() => signIn.OkCommand.Execute(null), 1500);
+            Do(() => signIn.OkCommand.Execute(null), 0);
 
-            Assert.Contains(AndroidHost.Toasts, t => t.Contains(FriendlyError.Get("auth1")));
+            StartedApp.RunUntil(() => AndroidHost.Toasts.Any(t => t.Contains(FriendlyError.Get("auth1"))));
             Assert.IsType<SignInPage>(Navigation.NavigationStack.Last());
             Assert.False(App.IxdetecService.IsAuthenticated);
         }
@@ -143,10 +143,10 @@ namespace Ixdetec.Tests.Jobs
             var signIn = (SignInViewModel)Open<SignInPage>(LoginPage.LoginCommand).BindingContext;
             signIn.Email = "ann@example.org";
 
-            Do(() => signIn.ForgetPasswordCommand.Execute(null), 1500);
+            Do(() => signIn.ForgetPasswordCommand.Execute(null), 0);
 
+            StartedApp.RunUntil(() => Server.Backend.Messages.Any(m => m.To == "ann@example.org" && m.Text.Contains("new ixdetec password")));
             Assert.Contains(AndroidHost.Toasts, t => t.Contains(Resources.Screens.ForgotPasswordMessage()));
-            Assert.Contains(Server.Backend.Messages, m => m.To == "ann@example.org" && m.Text.Contains("new ixdetec password"));
         }
 
         [Fact]
@@ -159,8 +159,8 @@ namespace Ixdetec.Tests.Jobs
             register.LastName = "Jones";
             register.Password = "secret";
 
-            Do(() => register.OkCommand.Execute(null), 1500);
-            Assert.Contains(AndroidHost.Toasts, t => t.Contains(FriendlyError.Get("auth3")));
+            Do(() => register.OkCommand.Execute(null), 0);
+            StartedApp.RunUntil(() => AndroidHost.Toasts.Any(t => t.Contains(FriendlyError.Get("auth3"))));
             Assert.IsType<RegisterPage>(Navigation.NavigationStack.Last());
 
             register.Email = "bob@example.org";
