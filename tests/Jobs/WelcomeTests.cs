@@ -32,17 +32,21 @@ namespace Ixdetec.Tests.Jobs
         protected FromWelcome()
         {
             Welcome = StartedApp.Start(Server.Start(0)).WaitForPage<WelcomePage>();
-            // As in a new process, no view model of an earlier test listens to the (process-wide) Facebook service.
-            typeof(FacebookService).GetField("LoginCompleted", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(DependencyService.Get<IFacebookService>(), null);
+            ForgetFacebookListeners();
         }
 
         /// <summary>Lets the syncs the main page started end, as their flags are process-wide.</summary>
         public void Dispose()
         {
             StartedApp.RunUntil(() => !MenuViewModel.IsIxdetecSyncing && !MenuViewModel.IsNotificationsSyncing);
+            ForgetFacebookListeners();
             System.Environment.SetEnvironmentVariable("IXDETEC_SERVICE_URL", null);
             Server.Stop();
         }
+
+        /// <summary>As in a new process, no view model of another test listens to the (process-wide) Facebook service.</summary>
+        static void ForgetFacebookListeners() =>
+            typeof(FacebookService).GetField("LoginCompleted", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(DependencyService.Get<IFacebookService>(), null);
 
         /// <summary>The intro page that holds Log in and Sign up.</summary>
         protected IntroItemViewModel LoginPage => (IntroItemViewModel)Welcome.Children.Last().BindingContext;
