@@ -1,6 +1,6 @@
 // Stands in for the backend's look-up of a venue or address that the app sends by its id alone (LocationId, no
 // name or title): asks the Foursquare venues API (venues/{id}), then Google Places (place/details/json), at the
-// URLs IXDETEC_FOURSQUARE_URL / IXDETEC_GOOGLE_MAPS_URL name (else the APIs' own), and fills the place's fields.
+// URLs IXDETEC_FOURSQUARE_URL / IXDETEC_GOOGLE_MAPS_URL name (the place replacement; unset: no look-up), and fills the place's fields.
 using System;
 using System.Net.Http;
 using System.Text.Json;
@@ -18,7 +18,9 @@ namespace Ixdetec.Server
                 return;
             }
             var id = Uri.EscapeDataString(ixdetec.LocationId);
-            var venue = Get((Environment.GetEnvironmentVariable("IXDETEC_FOURSQUARE_URL") ?? "https://api.foursquare.com/v2/") + "venues/" + id + "?v=20140806", "response", "venue");
+                        var foursquare = Environment.GetEnvironmentVariable("IXDETEC_FOURSQUARE_URL");
+            var google = Environment.GetEnvironmentVariable("IXDETEC_GOOGLE_MAPS_URL");
+            var venue = foursquare == null ? null : Get(foursquare + "venues/" + id + "?v=20140806", "response", "venue");
             if (venue.HasValue)
             {
                 var location = venue.Value.GetProperty("location");
@@ -31,7 +33,7 @@ namespace Ixdetec.Server
                 ixdetec.LocationType = "VENUE";
                 return;
             }
-            var place = Get((Environment.GetEnvironmentVariable("IXDETEC_GOOGLE_MAPS_URL") ?? "https://maps.googleapis.com/maps/api/") + "place/details/json?placeid=" + id, "result");
+            var place = google == null ? null : Get(google + "place/details/json?placeid=" + id, "result");
             if (place.HasValue)
             {
                 var point = place.Value.GetProperty("geometry").GetProperty("location");

@@ -1,5 +1,5 @@
-// Stand-in for Mono.Android's Android.Content.ComponentName (pending piece: only what the Helpshift binding needs, the type,
-// its base and the wrapping constructor, until the Android stand-in's own ComponentName lands).
+// Stand-in for Mono.Android's Android.Content.ComponentName: only what the Helpshift binding needs
+// (the type, its base and the wrapping constructor).
 using System;
 using Android.Runtime;
 

@@ -1,5 +1,5 @@
-// Stand-in for Mono.Android's Android.OS.Handler (pending piece: only what the Helpshift binding needs, the type,
-// its base and the wrapping constructor, until the Android stand-in's own Handler lands).
+// Stand-in for Mono.Android's Android.OS.Handler: only what the Helpshift binding needs
+// (the type, its base and the wrapping constructor).
 using System;
 using Android.Runtime;
 

@@ -1,5 +1,5 @@
-// Stand-in for Mono.Android's Android.Widget.ImageButton (pending piece: only what the Helpshift binding needs, the type,
-// its base and the wrapping constructor, until the Android stand-in's own ImageButton lands).
+// Stand-in for Mono.Android's Android.Widget.ImageButton: only what the Helpshift binding needs
+// (the type, its base and the wrapping constructor).
 using System;
 using Android.Runtime;
 

@@ -1,5 +1,5 @@
-// Stand-in for Mono.Android's Android.Graphics.Drawables.Drawable (pending piece: only what the Helpshift binding needs, the type,
-// its base and the wrapping constructor, until the Android stand-in's own Drawable lands).
+// Stand-in for Mono.Android's Android.Graphics.Drawables.Drawable: only what the Helpshift binding needs
+// (the type, its base and the wrapping constructor).
 using System;
 using Android.Runtime;
 
