@@ -88,7 +88,7 @@ namespace Ixdetec.Tests.Start
         /// SplashActivity.OnCreate (007 NativeImplementation/Activities/SplashActivity.cs) but for its licence
         /// line: the same statements in the same order. base.OnCreate is FormsApplicationActivity's, which does
         /// nothing more here; the two unhandled-exception handlers, private and only logging, are left out so
-        /// that an exception reaches the test; CheckIntentForNotification, private, is replicated below.
+        /// that an exception reaches the test.
         /// </summary>
         private async Task OnCreateBehindLicence(Bundle bundle)
         {
@@ -124,27 +124,6 @@ namespace Ixdetec.Tests.Start
 
             await CheckIntentForNotification(Intent);
             LoadApplication(new IxdetecApp());
-        }
-
-        /// <summary>SplashActivity.CheckIntentForNotification, private there.</summary>
-        private async Task CheckIntentForNotification(Intent intent)
-        {
-            if (intent != null && intent.Extras != null)
-            {
-                CxApp.Log.Trace("CheckIntentForNotification");
-                var uid = intent.Extras.GetString("uid");
-                if (!string.IsNullOrEmpty(uid))
-                {
-                    var nid = intent.Extras.GetString("nid");
-                    Guid? id = null;
-                    if (!string.IsNullOrEmpty(nid))
-                    {
-                        id = new Guid(nid);
-                    }
-
-                    await App.LaunchForNotifications(id, null, false);
-                }
-            }
         }
     }
 }

@@ -43,7 +43,7 @@ namespace Ixdetec.Client.NativeImplementation.Activities
         , ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation)]
     public class SplashActivity : FormsApplicationActivity, Session.IStatusCallback, Request.IGraphUserCallback
     {
-        private async Task CheckIntentForNotification(Intent intent)
+        protected async Task CheckIntentForNotification(Intent intent)
         {
             if (intent != null && intent.Extras != null)
             {
