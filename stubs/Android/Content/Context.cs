@@ -1,7 +1,8 @@
 // Stand-in for Mono.Android's Android.Content.Context, ContextWrapper and Android.Views.ContextThemeWrapper.
 // Every context of the app process answers from the one host (Android.Host.AndroidHost): the package name,
 // package manager, resources, content resolver, shared preferences and system services. StartActivity
-// records the intent in AndroidHost.StartedActivities.
+// records the intent in AndroidHost.StartedActivities; an intent for a running SingleTask activity brings that
+// activity back to the front (AndroidHost.BringToFront).
 using System;
 using Android.App;
 using Android.Content.PM;
@@ -70,6 +71,7 @@ namespace Android.Content
         public virtual void StartActivity(Intent intent)
         {
             AndroidHost.StartedActivities.Add(intent);
+            AndroidHost.BringToFront(intent);
         }
     }
 

@@ -1,8 +1,9 @@
 // Stand-in for Xamarin.Forms.Platform.Android.FormsApplicationActivity: the activity that hosts a
 // Xamarin.Forms application. LoadApplication makes the app current, starts it and shows its main page; from
 // then on it sends page Appearing / Disappearing as the Android platform would when pages are shown,
-// pushed and popped on a NavigationPage, and pushed and popped modally. PageShown reports each page as it
-// becomes current (the launcher prints them).
+// pushed and popped on a NavigationPage, and pushed and popped modally. OnPause / OnResume send the app's
+// Sleep / Resume, as the Android platform does. PageShown reports each page as it becomes current (the
+// launcher prints them).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -35,6 +36,18 @@ namespace Xamarin.Forms.Platform.Android
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+        }
+
+        protected override void OnPause()
+        {
+            base.OnPause();
+            _application?.SendSleep();
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            _application?.SendResume();
         }
 
         protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)

@@ -1,12 +1,13 @@
 // The host side of the Android stand-in: what Android itself would hold for the app process. The launcher
 // and the tests set it up through Start (package name, label, version name, android_id), run its main loop,
-// and read back what the app showed or sent (dialogs, started activities, notifications, HUD, toasts, content
-// inserts, GCM registrations).
+// take the app to the background and back (PressHome, TapAppIcon), and read back what the app showed or sent
+// (dialogs, started activities, notifications, HUD, toasts, content inserts, GCM registrations).
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.App;
 using Android.Content;
+using Android.Content.PM;
 using Android.Net;
 using Android.OS;
 
@@ -30,6 +31,9 @@ namespace Android.Host
         public static List<string> Hud { get; } = new List<string>();
         public static List<string> Toasts { get; } = new List<string>();
         public static List<string[]> GcmRegistrations { get; } = new List<string[]>();
+
+        /// <summary>The app's activities that run (created, not finished), the one in front last.</summary>
+        public static List<Activity> Running { get; } = new List<Activity>();
 
         /// <summary>The content providers' rows by content URI, in insert order (ContentResolver.Insert).</summary>
         public static Dictionary<string, List<ContentValues>> Tables { get; } = new Dictionary<string, List<ContentValues>>();
@@ -61,6 +65,7 @@ namespace Android.Host
             Hud.Clear();
             Toasts.Clear();
             GcmRegistrations.Clear();
+            Running.Clear();
             Tables.Clear();
             Files.Clear();
             Layouts.Clear();
@@ -132,15 +137,42 @@ namespace Android.Host
 
         /// <summary>
         /// Starts an activity as Android does: a new instance of the class the intent names gets the intent
-        /// and its OnCreate runs (call it on the main loop).
+        /// and its OnCreate runs; a running SingleTask activity of that class is brought back to the front
+        /// instead (call it on the main loop).
         /// </summary>
         public static Activity Launch(Intent intent)
         {
+            var running = BringToFront(intent);
+            if (running != null)
+                return running;
             var activity = (Activity)Activator.CreateInstance(intent.ActivityType);
             activity.Intent = intent;
+            Running.Add(activity);
             activity.PerformCreate(null);
             return activity;
         }
+
+        /// <summary>
+        /// When the intent names a SingleTask activity class of which one runs, brings that one to the front
+        /// as Android does: its OnNewIntent, then its OnResume. Gives it, or null when none runs.
+        /// </summary>
+        public static Activity BringToFront(Intent intent)
+        {
+            var running = intent.ActivityType == null ? null : Running.FirstOrDefault(intent.ActivityType.IsInstanceOfType);
+            if (running == null || !intent.ActivityType.GetCustomAttributes(typeof(ActivityAttribute), true).Cast<ActivityAttribute>().Any(a => a.LaunchMode == LaunchMode.SingleTask))
+                return null;
+            Running.Remove(running);
+            Running.Add(running);
+            running.PerformNewIntent(intent);
+            running.PerformResume();
+            return running;
+        }
+
+        /// <summary>The user presses Home: the activity in front pauses (OnPause), the app is in the background.</summary>
+        public static void PressHome() => Running.Last().PerformPause();
+
+        /// <summary>The user taps the app's icon: the app comes back as it was left, the activity in front resumes (OnResume).</summary>
+        public static void TapAppIcon() => Running.Last().PerformResume();
 
         /// <summary>This assembly and the loaded assemblies built against it.</summary>
         internal static IEnumerable<System.Reflection.Assembly> AppAssemblies()
