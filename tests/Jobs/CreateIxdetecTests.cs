@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using Android.Content;
 using Android.Host;
 using Ixdetec.Client.ClientService;
 using Ixdetec.Client.ClientService.MessengerHub;
@@ -15,6 +16,7 @@ using Ixdetec.Client.ClientService.ViewModels.Inbox;
 using Ixdetec.Client.ClientService.ViewModels.Menu;
 using Ixdetec.Client.ClientService.Views.Inbox;
 using Ixdetec.Client.Native.Services;
+using Ixdetec.Client.NativeImplementation.AppLink;
 using Ixdetec.Places;
 using Ixdetec.Server;
 using ListIxdetecs = Ixdetec.ServiceInterface.ListIxdetecs;
@@ -73,21 +75,6 @@ namespace Ixdetec.Tests.Jobs
             var app = await StartApp();
             Assert.True(await app.Register(email, firstname, "Test", "secret"));
             return app.ActiveAccount.UserId;
-        }
-
-        /// <summary>The activity that shows the app's pages.</summary>
-        class Head : Xamarin.Forms.Platform.Android.FormsApplicationActivity
-        {
-            public void Show(Application application) => LoadApplication(application);
-        }
-
-        /// <summary>The app's pages shown by an activity, with the menu's view model handling the navigation messages.</summary>
-        static INavigation Shell()
-        {
-            var main = new NavigationPage(new ContentPage());
-            new Head().Show(new Application { MainPage = main });
-            Assert.NotNull(new MenuViewModel(main.Navigation));
-            return main.Navigation;
         }
 
         static T Top<T>(INavigation navigation) => (T)navigation.NavigationStack.Last().BindingContext;
@@ -228,16 +215,20 @@ namespace Ixdetec.Tests.Jobs
         public async Task AnAppLinkOpensTheCreateScreenFilledIn()
         {
             await Join("ann@example.org", "Ann");
+            App.IxdetecService.ActiveAccount.HasBeenSetup = true;
+            await App.IxdetecService.SaveActiveAccount();
+            var app = Start.StartedApp.Start(_url, newInstall: false);
+            app.WaitForPage<Client.ClientService.Views.MainPage>();
             var start = DateTime.Today.AddDays(2).AddHours(12);
+            var link = new Intent(AndroidHost.Application, typeof(AppLinkReceiverActivity)) { Action = Intent.ActionView,
+                Data = Android.Net.Uri.Parse("ixdetec://add?subject=Picnic%20in%20the%20park&location=Vondelpark&date=" + start.ToString("yyyyMMddHHmm") + "&longitude=-4.8686") };
             AndroidHost.MainLoop.Run(async () =>
             {
-                var navigation = Shell();
-                App.AppLink = "ixdetec://add?subject=Picnic%20in%20the%20park&location=Vondelpark&date=" + start.ToString("yyyyMMddHHmm") + "&longitude=-4.8686";
-                App.CheckAppLink();
-                await Until(() => navigation.NavigationStack.Last() is AddIxdetecPage);
-                var add = Top<AddIxdetecViewModel>(navigation);
-                Assert.Equal(("Picnic in the park", "Vondelpark", Formatting.FormatDate(start), 0d), (add.IxdetecDescription, add.IxdetecLocationTitle, add.IxdetecStartDateTime, add.Location.Longitude));
+                AndroidHost.PressHome();
+                AndroidHost.Launch(link); // the link tapped in another app
             });
+            var add = (AddIxdetecViewModel)app.WaitForPage<AddIxdetecPage>().BindingContext;
+            Assert.Equal(("Picnic in the park", "Vondelpark", Formatting.FormatDate(start), 0d), (add.IxdetecDescription, add.IxdetecLocationTitle, add.IxdetecStartDateTime, add.Location.Longitude));
         }
     }
 }

@@ -253,7 +253,8 @@ namespace Ixdetec.Tests.Jobs
                     Start = DateTimeOffset.UtcNow.AddDays(2).ToUnixTimeMilliseconds() }, Invitees = new InviteeToAddSet { new InviteeToAdd(bob, "USER") } };
                 Assert.Null((await new ServiceAgent.Client(_url).PostIxdetec(invite)).ErrorCode);
 
-                Application.Current.SendResume();
+                AndroidHost.PressHome();
+                AndroidHost.TapAppIcon();
                 await Until(() => inbox.PendingIxdetecs.Count == 1, "the invite came with the ixdetecs area");
                 await Until(Settled, "every stale area synced");
                 Assert.NotEmpty(App.IxdetecService.CachedActivities());

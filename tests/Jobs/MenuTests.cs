@@ -195,7 +195,8 @@ namespace Ixdetec.Tests.Jobs
             {
                 await Until(() => _received.Any(m => m is PostDeviceLog), "the start's log upload");
                 _received.Clear();
-                Application.Current.SendResume();
+                AndroidHost.PressHome();
+                AndroidHost.TapAppIcon();
                 await Until(() => _received.Any(m => m is PostDeviceLog) && _received.Any(m => m is ListRevisions), "the log is uploaded and the revisions read");
                 Assert.Contains(_received, m => m is Initialize);
                 Assert.IsType<MainPage>(Shown);
@@ -209,8 +210,9 @@ namespace Ixdetec.Tests.Jobs
             SignedIn("ann", signUp: true);
             OnPhone("ann", async (app, menu) =>
             {
+                AndroidHost.PressHome();
                 AndroidHost.SetNetwork(Android.Net.ConnectivityType.Wifi, false);
-                Application.Current.SendResume();
+                AndroidHost.TapAppIcon();
                 await Until(() => Shown is WelcomePage && !App.IxdetecService.IsAuthenticated, "signed out");
                 AndroidHost.SetNetwork(Android.Net.ConnectivityType.Wifi, true); // reachability is process-wide
             });

@@ -101,7 +101,7 @@ namespace Ixdetec.Tests.Jobs
 
             AndroidHost.MainLoop.Run(async () =>
             {
-                Application.Current.SendSleep();
+                AndroidHost.PressHome();
                 Push("Ann invites you: Lunch", bob.ToString(), activity.Id.ToString(), "NEW_IXDETEC");
             });
             var notification = Assert.Single(AndroidHost.Notifications);

@@ -55,6 +55,7 @@ namespace Ixdetec.Tests.Start
             AppHost.Start(new HostOptions());
             setUpDevice?.Invoke();
             var app = new StartedApp { Intent = AppHost.LaunchIntent() };
+            AndroidHost.Running.Add(app);
             FormsApplicationActivity.PageShown += (sender, page) => app.Pages.Add(OnStack(page));
             AndroidHost.MainLoop.Run(() => app.OnCreateBehindLicence(null));
             return app;
