@@ -377,7 +377,7 @@ namespace Ixdetec.Server
             return new AddInviteesToIxdetecResponse { Ixdetecs = ChangedSince(user, m.Revision, out var revision), Revision = revision };
         }
 
-        /// <summary>Accept (1) or decline (2) for the caller; an accept is refused when every seat is taken.</summary>
+        /// <summary>Accept (1) or decline (2) for the caller; an accept is refused when every seat is taken (the owner holds one, as the app counts).</summary>
         private SetIxdetecStatusResponse SetIxdetecStatus(SetIxdetecStatus m, UserRecord user)
         {
             var ixdetec = Participating(m.IxdetecId, user);
@@ -385,7 +385,7 @@ namespace Ixdetec.Server
             var accept = m.Status == InviteStatus.Accepted.ToIntValue();
             var seats = ixdetec?.Data.Seats ?? 0;
             if (invitee != null && ixdetec.Data.IsActive && invitee.Status != m.Status && (accept || m.Status == InviteStatus.Declined.ToIntValue())
-                && !(accept && seats > 0 && ixdetec.Invitees.Count(i => i.Status == InviteStatus.Accepted.ToIntValue()) >= seats))
+                && !(accept && seats > 0 && ixdetec.Invitees.Count(i => i.Status == InviteStatus.Accepted.ToIntValue()) >= seats - 1))
             {
                 invitee.Status = m.Status;
                 invitee.Modified = Now();
@@ -394,7 +394,7 @@ namespace Ixdetec.Server
                 var name = Name(user.User);
                 var description = Description(ixdetec);
                 var id = ixdetec.Data.Id;
-                if (accept && seats > 0 && ixdetec.Invitees.Count(i => i.Status == InviteStatus.Accepted.ToIntValue()) == seats)
+                if (accept && seats > 0 && ixdetec.Invitees.Count(i => i.Status == InviteStatus.Accepted.ToIntValue()) == seats - 1)
                 {
                     AddActivity(user, NotificationsKeys.LastSeatTakenForUser, user.User.Id, null, id, ActivityType.Green, description);
                     AddActivity(owner, NotificationsKeys.LastSeatTakenForOwner, user.User.Id, null, id, ActivityType.Green, name, description);

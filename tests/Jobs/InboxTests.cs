@@ -15,6 +15,8 @@ using Ixdetec.Client.ClientService.Views;
 using Ixdetec.Client.ClientService.Views.Inbox;
 using Ixdetec.Server;
 using PostIxdetec = Ixdetec.ServiceInterface.PostIxdetec;
+using CancelIxdetec = Ixdetec.ServiceInterface.CancelIxdetec;
+using SetIxdetecStatus = Ixdetec.ServiceInterface.SetIxdetecStatus;
 using Ixdetec.Shared.Model;
 using Ixdetec.Tests.Droid;
 using Ixdetec.Tests.Start;
@@ -157,10 +159,10 @@ namespace Ixdetec.Tests.Jobs
             }, TimeSpan.FromSeconds(60));
         }
 
-        async Task<Guid> Invite(Guid invitee, string description, int seats = 0)
+        async Task<Guid> Invite(Guid invitee, string description, int seats = 0, params Guid[] more)
         {
             var ixdetec = new Client.ClientService.Model.Ixdetec { IxdetecId = Guid.NewGuid(), Description = description, Start = DateTime.Now.AddDays(2), Seats = seats,
-                Created = DateTime.Now, Invitees = new InviteeSet { new Invitee { UserId = invitee } } };
+                Created = DateTime.Now, Invitees = new InviteeSet(more.Prepend(invitee).Select(u => new Invitee { UserId = u })) };
             Assert.True(await App.IxdetecService.AddIxdetec(ixdetec));
             return ixdetec.IxdetecId;
         }
@@ -169,8 +171,8 @@ namespace Ixdetec.Tests.Jobs
         public async Task TheInviteesInboxShowsTheInviteUnderIncomingAfterTheSync()
         {
             var bob = await SignedUp("bob");
-            await SignedUp("ann");
-            await Invite(bob, "Lunch");
+            var ann = await SignedUp("ann");
+            var lunch = await Invite(bob, "Lunch");
 
             OnPhone("bob", async inbox =>
             {
@@ -178,6 +180,18 @@ namespace Ixdetec.Tests.Jobs
                 Assert.Equal(("Lunch", "ann Test"), (inbox.PendingIxdetecs[0].Description, inbox.PendingIxdetecs[0].CellOwnerText));
                 Assert.Empty(inbox.AcceptedIxdetecs);
                 Assert.False(inbox.EmptyBoxVisible);
+
+                // The owner renames it, then cancels it; each pull to refresh shows the change.
+                var owner = new ServiceAgent.Client(_url);
+                await owner.PostIxdetec(new PostIxdetec { UserId = ann, Ixdetec = new Ixdetec.Shared.Model.Ixdetec { Id = lunch, Description = "Brunch",
+                    Start = DateTimeOffset.UtcNow.AddDays(2).ToUnixTimeMilliseconds() } });
+                await Until(Settled, "the start sync");
+                SyncIxdetecs.Publish(this, true);
+                await Until(() => inbox.PendingIxdetecs.Count == 1 && inbox.PendingIxdetecs[0].Description == "Brunch", "the row shows the new name");
+                await owner.CancelIxdetec(new CancelIxdetec { UserId = ann, IxdetecId = lunch });
+                await Until(Settled, "the rename's sync");
+                SyncIxdetecs.Publish(this, true);
+                await Until(() => inbox.PendingIxdetecs.Count == 0, "the cancelled ixdetec left Incoming");
             });
         }
 
@@ -185,8 +199,9 @@ namespace Ixdetec.Tests.Jobs
         public async Task AnAcceptedInviteMovesToAcceptedAndTheOwnersDetailShowsTheInviteeAccepted()
         {
             var bob = await SignedUp("bob");
+            var cid = await SignedUp("cid");
             await SignedUp("ann");
-            var lunch = await Invite(bob, "Lunch");
+            var lunch = await Invite(bob, "Lunch", 2, cid); // the owner's seat and one more
 
             OnPhone("bob", async inbox =>
             {
@@ -194,6 +209,8 @@ namespace Ixdetec.Tests.Jobs
                 inbox.PendingIxdetecs[0].RightAction();
                 await Until(() => inbox.AcceptedIxdetecs.Count == 1 && inbox.PendingIxdetecs.Count == 0, "the invite moved to Accepted");
             });
+            // cid's answer from an inbox synced before bob's: the ixdetec is full, the server refuses it as the app does.
+            await new ServiceAgent.Client(_url).SetIxdetecStatus(new SetIxdetecStatus { UserId = cid, IxdetecId = lunch, Status = InviteeStatus.ACCEPTED });
             OnPhone("ann", async inbox =>
             {
                 await Until(Settled, "the owner's sync");
@@ -201,7 +218,7 @@ namespace Ixdetec.Tests.Jobs
                 await Until(() => Shown is DetailIxdetecPage, "the detail is shown");
                 var detail = (DetailIxdetecViewModel)Shown.BindingContext;
                 Assert.Equal(bob, Assert.Single(detail.AcceptedInvitees).UserId);
-                Assert.Empty(detail.InvitedInvitees);
+                Assert.Equal(cid, Assert.Single(detail.InvitedInvitees).UserId);
             });
         }
 

@@ -1809,13 +1809,8 @@ namespace Ixdetec.Client.ClientService.Services
                     {
                         var d2 = Mapper.MapService(d, this.ActiveAccount.AccountId);
                         this.DataService.RegisterIxdetec(d2);
-                        // The current cache gets new invitations only, matched by IxdetecId;
-                        // existing entries are kept as they are.
-                        if (!_currentCachedIxdetecSet.Any(p => p.IxdetecId == d2.IxdetecId))
-                            _currentCachedIxdetecSet.Add(d2);
-                        // Expired invitations leave the current cache after every item.
-                        this._currentCachedIxdetecSet.RemoveAll(p => p.IsExpired);
                     }
+                    this.LoadIxdetecCache();
                     var revision = response.Revision;
 
                     if ((this.ActiveAccount.LastServerIxdetecUpdate == 0L || !this.ActiveAccount.LastServerIxdetecUpdate.Equals(revision)))
