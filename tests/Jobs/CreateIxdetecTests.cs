@@ -115,7 +115,8 @@ namespace Ixdetec.Tests.Jobs
                 await App.IxdetecService.SyncContactsFromPhone(false);
                 var navigation = Application.Current.MainPage.Navigation;
                 Assert.NotNull(new MenuViewModel(navigation));
-                new InboxViewModel(navigation).CreateCommand.Execute(null);
+                var inbox = new InboxViewModel(navigation);
+                inbox.CreateCommand.Execute(null);
                 await Until(() => navigation.NavigationStack.Last() is AddIxdetecPage);
                 var add = Top<AddIxdetecViewModel>(navigation);
                 string error = null;
@@ -127,19 +128,34 @@ namespace Ixdetec.Tests.Jobs
                 add.ExecuteAddDescriptionCommand();
                 var what = Top<DescriptionViewModel>(navigation);
                 what.InnerDescription = "Coffee and a walk";
+                what.InnerUrl = "https://example.org/walk";
                 what.AcceptCommand.Execute(null);
 
-                add.ExecuteAddStartDateTimeCommand();
-                var when = Top<SelectDateTimeViewModel>(navigation);
-                when.SelectedDate = DateTime.Today.AddDays(1);
-                when.SelectedTime = new TimeSpan(18, 30, 0);
-                when.AcceptCommand.Execute(null);
+                void When(AddIxdetecViewModel to)
+                {
+                    to.ExecuteAddStartDateTimeCommand();
+                    var when = Top<SelectDateTimeViewModel>(navigation);
+                    when.SelectedDate = DateTime.Today.AddDays(1);
+                    when.SelectedTime = new TimeSpan(18, 30, 0);
+                    when.AcceptCommand.Execute(null);
+                }
+                When(add);
 
                 add.ExecuteAddLocationCommand();
                 var where = Top<SelectLocationViewModel>(navigation);
-                where.SearchTextChanged("philz coffee");
+                where.ExecuteSelectCurrentLocationCommand(); // the search area: a place the picker lists near London
+                await Until(() => navigation.NavigationStack.Last().BindingContext is SelectCurrentLocationViewModel);
+                var area = Top<SelectCurrentLocationViewModel>(navigation);
+                await Task.Delay(600); // typed once the search the page starts with (the current area's name, 500 ms on) has run
+                area.SearchTextChanged("London");
+                await Until(() => area.LocationSet.Any(l => l.Location.Place == "London"));
+                area.SelectCommand.Execute(area.LocationSet.First(l => l.Location.Place == "London"));
+                await Until(() => navigation.NavigationStack.Last().BindingContext == where);
+                where.SearchTextChanged("borough market");
                 await Until(() => where.LocationSet.Any(l => l.Location.Type == LocationType.VenueLocation));
-                where.SelectCommand.Execute(where.LocationSet.First(l => l.Location.Type == LocationType.VenueLocation));
+                var venue = where.LocationSet.First(l => l.Location.Type == LocationType.VenueLocation);
+                Assert.Equal(70d, ((Grid)new LocationCell { BindingContext = venue }.View).Children[0].HeightRequest); // a row with a picture
+                where.SelectCommand.Execute(venue);
 
                 add.ExecuteSelectContactsCommand();
                 var who = Top<SelectContactsViewModel>(navigation);
@@ -149,17 +165,34 @@ namespace Ixdetec.Tests.Jobs
 
                 add.IxdetecSeatPlusCommand.Execute(null);
                 add.IxdetecSeatPlusCommand.Execute(null);
-                add.CreateWizardCommand.Execute(null);
-                await Until(() => AndroidHost.OpenDialog != null || !(navigation.NavigationStack.Last() is AddIxdetecPage));
-                if (AndroidHost.OpenDialog != null)
-                    AndroidHost.PressDialogButton(Resources.Screens.No()); // share it? asked when the platform can share
-                await Until(() => !(navigation.NavigationStack.Last() is AddIxdetecPage));
+                async Task Create(AddIxdetecViewModel made)
+                {
+                    made.CreateWizardCommand.Execute(null);
+                    await Until(() => AndroidHost.OpenDialog != null || !(navigation.NavigationStack.Last() is AddIxdetecPage));
+                    if (AndroidHost.OpenDialog != null)
+                        AndroidHost.PressDialogButton(Resources.Screens.No()); // share it? asked when the platform can share
+                    await Until(() => !(navigation.NavigationStack.Last() is AddIxdetecPage));
+                }
+                await Create(add);
                 ShowError.Unsubscribe(token);
 
                 var mine = Assert.Single(App.IxdetecService.CurrentCachedIxdetecs());
-                Assert.Equal(("Coffee and a walk", "Philz Coffee", DateTime.Today.AddDays(1).AddHours(18.5), 3, 2), (mine.Description, mine.LocationName, mine.Start, mine.Seats, mine.Invitees.Count));
+                Assert.Equal(("Coffee and a walk", "https://example.org/walk", "Borough Market", DateTime.Today.AddDays(1).AddHours(18.5), 3, 2), (mine.Description, mine.Url, mine.LocationName, mine.Start, mine.Seats, mine.Invitees.Count));
+                Assert.Equal((InboxType.Accepted, "Coffee and a walk"), (inbox.CurrentView, Assert.Single(inbox.AcceptedIxdetecs).Description));
                 var onServer = _server.Backend.Handle(new ListIxdetecs { UserId = ann, Revision = 0 }, new Call(_url, "test"));
-                Assert.Contains("Philz Coffee", onServer);
+                Assert.Contains("Borough Market", onServer);
+
+                // Made again from the description history: its place, link, seats and invitees come along.
+                inbox.CreateCommand.Execute(null);
+                await Until(() => navigation.NavigationStack.Last() is AddIxdetecPage);
+                var again = Top<AddIxdetecViewModel>(navigation);
+                again.ExecuteAddDescriptionCommand();
+                var history = Top<DescriptionViewModel>(navigation);
+                history.SelectCommand.Execute(Assert.Single(history.DescriptionHistorySet));
+                When(again);
+                await Create(again);
+                Assert.Equal(2, inbox.AcceptedIxdetecs.Count);
+                Assert.All(App.IxdetecService.CurrentCachedIxdetecs(), i => Assert.Equal(("https://example.org/walk", "Borough Market", 3, 2), (i.Url, i.LocationName, i.Seats, i.Invitees.Count)));
             }, TimeSpan.FromSeconds(60));
 
             var bob = await StartApp();
@@ -169,8 +202,8 @@ namespace Ixdetec.Tests.Jobs
             bob.SyncIxdetecs();
             Assert.True(await synced.Task.WaitAsync(TimeSpan.FromSeconds(20)));
             IxdetecsSynced.Unsubscribe(syncToken);
-            var invited = Assert.Single(bob.CurrentCachedIxdetecs());
-            Assert.Equal(("Coffee and a walk", "Philz Coffee", 0, "Ann"), (invited.Description, invited.LocationName, invited.MyInviteStatus, invited.OwnerFirstname));
+            Assert.Equal(2, bob.CurrentCachedIxdetecs().Count);
+            Assert.All(bob.CurrentCachedIxdetecs(), invited => Assert.Equal(("Coffee and a walk", "Borough Market", 0, "Ann"), (invited.Description, invited.LocationName, invited.MyInviteStatus, invited.OwnerFirstname)));
         }
 
         /// <summary>The message the create button shows for an ixdetec as an app link would fill it.</summary>
@@ -236,7 +269,7 @@ namespace Ixdetec.Tests.Jobs
                 App.CheckAppLink();
                 await Until(() => navigation.NavigationStack.Last() is AddIxdetecPage);
                 var add = Top<AddIxdetecViewModel>(navigation);
-                Assert.Equal(("Picnic in the park", "Vondelpark", Formatting.FormatDate(start), 0d), (add.IxdetecDescription, add.IxdetecLocationTitle, add.IxdetecStartDateTime, add.Location.Longitude));
+                Assert.Equal(("Picnic in the park", "Vondelpark", Formatting.FormatDate(start), -4.8686), (add.IxdetecDescription, add.IxdetecLocationTitle, add.IxdetecStartDateTime, add.Location.Longitude));
             });
         }
     }

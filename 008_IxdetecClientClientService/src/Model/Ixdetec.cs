@@ -281,7 +281,7 @@ namespace Ixdetec.Client.ClientService.Model
             {
                 // Built fresh on each read, with DateTime.MinValue and 0 filling the last two
                 // arguments.
-                return new Location(LocationName, LocationTitle, LocationCountry, LocationPlace, Latitude, Longitude, LocationIcon, LocationType, DateTime.MinValue, 0);
+                return new Location(LocationName, LocationTitle, LocationCountry, LocationPlace, Latitude, Longitude, LocationIcon, LocationType, DateTime.MinValue, 0) { Id = LocationId };
             }
         }
 
@@ -492,16 +492,15 @@ namespace Ixdetec.Client.ClientService.Model
                 if (query.ContainsKey("longitude"))
                 {
                     double longitude;
-                    // AllowDecimalPoint allows no sign, so a negative value like -3.7 fails to
-                    // parse and the coordinate stays 0. These values are not URL-decoded.
-                    if (double.TryParse(query["longitude"].ToString(), NumberStyles.AllowDecimalPoint, new CultureInfo("en-US"), out longitude))
+                    // A leading sign is allowed, so -3.7 parses. These values are not URL-decoded.
+                    if (double.TryParse(query["longitude"].ToString(), NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, new CultureInfo("en-US"), out longitude))
                         ixdetec.Longitude = longitude;
                 }
 
                 if (query.ContainsKey("latitude"))
                 {
                     double latitude;
-                    if (double.TryParse(query["latitude"].ToString(), NumberStyles.AllowDecimalPoint, new CultureInfo("en-US"), out latitude))
+                    if (double.TryParse(query["latitude"].ToString(), NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, new CultureInfo("en-US"), out latitude))
                         ixdetec.Latitude = latitude;
                 }
 

@@ -60,8 +60,8 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
         }
 
         /// <summary>
-        /// Applies changes made on the description page. A description change updates only the
-        /// text. A history pick overwrites most of the invitation.
+        /// Applies changes made on the description page. A description or link change updates
+        /// only that text. A history pick overwrites most of the invitation.
         /// </summary>
         void OnDescriptionViewModelPropertyChanged(DescriptionViewModel viewModel, string propertyName)
         {
@@ -73,6 +73,9 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 case "Description":
                     IxdetecToAdd.Description = viewModel.Description;
                     SetProperties();
+                    break;
+                case "Url":
+                    IxdetecToAdd.Url = viewModel.Url;
                     break;
                 // Copying from a past invitation ends wizard mode and replaces the description,
                 // link, seats, invitees and location in one step. Each past invitee must carry a
@@ -253,9 +256,9 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 Location.Title = _ixdetec.LocationTitle;
             }
 
-            // Coordinates count as present only when one of them is positive. A (0, 0) pair leaves
+            // Coordinates count as present when either is not zero. A (0, 0) pair leaves
             // any title-only location without coordinates.
-            if ((_ixdetec.Longitude > 0) || (_ixdetec.Latitude > 0))
+            if ((_ixdetec.Longitude != 0) || (_ixdetec.Latitude != 0))
             {
                 if (Location == null)
                 {
@@ -601,6 +604,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 if (result != null)
                 {
                     IsLoading = false;
+                    MessengerHub.ReloadIxdetecsAndNavigate2Inbox.Publish(this, InboxType.Accepted);
                     // When sharing was explicitly requested, the CanShareAsync check is skipped.
                     var canShare = forShare;
                     if (!canShare)

@@ -29,7 +29,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
 			// Dimensions.SizeContactCellAvatar.
 			image.SetBinding (
 				VisualElement.HeightRequestProperty,
-				"ControlSize"
+				"ImageHeight"
 			);
 
 			Label descriptionLabel = new CLLabel () {

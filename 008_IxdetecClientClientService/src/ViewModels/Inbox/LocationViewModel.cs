@@ -215,7 +215,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
         /// <summary>
         /// The <see cref="ImageHeight" /> property's name.
         /// </summary>
-        public const string ImageHeightPropertyName = "ControlSize";
+        public const string ImageHeightPropertyName = "ImageHeight";
 
         private float _imageHeight;
 

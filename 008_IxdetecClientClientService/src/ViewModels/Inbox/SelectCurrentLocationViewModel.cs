@@ -144,6 +144,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                     break;
                 case LocationType.AddressLocation:
                 case LocationType.InputLocation:
+                case LocationType.VenueLocation:
 
 					CurrentLocation = selectedLocation;
                     break;
