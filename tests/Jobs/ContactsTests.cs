@@ -139,7 +139,8 @@ namespace Ixdetec.Tests.Jobs
 
         /// <summary>
         /// The whole run from the app's start: Ann (signed up and set up) opens the create screen's Who, pulls to
-        /// sync her phone's contacts, adds Dora by hand (a malformed mobile, then her own e-mail first) and picks Dora and Bob.
+        /// sync her phone's contacts, picks Bob and Finn, pulls again, adds Dora by hand (a malformed mobile, then her
+        /// own e-mail first), deletes Carl's row and accepts the three picked.
         /// </summary>
         [Fact]
         public void FromTheStartContactsAreSyncedOneIsAddedByHandAndTwoArePicked()
@@ -159,6 +160,7 @@ namespace Ixdetec.Tests.Jobs
             {
                 PhoneContact(1, "Bob", "Berg", "bob@example.org", null);
                 PhoneContact(2, "Carl", "Cox", null, "+45 20 12 34 56");
+                PhoneContact(3, "Finn", "Fox", "finn@example.org", null);
             }, newInstall: false);
             AndroidHost.MainLoop.Run(async () =>
             {
@@ -172,9 +174,16 @@ namespace Ixdetec.Tests.Jobs
                 var who = (SelectContactsViewModel)Shown.BindingContext;
                 ContactsSelected.Subscribe(m => selected = m);
 
+                var serverSyncs = 0;
+                ContactsSyncedFromServer.Subscribe(m => serverSyncs++);
                 who.RefreshCommand.Execute(null);
-                await Until(() => who.ContactSet.Count == 2 && !Client.ClientService.ViewModels.Menu.MenuViewModel.IsContactSyncing);
-                Assert.Equal(new[] { ("Bob Berg", true), ("Carl Cox", false) }, who.ContactSet.Select(c => (c.DisplayName, c.Contact.IsIxdetecr)));
+                await Until(() => serverSyncs == 1 && who.ContactSet.Count == 3 && !Client.ClientService.ViewModels.Menu.MenuViewModel.IsContactSyncing);
+                Assert.Equal(new[] { ("Bob Berg", true), ("Carl Cox", false), ("Finn Fox", false) }, who.ContactSet.Select(c => (c.DisplayName, c.Contact.IsIxdetecr)));
+                who.SelectCommand.Execute(who.ContactSet.Single(c => c.DisplayName == "Bob Berg"));
+                who.SelectCommand.Execute(who.ContactSet.Single(c => c.DisplayName == "Finn Fox"));
+                who.RefreshCommand.Execute(null);
+                await Until(() => serverSyncs == 2 && !Client.ClientService.ViewModels.Menu.MenuViewModel.IsContactSyncing);
+                Assert.Equal(new[] { "Bob Berg", "Finn Fox" }, who.ContactSet.Where(c => c.IsSelected).Select(c => c.DisplayName));
 
                 who.ContactToolbarAddContactCommandCommand.Execute(null);
                 await Until(() => Shown is AddContactPage);
@@ -192,13 +201,20 @@ namespace Ixdetec.Tests.Jobs
                 await Shown.Navigation.PopAsync();
 
                 Assert.Same(who, Shown.BindingContext);
-                Assert.Equal(new[] { "Dora Dahl" }, who.ContactSet.Where(c => c.IsSelected).Select(c => c.DisplayName));
-                who.SelectCommand.Execute(who.ContactSet.Single(c => c.DisplayName == "Bob Berg"));
+                Assert.Equal(new[] { "Bob Berg", "Dora Dahl", "Finn Fox" }, who.ContactSet.Where(c => c.IsSelected).Select(c => c.DisplayName));
+
+                // Nothing else left to redraw the list: the sync Dora's revision starts, and the search the search bar
+                // starts 500 ms after the page opened.
+                await Until(() => serverSyncs == 3 && !Client.ClientService.ViewModels.Menu.MenuViewModel.IsContactSyncing);
+                await Task.Delay(600);
+                var carl = new ContactCell { BindingContext = who.ContactSet.Single(c => c.DisplayName == "Carl Cox") };
+                ((IMenuItemController)carl.ContextActions.Single(a => a.Text == "Delete")).Activate();
+                await Until(() => who.ContactSet.All(c => c.DisplayName != "Carl Cox"));
                 who.AcceptCommand.Execute(null);
                 await Until(() => Shown is Client.ClientService.Views.Inbox.AddIxdetecPage);
             }, TimeSpan.FromSeconds(60));
 
-            Assert.Equal(new[] { "Bob", "Dora" }, selected.Contacts.Select(c => c.Firstname).OrderBy(n => n));
+            Assert.Equal(new[] { "Bob", "Dora", "Finn" }, selected.Contacts.Select(c => c.Firstname).OrderBy(n => n));
             Assert.Contains("dora@example.org", ServerContacts());
             Assert.Contains("bob@example.org", ServerContacts());
         }
@@ -317,6 +333,10 @@ namespace Ixdetec.Tests.Jobs
                 ((IMenuItemController)cell.ContextActions.Single(a => a.Text == "Delete")).Activate();
                 Assert.DoesNotContain(app.RetrieveContactsWithStatistics(), c => c.Firstname == "Carl");
                 await Until(() => ServerContacts().Contains("\"IsActive\":false"));
+
+                for (var i = 0; i < 2; i++)
+                    await app.SyncAllContacts();
+                Assert.DoesNotContain(app.RetrieveContactsWithStatistics(), c => c.Firstname == "Carl");
             });
             Assert.Matches("\"Firstname\":\"Carl\"[^}]*\"IsActive\":false", ServerContacts());
         }

@@ -768,12 +768,12 @@ namespace Ixdetec.Client.ClientService.Services
 
 		/// <summary>
 		/// Removes the active account's contacts of one source: FromPhone those with a phone
-		/// address-book id (ExternalId), FromServer the others.
+		/// address-book id (ExternalId), FromServer the others. Hidden (deleted) contacts are kept.
 		/// </summary>
 		public void RemoveContacts (SyncType source)
 		{
 			try {
-				ContactDatabase.GetConnection ().Execute ("delete from \"DbContact\" where \"AccountId\" = ? And " + SourceCondition (source), ActiveAccountId);
+				ContactDatabase.GetConnection ().Execute ("delete from \"DbContact\" where \"AccountId\" = ? And \"IsActive\" = ? And " + SourceCondition (source), ActiveAccountId, true);
 			} catch (Exception ex) {
 				HandleError (ex);
 			}
@@ -789,6 +789,19 @@ namespace Ixdetec.Client.ClientService.Services
 			} catch (Exception ex) {
 				HandleError (ex);
 			}
+		}
+
+		/// <summary>
+		/// The ids of the active account's hidden (deleted) contacts.
+		/// </summary>
+		public List<Guid> RetrieveHiddenContactIds ()
+		{
+			try {
+				return DbContact.QueryWithRetry ("select * from \"DbContact\" where \"AccountId\" = ? And \"IsActive\" = ?", ActiveAccountId, false).Select (c => c.Id).ToList ();
+			} catch (Exception ex) {
+				HandleError (ex);
+			}
+			return new List<Guid> ();
 		}
 
 		/// <summary>

@@ -339,12 +339,6 @@ namespace Ixdetec.Client.ClientService.Services
             }
             else
             {
-                _cachedContactForListSet.ForEach(c =>
-                {
-                    // Selection and fixed flags are cleared on every read, so each screen starts
-                    // unselected.
-                    c.IsSelected = c.IsFixedContact = false;
-                });
                 return this._cachedContactForListSet;
             }
         }
@@ -1597,6 +1591,8 @@ namespace Ixdetec.Client.ClientService.Services
 
             // reset cache
             this.LoadContactCache();
+            if (sendSyncMessage)
+                MessengerHub.ContactsSyncedFromServer.Publish(this, true);
         }
 
         private async Task InnerSetIxdetecStatus(Guid ixdetecId, int status)
@@ -1685,6 +1681,8 @@ namespace Ixdetec.Client.ClientService.Services
                 return false;
 
             //First we remove old data, exception first then phone. It means we give phone more priority on the master data of this type.
+            // The contacts the user deleted (hidden) stay: they are not added or posted again below.
+            var hiddenIds = this.DataService.RetrieveHiddenContactIds();
             this.DataService.RemoveContacts(SyncType.FromPhone);
 
             //Addressbook | now syncing the addressbook of the Phone
@@ -1693,7 +1691,7 @@ namespace Ixdetec.Client.ClientService.Services
             foreach (var contact in newContactSet)
             {
                 // Entries with neither email nor mobile cannot be invited and are skipped.
-                if (String.IsNullOrEmpty(contact.Email) && String.IsNullOrEmpty(contact.Mobile))
+                if ((String.IsNullOrEmpty(contact.Email) && String.IsNullOrEmpty(contact.Mobile)) || hiddenIds.Contains(contact.Id))
                     continue;
                 contact.Created = DateTime.Now;
                 this.DataService.AddContact(contact);
@@ -1861,8 +1859,6 @@ namespace Ixdetec.Client.ClientService.Services
             this._cachedContactForListSet = this.DataService.RetrieveContacts(allowSms);
             // Every contact loaded from local storage is marked as the owner's.
             this._cachedContactForListSet.ForEach(i => i.IsFromOwner = true);
-            // Called here to clear the selection flags on the freshly loaded set.
-            this.CachedContacts();
         }
 
         private void LoadIxdetecCache()

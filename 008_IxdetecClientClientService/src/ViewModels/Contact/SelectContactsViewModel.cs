@@ -148,7 +148,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Contact
             {
                 if (e.PropertyName == "ContactId")
                 {
-                    LoadContacts();
+                    Reload();
                     SetContacts(ContactTypes.LOCAL_CONTACTS, ((AddContactViewModel)o).ContactId);
                     SelectedContact = ContactSet.FirstOrDefault(c => c.Contact.Id == ((AddContactViewModel)o).ContactId);
                 }
