@@ -22,7 +22,7 @@ namespace Ixdetec.Client.ClientService
             get
             {
                 var languages = CxTranslationManager.AvailableLanguages;
-                return languages.Single(l => l.Id == CurrentLanguageId);
+                return languages.SingleOrDefault(l => l.Id == CurrentLanguageId) ?? new CxTranslationLanguage { Id = CurrentLanguageId };
             }
         }
 

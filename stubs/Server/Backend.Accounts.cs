@@ -115,7 +115,7 @@ namespace Ixdetec.Server
             {
                 return (RegisterResponse)Fail(new RegisterResponse(), UserResponseErrorCode.FacebookBlocked);
             }
-            var facebookId = Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes(token))).Substring(0, 16).ToLowerInvariant();
+            var facebookId = token;
             var user = KeyOwner(KeyType.FacebookId, facebookId);
             AccountRecord account;
             if (user == null)

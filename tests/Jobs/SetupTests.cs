@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using Android.Host;
 using Ixdetec.Client.ClientService;
@@ -38,6 +39,11 @@ namespace Ixdetec.Tests.Jobs
             Do(() => Step().NextCommand.Execute(null));
             Do(() => ((SetupLocationViewModel)Step()).RequestAccess = true);
             Do(() => Step().NextCommand.Execute(null));
+            var profile = (SetupProfileViewModel)Step();
+            Do(() => profile.ChangeLanguageCommand.Execute(null));
+            var languages = (LanguagesViewModel)Navigation.ModalStack.Last().BindingContext;
+            Do(() => languages.SelectCommand.Execute(languages.Languages.Single(l => l.Language.Id == "nl")));
+            Assert.Equal(new CultureInfo("nl").NativeName, profile.Language);
             Do(() => Step().NextCommand.Execute(null));
             var mobile = (SetupMobileNumberViewModel)Step();
             mobile.MobileNumber = "+45 20 12 34 56";
@@ -51,6 +57,7 @@ namespace Ixdetec.Tests.Jobs
             Assert.True(account.HasBeenSetup && account.ContactAccessRequested && account.LocationAccessRequested);
             Assert.Contains(account.UserKeySet, k => k.KeyType == "MOBILE" && k.Key == "+4520123456" && !k.IsActive);
             Assert.Contains(Server.Backend.Messages, m => m.To == "+4520123456");
+            Resources.CurrentLanguageId = "en"; // as a new process starts
         }
 
         [Fact]

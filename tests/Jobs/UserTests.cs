@@ -1,10 +1,12 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Android.Host;
 using FluentValidation;
 using Ixdetec.Client.ClientService;
+using TelraTec.Client;
 using Ixdetec.Client.ClientService.ViewModels.Menu;
 using Ixdetec.Client.ClientService.ViewModels.User;
 using Ixdetec.Client.ClientService.Views.User;
@@ -58,9 +60,10 @@ namespace Ixdetec.Tests.Jobs
             return Application.Current.MainPage.Navigation;
         }
 
-        /// <summary>The app started again with the data it kept, in a new process (whose language starts as English).</summary>
+        /// <summary>The app started again with the data it kept, in a new process (whose language starts as English): Resources' static constructor runs again.</summary>
         private StartedApp Restart()
         {
+            CxTranslationManager.Init(typeof(Resources));
             Resources.CurrentLanguageId = "en";
             return StartedApp.Start(_url, newInstall: false);
         }
@@ -75,11 +78,12 @@ namespace Ixdetec.Tests.Jobs
         private Ixdetec.Shared.Model.User ServerUser() =>
             JsonSerializer.DeserializeFromString<ServiceInterface.RetrieveUserResponse>(_server.Backend.Handle(new ServiceInterface.RetrieveUser { UserId = App.IxdetecService.ActiveAccount.UserId }, new Call(_url, null))).User;
 
+        private static MenuViewModel Menu(INavigation navigation) => (MenuViewModel)navigation.NavigationStack.OfType<MainPage>().Single().Master.BindingContext;
+
         /// <summary>The profile editor, opened from the menu's avatar.</summary>
         private static DetailUserViewModel Profile(INavigation navigation)
         {
-            var menu = (MenuViewModel)navigation.NavigationStack.OfType<MainPage>().Single().Master.BindingContext;
-            Run(() => menu.EditProfileCommand.Execute(null));
+            Run(() => Menu(navigation).EditProfileCommand.Execute(null));
             return (DetailUserViewModel)((DetailUserPage)Top(navigation)).BindingContext;
         }
 
@@ -105,6 +109,7 @@ namespace Ixdetec.Tests.Jobs
             var account = App.IxdetecService.RetrieveAccount(App.IxdetecService.ActiveAccount.AccountId);
             Assert.Equal(("Anna", "Lind"), (account.Firstname, account.Lastname));
             Assert.IsNotType<DetailUserPage>(Top(navigation));
+            Assert.Equal("Anna Lind", Menu(navigation).DisplayName);
         }
 
         [Fact]
@@ -147,6 +152,7 @@ namespace Ixdetec.Tests.Jobs
             Assert.Equal(File.ReadAllBytes(picture), _server.Backend.Blob(url.Substring(url.IndexOf("blob/") + 5)));
             Assert.Equal(url, App.IxdetecService.RetrieveAccount(App.IxdetecService.ActiveAccount.AccountId).AvatarUrl);
             Assert.Equal(new Uri(url), ((UriImageSource)profile.AvatarSource).Uri);
+            Assert.Equal(new Uri(url), ((UriImageSource)Menu(navigation).AvatarSource).Uri);
             Assert.Empty(navigation.ModalStack);
         }
 
@@ -164,8 +170,11 @@ namespace Ixdetec.Tests.Jobs
             Assert.Equal(dutch.Name, profile.Language);
             Assert.Equal("nl", ServerUser().Language);
             Assert.Empty(navigation.ModalStack);
-            Restart().WaitForPage<MainPage>();
+            navigation = Restart().WaitForPage<MainPage>().Navigation;
             Assert.Equal("nl", Resources.CurrentLanguageId);
+            Assert.Equal(new CultureInfo("nl").NativeName, Profile(navigation).Language);
+            var dutchText = JsonSerializer.DeserializeFromString<ServiceInterface.ListTranslationsResponse>(_server.Backend.Handle(new ServiceInterface.ListTranslations { Language = "nl" }, new Call(_url, null))).Translations.First();
+            StartedApp.RunUntil(() => Resources.GetText(dutchText.Key) == dutchText.Text);
         }
 
         [Fact]
@@ -195,8 +204,6 @@ namespace Ixdetec.Tests.Jobs
             add.Mobile = "+45 20 12 34 56";
             Run(() => add.AddMobileCommand.Execute(null));
             Run(() => AndroidHost.PressDialogButton(Resources.Screens.Cancel()));
-            // Any change on the add screen reloads the list behind it.
-            add.Mobile = null;
             var mobile = keys.UserKeySet.Single(k => k.UserKey.KeyType == "MOBILE");
             Run(() => keys.SelectCommand.Execute(mobile));
             Run(() => AndroidHost.PressDialogButton(Resources.Screens.Yes()));
@@ -213,6 +220,11 @@ namespace Ixdetec.Tests.Jobs
             Run(() => add.AddFacebookCommand.Execute(null));
             Run(() => AndroidHost.AnswerFacebookLogin("fb-ann"));
             Assert.Equal("fb-ann", ServerUser().FacebookId);
+            Assert.Contains(keys.UserKeySet, k => k.Key == "fb-ann");
+            var ann = App.IxdetecService.ActiveAccount.UserId;
+            StartedApp.Start(_url).WaitForPage<WelcomePage>();
+            Assert.True(AndroidHost.MainLoop.Run(() => App.IxdetecService.LoginWithFacebook("fb-ann")));
+            Assert.Equal(ann, App.IxdetecService.ActiveAccount.UserId);
         }
 
         [Fact]

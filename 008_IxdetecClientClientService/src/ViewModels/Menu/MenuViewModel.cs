@@ -144,6 +144,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Menu
 			{
 				Account = App.IxdetecService.ActiveAccount.Clone()
 			};
+			detailUserViewModel.PropertyChanged += OnAccountPropertyChanged;
 
 			await Navigation.PushAsync(new Views.User.DetailUserPage(detailUserViewModel));
 		}

@@ -70,6 +70,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Setup
       Image = Images.SetupProfile;
       TextHeader = Resources.Setup.ProfileTitle();
       TextDetail = Resources.Setup.ProfileHelptext();
+      Language = Resources.CurrentLanguage.Name;
     }
 
     /// <summary>

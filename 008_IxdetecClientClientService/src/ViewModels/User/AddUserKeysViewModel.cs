@@ -228,6 +228,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
                 // On failure nothing is shown here, and the user stays on this screen.
                 if (success)
                 {
+                    MessengerHub.ReloadUserKeys.Publish(this);
                     switch (keyType)
                     {
                         case KeyType.Mobile:

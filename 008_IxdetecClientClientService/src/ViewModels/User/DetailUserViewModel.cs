@@ -386,6 +386,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
             account.Lastname = LastName;
 
             await App.IxdetecService.SaveActiveAccount(null, true);
+            Account = account;
 
             // The page closes only after the save completes, so an exception from the update
             // leaves the screen open.
