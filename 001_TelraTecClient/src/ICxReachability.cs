@@ -120,11 +120,15 @@ namespace TelraTec.Client
 
                 // GetNetworkInfo can return null for a missing radio, and the catch below logs the
                 // resulting exception. Wi-Fi is checked last, so it wins when both are connected.
-                // If neither is connected, _status keeps its earlier value.
+                // If neither is connected, the status is NotReachable.
                 var gprs = connectivityManager.GetNetworkInfo(ConnectivityType.Mobile).GetState();
                 if (gprs == NetworkInfo.State.Connected)
                 {
                     _status = CxReachabilityNetworkStatus.ReachableViaCarrierDataNetwork;
+                }
+                else
+                {
+                    _status = CxReachabilityNetworkStatus.NotReachable;
                 }
 
                 var wifi = connectivityManager.GetNetworkInfo(ConnectivityType.Wifi).GetState();

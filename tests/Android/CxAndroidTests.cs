@@ -55,6 +55,7 @@ namespace Ixdetec.Tests.Droid
 
             AndroidHost.SetNetwork(ConnectivityType.Mobile, false);
             Assert.Equal(CxReachabilityNetworkStatus.NotReachable, reachability.NetworkStatus);
+            Assert.Equal(CxReachabilityNetworkStatus.NotReachable, new CxReachability().NetworkStatus);
 
             reachability.ManualNetworkStatus = CxReachabilityNetworkStatus.ReachableViaWiFiNetwork;
             Assert.Equal(CxReachabilityNetworkStatus.ReachableViaWiFiNetwork, reachability.NetworkStatus);

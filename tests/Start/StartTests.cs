@@ -65,6 +65,7 @@ namespace Ixdetec.Tests.Start
                 return AppHost.ProcessKilled;
             });
             Assert.Empty(_received);
+            AndroidHost.SetNetwork(ConnectivityType.Wifi, true); // reachability is process-wide
         }
 
         [Fact]
