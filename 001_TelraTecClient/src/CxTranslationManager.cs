@@ -6,8 +6,8 @@ namespace TelraTec.Client
 {
     /// <summary>
     /// Holds the texts of the app's resource class per language. A key without a loaded
-    /// translation in the asked language gives the default text the caller passes (the built-in
-    /// text of the resource class), so the app reads its own texts until translations arrive.
+    /// translation in the asked language gives the default text the caller passes, or without one
+    /// the built-in text of the resource class, so the app reads its own texts until translations arrive.
     /// </summary>
     public static class CxTranslationManager
     {
@@ -101,7 +101,11 @@ namespace TelraTec.Client
                 if (languageId != null && Texts.TryGetValue(languageId, out texts) && texts.TryGetValue(key, out text))
                     return text;
             }
-            return defaultText;
+            // No default given: the resource class's own text, its nested class and method of the key's name
+            // ("ServerErrorCodes.auth1"), with each format parameter left as its placeholder.
+            var dot = key.LastIndexOf('.');
+            var method = defaultText == null && dot > 0 ? _resourceType?.GetNestedType(key.Substring(0, dot))?.GetMethod(key.Substring(dot + 1)) : null;
+            return method == null ? defaultText : (string)method.Invoke(null, method.GetParameters().Select(p => p.Name == "languageId" ? languageId : "{" + p.Position + "}").ToArray());
         }
     }
 }

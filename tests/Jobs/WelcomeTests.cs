@@ -135,7 +135,7 @@ namespace Ixdetec.Tests.Jobs
 
             Do(() => signIn.OkCommand.Execute(null), 0);
 
-            StartedApp.RunUntil(() => AndroidHost.Toasts.Any(t => t.Contains(FriendlyError.Get("auth1"))));
+            StartedApp.RunUntil(() => AndroidHost.Toasts.Any(t => t.Contains("Combination of email address and password is incorrect.")));
             Assert.IsType<SignInPage>(Navigation.NavigationStack.Last());
             Assert.False(App.IxdetecService.IsAuthenticated);
         }
@@ -164,7 +164,7 @@ namespace Ixdetec.Tests.Jobs
             register.Password = "secret";
 
             Do(() => register.OkCommand.Execute(null), 0);
-            StartedApp.RunUntil(() => AndroidHost.Toasts.Any(t => t.Contains(FriendlyError.Get("auth3"))));
+            StartedApp.RunUntil(() => AndroidHost.Toasts.Any(t => t.Contains("User already exists.")));
             Assert.IsType<RegisterPage>(Navigation.NavigationStack.Last());
 
             register.Email = "bob@example.org";
