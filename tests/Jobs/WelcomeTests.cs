@@ -87,6 +87,7 @@ namespace Ixdetec.Tests.Jobs
             signIn.Password = "secret";
 
             Open<SetupPage>(signIn.OkCommand);
+            Assert.IsType<SetupPage>(Navigation.NavigationStack.Single());
             var account = Data.RetrieveAccount(App.IxdetecService.ActiveAccount.AccountId);
             Assert.Equal(("ann@example.org", false), (account.Email, account.HasBeenSetup));
             Assert.Equal("ann@example.org", App.IxdetecService.Setting.LastUsedUserName);
@@ -169,6 +170,7 @@ namespace Ixdetec.Tests.Jobs
 
             register.Email = "bob@example.org";
             Open<SetupPage>(register.OkCommand);
+            Assert.IsType<SetupPage>(Navigation.NavigationStack.Single());
             Assert.Equal("Bob", Data.RetrieveAccount(App.IxdetecService.ActiveAccount.AccountId).Firstname);
         }
 

@@ -207,8 +207,9 @@ namespace Ixdetec.Client.ClientService.ViewModels
         {
             if (navigation != null && navigation.NavigationStack != null && navigation.NavigationStack.Count > 0)
             {
-                // Copied first, because RemovePage changes the stack being read.
-                var toRemove = navigation.NavigationStack.Where(page => !keep.Any(type => type.IsInstanceOfType(page))).ToList();
+                // Copied first, because RemovePage changes the stack being read; top down, because a navigation
+                // reached through a page (the intro page's) no longer reaches the stack once that page is removed.
+                var toRemove = navigation.NavigationStack.Reverse().Where(page => !keep.Any(type => type.IsInstanceOfType(page))).ToList();
                 foreach (var page in toRemove) navigation.RemovePage(page);
             }
         }
