@@ -43,11 +43,17 @@ namespace Ixdetec.Tests.Jobs
             mobile.MobileNumber = "+45 20 12 34 56";
             Do(() => mobile.AddMobileNumberCommand.Execute(null), 0);
             StartedApp.RunUntil(() => Step() is SetupUserKeysViewModel keys && keys.UserKeySet.Any(k => k.Key == "+4520123456"));
+            Do(() => ((SetupUserKeysViewModel)Step()).AddCommand.Execute(null));
+            var add = (AddUserKeysViewModel)Navigation.ModalStack.Last().BindingContext;
+            Do(() => add.AddFacebookCommand.Execute(null));
+            Do(() => AndroidHost.AnswerFacebookLogin("fb-ann"));
+            Do(() => add.CancelCommand.Execute(null));
             Do(() => Step().NextCommand.Execute(null));
 
             StartedApp.RunUntil(() => Navigation.NavigationStack.OfType<MainPage>().Any());
             Assert.DoesNotContain(Navigation.NavigationStack, p => p is SetupPage);
             var account = Data.RetrieveAccount(App.IxdetecService.ActiveAccount.AccountId);
+            Assert.Equal(("ann@example.org", "fb-ann"), (account.Email, account.FacebookId));
             Assert.True(account.HasBeenSetup && account.ContactAccessRequested && account.LocationAccessRequested);
             Assert.Contains(account.UserKeySet, k => k.KeyType == "MOBILE" && k.Key == "+4520123456" && !k.IsActive);
             Assert.Contains(Server.Backend.Messages, m => m.To == "+4520123456");

@@ -1,16 +1,14 @@
 using System;
+using System.Collections.Concurrent;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
 using Android.Host;
 using FluentValidation;
 using Ixdetec.Client.ClientService;
-using Ixdetec.Client.ClientService.Platform;
 using Ixdetec.Client.ClientService.Services;
 using Ixdetec.Client.ClientService.ViewModels.Menu;
 using Ixdetec.Client.ClientService.ViewModels.User;
 using Ixdetec.Client.ClientService.ViewModels.Welcome;
-using Ixdetec.Client.Native.Services;
 using Ixdetec.Client.ClientService.Views.Setup;
 using Ixdetec.Client.ClientService.Views.User;
 using Ixdetec.Client.ClientService.Views.Welcome;
@@ -32,21 +30,16 @@ namespace Ixdetec.Tests.Jobs
         protected FromWelcome()
         {
             Welcome = StartedApp.Start(Server.Start(0)).WaitForPage<WelcomePage>();
-            ForgetFacebookListeners();
         }
 
-        /// <summary>Lets the syncs the main page started end, as their flags are process-wide.</summary>
+        /// <summary>Lets the syncs the main page started end, as their flags are process-wide; then backs out of the pages left open.</summary>
         public void Dispose()
         {
             StartedApp.RunUntil(() => !MenuViewModel.IsIxdetecSyncing && !MenuViewModel.IsNotificationsSyncing);
-            ForgetFacebookListeners();
+            Do(() => Navigation.PopToRootAsync());
             System.Environment.SetEnvironmentVariable("IXDETEC_SERVICE_URL", null);
             Server.Stop();
         }
-
-        /// <summary>As in a new process, no view model of another test listens to the (process-wide) Facebook service.</summary>
-        static void ForgetFacebookListeners() =>
-            typeof(FacebookService).GetField("LoginCompleted", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(DependencyService.Get<IFacebookService>(), null);
 
         /// <summary>The intro page that holds Log in and Sign up.</summary>
         protected IntroItemViewModel LoginPage => (IntroItemViewModel)Welcome.Children.Last().BindingContext;
@@ -115,6 +108,10 @@ namespace Ixdetec.Tests.Jobs
         [Fact]
         public void FacebookSignInWaitsForFacebooksAnswerThenOpensTheSetupWizard()
         {
+            var sent = new ConcurrentQueue<Ixdetec.ServiceInterface.BaseMessage>();
+            Server.Received += sent.Enqueue;
+            Open<SignInPage>(LoginPage.LoginCommand);
+            Do(() => Application.Current.MainPage.SendBackButtonPressed());
             var signIn = (SignInViewModel)Open<SignInPage>(LoginPage.LoginCommand).BindingContext;
 
             Do(() => signIn.FacebookLoginCommand.Execute(null));
@@ -124,6 +121,8 @@ namespace Ixdetec.Tests.Jobs
             Do(() => AndroidHost.AnswerFacebookLogin("facebook-token"), 0);
             StartedApp.RunUntil(() => Navigation.NavigationStack.OfType<SetupPage>().Any());
             Assert.True(App.IxdetecService.ActiveAccount.IsFacebookUser);
+            Do(() => { });
+            Assert.Single(sent.OfType<Ixdetec.ServiceInterface.Register>());
         }
 
         [Fact]
@@ -180,7 +179,7 @@ namespace Ixdetec.Tests.Jobs
             var validator = new SignInViewModel.Validator();
             string Messages(string email, string password, bool emailOnly = false)
             {
-                var form = new SignInViewModel(null, email, password);
+                using var form = new SignInViewModel(null, email, password);
                 var result = emailOnly ? validator.Validate(form, ruleSet: SignInViewModel.Validator.ValidatorRules.Email) : validator.Validate(form);
                 return string.Join("|", result.Errors.Select(e => e.ErrorMessage));
             }
@@ -194,7 +193,7 @@ namespace Ixdetec.Tests.Jobs
         [Fact]
         public void RegisterNeedsTheNames()
         {
-            var form = new RegisterViewModel(null) { Email = "ann@example.org", Password = "secret" };
+            using var form = new RegisterViewModel(null) { Email = "ann@example.org", Password = "secret" };
 
             var result = new RegisterViewModel.Validator().Validate(form);
 

@@ -23,6 +23,14 @@ namespace Ixdetec.Client.ClientService.Views.User
             App.IxdetecService.TrackScreen(Analytics.Screens.UserRegister);
         }
 
+        /// <summary>Taken off the stack (Back, or signed up): the view model stops listening (Dispose).</summary>
+        protected override void OnParentSet()
+        {
+            base.OnParentSet();
+            if (Parent == null)
+                ViewModel.Dispose();
+        }
+
         protected override void SetContent()
         {
             var header = new NavigationHeader(ViewModel, Colors.IxdetecBlue);

@@ -22,6 +22,14 @@ namespace Ixdetec.Client.ClientService.Views.User
 			App.IxdetecService.TrackScreen (Analytics.Screens.UserSignIn);
 		}
 
+		/// <summary>Taken off the stack (Back, or signed in): the view model stops listening (Dispose).</summary>
+		protected override void OnParentSet()
+		{
+			base.OnParentSet();
+			if (Parent == null)
+				ViewModel.Dispose();
+		}
+
 		protected override void SetContent ()
 		{
 			var navigationHeader = new NavigationHeader (this.ViewModel, Colors.IxdetecBlue);
