@@ -280,6 +280,7 @@ namespace Ixdetec.Tests.Jobs
                 var select = new SelectContactsViewModel(root.Navigation, new ObservableCollection<ContactForList>(), Guid.Empty, null);
                 await root.PushAsync(new SelectContactsPage(select));
                 Assert.Equal(new[] { "Bob Berg", "Carl Cox" }, select.ContactSet.Select(c => c.DisplayName));
+                await Task.Delay(600); // typed once the search the page's empty search bar starts (500 ms on) has run
                 select.SearchTextChanged("car");
                 await Until(() => select.ContactSet.Count == 1);
                 select.SelectCommand.Execute(Assert.Single(select.ContactSet));
