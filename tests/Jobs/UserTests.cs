@@ -217,9 +217,17 @@ namespace Ixdetec.Tests.Jobs
             Assert.DoesNotContain(ServerUser().UserKeys, k => k.Key == mobile.Key);
             Assert.DoesNotContain(keys.UserKeySet, k => k.Key == mobile.Key);
 
+            // A left add screen no longer hears Facebook: the new one posts the key once, with no error.
+            Run(() => add.CancelCommand.Execute(null));
+            Run(() => keys.AddCommand.Execute(null));
+            add = (AddUserKeysViewModel)Top(navigation).BindingContext;
+            var posted = new System.Collections.Concurrent.ConcurrentQueue<ServiceInterface.BaseMessage>();
+            _server.Received += posted.Enqueue;
             Run(() => add.AddFacebookCommand.Execute(null));
             Run(() => AndroidHost.AnswerFacebookLogin("fb-ann"));
             Assert.Equal("fb-ann", ServerUser().FacebookId);
+            Assert.Single(posted.OfType<ServiceInterface.PostUserKey>());
+            Assert.DoesNotContain(AndroidHost.Toasts, t => t.StartsWith("Error"));
             Assert.Contains(keys.UserKeySet, k => k.Key == "fb-ann");
             var ann = App.IxdetecService.ActiveAccount.UserId;
             StartedApp.Start(_url).WaitForPage<WelcomePage>();
@@ -230,6 +238,7 @@ namespace Ixdetec.Tests.Jobs
         [Fact]
         public void NewPasswordsMustBeFourCharactersOrMoreAndTheSameEvenWhenTooShort()
         {
+            StartedApp.Start(_url).WaitForPage<WelcomePage>();
             var password = new ChangePasswordViewModel(null) { Password1 = "abc", Password2 = "abd" };
 
             var errors = new ChangePasswordViewModel.Validator().Validate(password).Errors;
@@ -241,8 +250,9 @@ namespace Ixdetec.Tests.Jobs
         [Fact]
         public void AnEmailKeyIsCheckedWithoutTheMobileAndAMobileKeyMustBeAnInternationalNumber()
         {
+            StartedApp.Start(_url).WaitForPage<WelcomePage>();
             var keys = new AddUserKeysViewModel.Validator();
-            var add = new AddUserKeysViewModel(null) { Email = "ann.work@example.org", Mobile = "20 12 34 56" };
+            using var add = new AddUserKeysViewModel(null) { Email = "ann.work@example.org", Mobile = "20 12 34 56" };
 
             Assert.True(keys.Validate(add, ruleSet: AddUserKeysViewModel.Validator.ValidatorRules.Email).IsValid);
             Assert.Equal(Resources.Messages.InvalidPhoneNumber(), keys.Validate(add, ruleSet: AddUserKeysViewModel.Validator.ValidatorRules.Mobile).Errors.Single().ErrorMessage);

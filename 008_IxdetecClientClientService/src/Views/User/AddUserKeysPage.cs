@@ -12,6 +12,13 @@ namespace Ixdetec.Client.ClientService.Views.User
 		{
 		}
 
+		protected override void OnParentSet()
+		{
+			base.OnParentSet();
+			if (Parent == null)
+				ViewModel.Dispose();
+		}
+
 		protected override void SetContent()
 		{
 			// Only the left (back) button is shown in this header.
