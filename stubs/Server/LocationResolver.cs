@@ -18,7 +18,7 @@ namespace Ixdetec.Server
                 return;
             }
             var id = Uri.EscapeDataString(ixdetec.LocationId);
-                        var foursquare = Environment.GetEnvironmentVariable("IXDETEC_FOURSQUARE_URL");
+            var foursquare = Environment.GetEnvironmentVariable("IXDETEC_FOURSQUARE_URL");
             var google = Environment.GetEnvironmentVariable("IXDETEC_GOOGLE_MAPS_URL");
             var venue = foursquare == null ? null : Get(foursquare + "venues/" + id + "?v=20140806", "response", "venue");
             if (venue.HasValue)

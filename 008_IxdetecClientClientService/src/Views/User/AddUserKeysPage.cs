@@ -12,6 +12,7 @@ namespace Ixdetec.Client.ClientService.Views.User
 		{
 		}
 
+		/// <summary>Taken off (back, Cancel or done): the view model stops listening to Facebook (Dispose).</summary>
 		protected override void OnParentSet()
 		{
 			base.OnParentSet();
