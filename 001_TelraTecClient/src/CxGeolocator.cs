@@ -75,7 +75,7 @@ namespace TelraTec.Client
                 // 10 seconds.
                 locator.DesiredAccuracy = 50;
 
-                var position = await locator.GetPositionAsync(10000);
+                var position = await locator.GetPositionAsync(10000).ConfigureAwait(false);
 
                 if (position != null)
                     return new CxLocation
