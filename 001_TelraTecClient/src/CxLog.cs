@@ -16,6 +16,7 @@ namespace TelraTec.Client
     private readonly string _folder;
     private string _logFile;
     private StreamWriter _streamWriter;
+    private static readonly object _fileLock = new object();
     private string _context = string.Empty;
 
     public CxLog()
@@ -150,9 +151,12 @@ namespace TelraTec.Client
 
       // Opened in append mode and closed after every line, so nothing stays buffered between
       // calls.
-      using (StreamWriter sw = new StreamWriter(_logFile, true, Encoding.UTF8))
+      lock (_fileLock)
       {
-        sw.Write(output);
+        using (StreamWriter sw = new StreamWriter(_logFile, true, Encoding.UTF8))
+        {
+          sw.Write(output);
+        }
       }
     }
   }
