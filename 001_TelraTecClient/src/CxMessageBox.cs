@@ -47,8 +47,12 @@ namespace TelraTec.Client
             var alert = new AlertDialog.Builder(CxApp.MainActivity).Create();
             alert.SetMessage(message);
             alert.SetTitle(title);
-            // Only this button callback completes the task. TrySetResult keeps a second invocation
-            // from throwing.
+            // The button callback or a cancel (back button, outside tap) completes the task.
+            // TrySetResult keeps a second invocation from throwing.
+            alert.CancelEvent += (sender, args) =>
+            {
+                tcs.TrySetResult(false);
+            };
             alert.SetButton(okButtonText, (sender, args) =>
             {
                 tcs.TrySetResult(true);

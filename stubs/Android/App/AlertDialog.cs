@@ -21,6 +21,8 @@ namespace Android.App
 
         public bool IsShowing { get; private set; }
 
+        public event EventHandler CancelEvent;
+
         public virtual void Show()
         {
             IsShowing = true;
@@ -29,6 +31,13 @@ namespace Android.App
         public virtual void Dismiss()
         {
             IsShowing = false;
+        }
+
+        /// <summary>Closes the dialog as the back button or a tap outside it does, and tells its cancel listeners.</summary>
+        public void Cancel()
+        {
+            Dismiss();
+            CancelEvent?.Invoke(this, EventArgs.Empty);
         }
     }
 
