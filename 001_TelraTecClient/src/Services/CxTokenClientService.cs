@@ -76,9 +76,9 @@ namespace TelraTec.Client.Services
 
                 if (response != null) {
                     IHasResponseStatus status = response.Content as IHasResponseStatus;
-                    if (status != null)
+                    if (status != null && status.ResponseStatus == null && !response.HttpResponseMessage.IsSuccessStatusCode)
                     {
-                        // Replaces any status in the body with the HTTP code and reason, e.g.
+                        // Fills a missing status on a failed reply with the HTTP code and reason, e.g.
                         // "404" and "Not Found".
                         status.ResponseStatus = new ResponseStatus(
                             ((int)response.HttpResponseMessage.StatusCode).ToString(),
@@ -116,7 +116,7 @@ namespace TelraTec.Client.Services
                 if (response != null)
                 {
                     IHasResponseStatus status = response.Content as IHasResponseStatus;
-                    if (status != null)
+                    if (status != null && status.ResponseStatus == null && !response.HttpResponseMessage.IsSuccessStatusCode)
                     {
                         status.ResponseStatus = new ResponseStatus(
                             ((int)response.HttpResponseMessage.StatusCode).ToString(),
@@ -152,7 +152,7 @@ namespace TelraTec.Client.Services
                 if (response != null)
                 {
                     IHasResponseStatus status = response.Content as IHasResponseStatus;
-                    if (status != null)
+                    if (status != null && status.ResponseStatus == null && !response.HttpResponseMessage.IsSuccessStatusCode)
                     {
                         status.ResponseStatus = new ResponseStatus(
                             ((int)response.HttpResponseMessage.StatusCode).ToString(),
