@@ -412,6 +412,8 @@ namespace Ixdetec.Client.Native.Utilities
 				// posts to or the posted work can never run.
 				global::Android.App.Application.SynchronizationContext.Post((_) =>
 				{
+					try
+					{
 					persons = ReadContacts();
 
 					foreach (var item in persons)
@@ -489,7 +491,15 @@ namespace Ixdetec.Client.Native.Utilities
 
 					System.Console.WriteLine("ANDROID Finished Processing");
 
-					processed = true;
+					}
+					catch (Exception ex)
+					{
+						CxApp.Log.Debug($"Outerfailed reading contact.{ex.Message}");
+					}
+					finally
+					{
+						processed = true;
+					}
 
 				}, null);
 			}
@@ -498,7 +508,7 @@ namespace Ixdetec.Client.Native.Utilities
 				CxApp.Log.Debug($"Outerfailed reading contact.{ex.Message}");
 				processed = true;
 			}
-			while (!processed)
+			while (!Volatile.Read(ref processed))
 			{
 
 			}
