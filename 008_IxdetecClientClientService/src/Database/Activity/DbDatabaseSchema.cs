@@ -343,10 +343,13 @@ namespace Ixdetec.Client.ClientService.Database.Activity
 			if (IsNew)
 			{
 				Task result = ActivityDatabase.GetConnection(cancellationToken).InsertAsync(this);
-                // IsNew is cleared before the async insert completes, so a failed insert makes a
-                // later Save update instead.
-                IsNew = false;
-				return result;
+                // IsNew is cleared only once the async insert has completed successfully.
+                return result.ContinueWith(t =>
+                {
+                    if (t.Status == TaskStatus.RanToCompletion)
+                        IsNew = false;
+                    return t;
+                }, TaskScheduler.Default).Unwrap();
 			}
 			else
 			{
