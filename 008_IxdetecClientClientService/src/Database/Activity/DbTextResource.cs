@@ -324,10 +324,15 @@ namespace Ixdetec.Client.ClientService.Database.Activity
             if (IsNew)
 	            {
 		            // IsNew is cleared as soon as the insert is started, without waiting for it;
-		            // if the returned task fails, a later Save will attempt an update instead.
+		            // if the insert fails or is cancelled, it is set again so a later Save inserts.
 		            var task = ActivityDatabase.GetConnection(cancellationToken).InsertAsync(this);
 		            IsNew = false;
-		            return task;
+		            return task.ContinueWith(t =>
+		            {
+			            if (t.Status != TaskStatus.RanToCompletion)
+				            IsNew = true;
+			            return t;
+		            }, TaskContinuationOptions.ExecuteSynchronously).Unwrap();
 	            }
             else
 	            {
