@@ -378,11 +378,10 @@ namespace Ixdetec.Client.ClientService.Database.Activity
         {
             if (IsNew)
 	            {
-		            // IsNew is cleared as soon as the insert is started, without waiting for it;
-		            // if the returned task fails, a later Save will attempt an update instead.
+		            // IsNew is cleared only once the insert task completes successfully, so if the
+		            // returned task fails, a later Save tries the insert again.
 		            var task = ActivityDatabase.GetConnection(cancellationToken).InsertAsync(this);
-		            IsNew = false;
-		            return task;
+		            return task.ContinueWith(t => { if (t.Status == TaskStatus.RanToCompletion) IsNew = false; return t; }).Unwrap();
 	            }
             else
 	            {
