@@ -98,6 +98,7 @@ namespace Ixdetec.Client.ClientService.Database.Contact
 					// upgrade steps.
 					if (forceCleanOnUpgrade)
 					{
+						connection.Close();
 						DeleteDatabase();
 						CreateDatabase(connection);
 					}
