@@ -410,7 +410,14 @@ namespace Ixdetec.Client.ClientService.Database.Contact
             {
                 var returnValue = ContactDatabase.GetConnection(cancellationToken).InsertAsync(this);
                 this.IsNew = false;
-                return returnValue;
+                return returnValue.ContinueWith(t =>
+                {
+                    if (t.Status != TaskStatus.RanToCompletion)
+                    {
+                        this.IsNew = true;
+                    }
+                    return t;
+                }, CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default).Unwrap();
             }
             else
             {
