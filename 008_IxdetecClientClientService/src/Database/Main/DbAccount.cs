@@ -431,16 +431,16 @@ namespace Ixdetec.Client.ClientService.Database.Main
         /// <summary>
         /// Save entity (Insert if New, otherwise Update)
         /// </summary>
-        public Task Save(CancellationToken cancellationToken = default(CancellationToken))
+        public async Task Save(CancellationToken cancellationToken = default(CancellationToken))
         {
 
             if (this.IsNew)
             {
-                var task = MainDatabase.GetConnection(cancellationToken).InsertAsync(this);
+                await MainDatabase.GetConnection(cancellationToken).InsertAsync(this);
                 this.IsNew = false;
-                return task;
+                return;
             }
-            return MainDatabase.GetConnection(cancellationToken).UpdateAsync(this);
+            await MainDatabase.GetConnection(cancellationToken).UpdateAsync(this);
         }
 
         /// <summary>
