@@ -305,13 +305,19 @@ namespace Ixdetec.Client.ClientService.Database.Main
         {
             if (IsNew)
             {
-                // IsNew is cleared as soon as the insert is started, before it completes; if that
-                // task fails, a later Save will update instead of inserting.
+                // IsNew is cleared only once the insert has completed; if that task fails or is
+                // cancelled, a later Save tries the insert again.
                 var task = MainDatabase.GetConnection(cancellationToken).InsertAsync(this);
 
-                IsNew = false;
+                return System.Threading.Tasks.TaskExtensions.Unwrap(task.ContinueWith(t =>
+                {
+                    if (t.Status == System.Threading.Tasks.TaskStatus.RanToCompletion)
+                    {
+                        IsNew = false;
+                    }
 
-                return task;
+                    return t;
+                }));
             }
 
             return MainDatabase.GetConnection(cancellationToken).UpdateAsync(this);
