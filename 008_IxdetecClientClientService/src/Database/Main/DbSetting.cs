@@ -4,6 +4,7 @@ namespace Ixdetec.Client.ClientService.Database.Main
 	using TelraTec.Client;
 	using SQLite;
 	using System.Collections.Generic;
+	using System.Threading.Tasks;
 
 	/// <summary>
 	/// Entity for the app settings row in the main database; DataLoadOnCreate inserts one such row
@@ -337,15 +338,19 @@ namespace Ixdetec.Client.ClientService.Database.Main
 		}
 
 		/// <summary>
-		/// IsNew is cleared as soon as the insert task is started, before that task has finished.
+		/// IsNew is cleared only once the insert task has completed successfully.
 		/// </summary>
 		public System.Threading.Tasks.Task Save(System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
 		{
 			if (IsNew)
 			{
 				var result = MainDatabase.GetConnection(cancellationToken).InsertAsync(this);
-				IsNew = false;
-				return result;
+				return result.ContinueWith(t =>
+				{
+					if (t.Status == System.Threading.Tasks.TaskStatus.RanToCompletion)
+						IsNew = false;
+					return t;
+				}, System.Threading.Tasks.TaskScheduler.Default).Unwrap();
 			}
 			else
 			{
