@@ -304,8 +304,14 @@ namespace Ixdetec.Client.ClientService.Database.Main
             if (this.IsNew)
             {
                 var task = MainDatabase.GetConnection(cancellationToken).InsertAsync(this);
-                this.IsNew = false;
-                return task;
+                return task.ContinueWith(t =>
+                {
+                    if (t.Status == TaskStatus.RanToCompletion)
+                    {
+                        this.IsNew = false;
+                    }
+                    return t;
+                }, TaskScheduler.Default).Unwrap();
             }
             return MainDatabase.GetConnection(cancellationToken).UpdateAsync(this);
         }
