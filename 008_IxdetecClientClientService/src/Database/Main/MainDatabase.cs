@@ -111,6 +111,7 @@ namespace Ixdetec.Client.ClientService.Database.Main
 				{
 					if (forceCleanOnUpgrade)
 					{
+						connection.Close();
 						DeleteDatabase();
 						CreateDatabase(connection);
 						// Returns early because CreateDatabase has already mapped the tables.
@@ -153,7 +154,7 @@ namespace Ixdetec.Client.ClientService.Database.Main
 			{
 				connection.Insert(new DbDatabaseSchema()
 				{
-					Version = Version,
+					Version = _currentVersion,
 				});
 			}
 
