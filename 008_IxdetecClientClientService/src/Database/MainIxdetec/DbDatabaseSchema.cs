@@ -294,18 +294,18 @@ namespace Ixdetec.Client.ClientService.Database.MainIxdetec
         }
 
         /// <summary>
-        /// IsNew is cleared as soon as the insert is started, not when it completes. If the insert
-        /// fails, a later Save updates a row that was never written.
+        /// IsNew is cleared only when the insert completes. If the insert fails, it stays true and
+        /// a later Save inserts again.
         /// </summary>
-        public Task Save(CancellationToken cancellationToken = new CancellationToken())
+        public async Task Save(CancellationToken cancellationToken = new CancellationToken())
         {
             if (IsNew)
             {
-                var task = IxdetecDatabase.GetConnection(cancellationToken).InsertAsync(this);
+                await IxdetecDatabase.GetConnection(cancellationToken).InsertAsync(this);
                 IsNew = false;
-                return task;
+                return;
             }
-            return IxdetecDatabase.GetConnection(cancellationToken).UpdateAsync(this);
+            await IxdetecDatabase.GetConnection(cancellationToken).UpdateAsync(this);
         }
 
         // Delete
