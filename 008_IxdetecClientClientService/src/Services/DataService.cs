@@ -655,7 +655,7 @@ namespace Ixdetec.Client.ClientService.Services
 		{
 			var dbIxdetec = DbIxdetec.DetailByIxdetecIdAndAccountIdWithRetry (ixdetecId, ActiveAccountId);
 			if (dbIxdetec != null) {
-				dbIxdetec.IsActive = true;
+				dbIxdetec.IsActive = false;
 				DbIxdetec.UpdateWithRetry (dbIxdetec);
 			}
 		}
@@ -669,7 +669,7 @@ namespace Ixdetec.Client.ClientService.Services
 					dbIxdetec.MyInviteStatus = status;
 					DbIxdetec.UpdateWithRetry (dbIxdetec);
 					// also update invitee
-					var dbInvitee = DbInvitee.DetailByIxdetecIdAndUserIdAndAccountIdWithRetry (dbIxdetec.Id, dbIxdetec.OwnerUserId, ActiveAccountId);
+					var dbInvitee = DbInvitee.DetailByIxdetecIdAndUserIdAndAccountIdWithRetry (dbIxdetec.Id, userId, ActiveAccountId);
 					if (dbInvitee != null) {
 						dbInvitee.InviteStatus = status;
 						DbInvitee.UpdateWithRetry (dbInvitee);
