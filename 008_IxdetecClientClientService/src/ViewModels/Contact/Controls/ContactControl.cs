@@ -33,15 +33,15 @@ namespace Ixdetec.Client.ClientService.ViewModels.Contact.Controls
 		protected override void LayoutChildren(double x, double y, double width, double height)
 		{
 			base.LayoutChildren(x, y, width, height);
-			// Bounds are set only on the first layout pass; later passes keep them, so the label
-			// stays where the avatar bottom was at that moment.
+			// Bounds are set only on the first layout pass; later passes keep them.
 			if (!_initialized)
 			{
 				_initialized = true;
 				var r = new Rectangle(0, 0, ControlSize, ControlSize);
 				// With ControlSize 80 the avatar sits at (10, 5) sized 60x55.
-				AbsoluteLayout.SetLayoutBounds(_circleImage, new Rectangle(10, 5, ControlSize - 20, ControlSize - 25));
-				AbsoluteLayout.SetLayoutBounds(_label, new Rectangle(10, _circleImage.Bounds.Bottom, ControlSize - 20, 20));
+				var avatar = new Rectangle(10, 5, ControlSize - 20, ControlSize - 25);
+				AbsoluteLayout.SetLayoutBounds(_circleImage, avatar);
+				AbsoluteLayout.SetLayoutBounds(_label, new Rectangle(10, avatar.Bottom, ControlSize - 20, 20));
 				// The button covers the whole 80x80 tile so any tap reaches it.
 				AbsoluteLayout.SetLayoutBounds(_button, r);
 			}
