@@ -311,9 +311,18 @@ namespace Ixdetec.Tests.Jobs
                 var select = new SelectContactsViewModel(root.Navigation, ixdetec.Invitees, ixdetec.IxdetecId, ixdetec.OwnerUserId, true);
                 await root.PushAsync(new SelectContactsPage(select));
 
-                select.SelectCommand.Execute(select.ContactSet.Single(c => c.DisplayName == "Bob Berg"));
-                Assert.True(select.ContactSet.Single(c => c.DisplayName == "Bob Berg").IsSelected);
-                select.SelectCommand.Execute(select.ContactSet.Single(c => c.DisplayName == "Carl Cox"));
+                ContactViewModel Row(string name) => select.ContactSet.Single(c => c.DisplayName == name);
+                // The invitee shows picked and stays so; a new pick can still be taken back after a tab switch or a reload.
+                Assert.True(Row("Bob Berg").IsSelected && Row("Bob Berg").IsFixedContact);
+                select.SelectCommand.Execute(Row("Carl Cox"));
+                select.ContactToolbarIxdetecrsCommandCommand.Execute(null);
+                select.ContactToolbarContactsCommandCommand.Execute(null);
+                select.SelectCommand.Execute(Row("Carl Cox"));
+                Assert.False(Row("Carl Cox").IsSelected);
+                select.SelectCommand.Execute(Row("Carl Cox"));
+                select.Reload();
+                select.SelectCommand.Execute(Row("Bob Berg"));
+                Assert.True(Row("Bob Berg").IsSelected && Row("Carl Cox").IsSelected);
                 select.AcceptCommand.Execute(null);
                 await Until(() => root.Navigation.NavigationStack.Count == 1);
 

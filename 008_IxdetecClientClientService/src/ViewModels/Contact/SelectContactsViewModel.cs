@@ -46,6 +46,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Contact
         private readonly Guid _ixdetecId;
         private readonly bool _updateIxdetec;
         private Guid? _ixdetecOwnerId;
+        private readonly List<Guid> _fixedContactIds = new List<Guid>();
         List<ContactForList> _contacts;
 
         public SelectContactsViewModel(INavigation navigation, IEnumerable<Invitee> invitees, Guid ixdetecId, Guid? ixdetecOwnerId, bool updateIxdetec) : base(navigation)
@@ -77,6 +78,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Contact
                             contact.IsSelected = true;
                             contact.IsFixedContact = true;
                             _selectedContactForLists.Add(contact);
+                            _fixedContactIds.Add(contact.Id);
                         }
                     }
                     else
@@ -87,6 +89,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Contact
                             contact.IsSelected = true;
                             contact.IsFixedContact = true;
                             _selectedContactForLists.Add(contact);
+                            _fixedContactIds.Add(contact.Id);
                         }
                     }
                 }
@@ -102,6 +105,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Contact
                         contact.IsSelected = true;
                         contact.IsFixedContact = _updateIxdetec;
                         _selectedContactForLists.Add(contact);
+                        _fixedContactIds.Add(contact.Id);
                     }
                 }
 
@@ -453,7 +457,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Contact
                     if (_selectedContactForLists.Any(c => c.Id == contact.Id))
                     {
                         contact.IsSelected = true;
-                        contact.IsFixedContact = _updateIxdetec;
+                        contact.IsFixedContact = _updateIxdetec && _fixedContactIds.Contains(contact.Id);
                     }
                 }
                 contactSet.Add(new ContactViewModel(Navigation, contact));
