@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -14,6 +15,7 @@ using Ixdetec.Client.ClientService.Utilities;
 using Ixdetec.Client.ClientService.ViewModels.Contact;
 using Ixdetec.Client.ClientService.ViewModels.Inbox;
 using Ixdetec.Client.ClientService.ViewModels.Menu;
+using Ixdetec.Client.ClientService.Views.Contact;
 using Ixdetec.Client.ClientService.Views.Inbox;
 using Ixdetec.Client.Native.Services;
 using Ixdetec.Client.NativeImplementation.AppLink;
@@ -149,6 +151,16 @@ namespace Ixdetec.Tests.Jobs
                 foreach (var friend in who.ContactSet.Where(c => c.DisplayName.EndsWith(" Test")).ToList())
                     who.ExecuteSelectCommand(friend);
                 who.AcceptCommand.Execute(null);
+                // A tap on the invitee strip, as the platform sends it to each tap recognizer of the tapped view, opens the picker once.
+                IEnumerable<Element> Tree(Element e) => new[] { e }.Concat(((IElementController)e).LogicalChildren.SelectMany(Tree));
+                await Until(() => navigation.NavigationStack.Last() is AddIxdetecPage);
+                var strip = Tree(navigation.NavigationStack.Last()).OfType<VerticalContactList>().Single().Content;
+                foreach (var tap in strip.GestureRecognizers.OfType<TapGestureRecognizer>())
+                    tap.SendTapped(strip);
+                await Until(() => navigation.NavigationStack.Last() is SelectContactsPage);
+                Assert.Single(navigation.NavigationStack.OfType<SelectContactsPage>());
+                Top<SelectContactsViewModel>(navigation).AcceptCommand.Execute(null);
+                await Until(() => navigation.NavigationStack.Last() is AddIxdetecPage);
 
                 add.IxdetecSeatPlusCommand.Execute(null);
                 add.IxdetecSeatPlusCommand.Execute(null);

@@ -66,8 +66,6 @@ namespace Ixdetec.Client.ClientService.ViewModels.Contact
 				HorizontalOptions = LayoutOptions.Start,
 				Children = {open}
 			};
-			// open is already in Children from the initializer above.
-			left.Children.Add(open);
 			left.GestureRecognizers.Add(new TapGestureRecognizer(((view, args) =>
 			{
 				DoAction();
@@ -102,10 +100,6 @@ namespace Ixdetec.Client.ClientService.ViewModels.Contact
 			// Read before any layout pass has run, so it reflects the row's width at that time.
 			scrollView.WidthRequest = contactList.Width;
 			Content.BackgroundColor = Color.White;
-			Content.GestureRecognizers.Add(new TapGestureRecognizer(((view, args) =>
-			{
-				DoAction();
-			})));
 		}
 
 		private void DoAction()
