@@ -1,3 +1,4 @@
+using System.Globalization;
 using Ixdetec.Client.ClientService.Model;
 using Xamarin.Forms;
 
@@ -31,7 +32,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
             // always sits in the middle of the image. The URL asks for a 640x640 image at scale 2,
             // which comes back as 1280x1280 pixels.
             LocationMapUrl =
-                string.Format("https://maps.googleapis.com/maps/api/staticmap?center={0},{1}&zoom=14&size=640x640&scale=2&markers=color:red%7C{0},{1}",
+                string.Format(CultureInfo.InvariantCulture, "https://maps.googleapis.com/maps/api/staticmap?center={0},{1}&zoom=14&size=640x640&scale=2&markers=color:red%7C{0},{1}",
                     _location.Latitude, _location.Longitude);
             LocationDescription = _location.Description;
         }
