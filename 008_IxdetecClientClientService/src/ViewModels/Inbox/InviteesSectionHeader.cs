@@ -42,13 +42,12 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
 		{
 			base.LayoutChildren (x, y, width, height);
 
-			// Runs only on the first pass; later size changes, such as rotation, keep the first
-			// bounds.
-			if (!_initialized) {
+			// Runs on the first pass and again whenever the size changes, such as on rotation.
+			var rect = new Rectangle (0, 0, _layout.Width, _layout.Height);
+			if (!_initialized || AbsoluteLayout.GetLayoutBounds (_layoutGrid) != rect) {
 				_initialized = true;
 				// Grid and button get the same rectangle, so the button covers the full header and
 				// catches every tap.
-				var rect = new Rectangle (0, 0, _layout.Width, _layout.Height);
 				AbsoluteLayout.SetLayoutBounds (_layoutGrid, rect);
 				AbsoluteLayout.SetLayoutBounds (_layoutButton, rect);
 			}
