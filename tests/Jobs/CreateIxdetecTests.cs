@@ -145,6 +145,10 @@ namespace Ixdetec.Tests.Jobs
                 var venue = where.LocationSet.First(l => l.Location.Type == LocationType.VenueLocation);
                 Assert.Equal(70d, ((Grid)new LocationCell { BindingContext = venue }.View).Children[0].HeightRequest); // a row with a picture
                 where.SelectCommand.Execute(venue);
+                await Until(() => navigation.NavigationStack.Last() is AddIxdetecPage);
+                add.ExecuteAddLocationCommand(); // opened again, Next keeps the place picked before
+                Top<SelectLocationViewModel>(navigation).NextCommand.Execute(null);
+                await Until(() => navigation.NavigationStack.Last() is AddIxdetecPage);
 
                 add.ExecuteSelectContactsCommand();
                 var who = Top<SelectContactsViewModel>(navigation);

@@ -202,9 +202,10 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
 			// placeholder.
 			if (force || (_previousSearchText != text && text.Length > 3)) {
 				_previousSearchText = text;
-				// Any new search clears the preselected location, so Validate fails until
-				// something is picked again.
-				InnerLocation = null;
+				// A search for text other than the preselected location's title clears it, so
+				// Validate fails until something is picked again.
+				if (InnerLocation?.Title != text)
+					InnerLocation = null;
 
 				if (!_isAddressMode) {
 					if(!string.IsNullOrEmpty(text))
