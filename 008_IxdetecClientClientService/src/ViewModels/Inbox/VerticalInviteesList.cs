@@ -76,7 +76,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 HeightRequest = 40,
                 XAlign = TextAlignment.Center,
                 YAlign = TextAlignment.Center,
-                Text = Invitees.Count.ToString()
+                Text = (isEnabled ? _invitees.Count : 0).ToString()
             };
             internalGrid.Children.Add(numberLabel);
 
@@ -161,11 +161,20 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
             Content = grid;
             Content.BackgroundColor = Color.White;
 
+            if (_viewTap != null)
+            {
+                GestureRecognizers.Remove(_viewTap);
+                _viewTap = null;
+            }
+
             if (isEnabled)
-                GestureRecognizers.Add(new TapGestureRecognizer((view, args) =>
+            {
+                _viewTap = new TapGestureRecognizer((view, args) =>
                 {
                     DoAction();
-                }));
+                });
+                GestureRecognizers.Add(_viewTap);
+            }
 
         }
 
@@ -203,5 +212,6 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
         }
         private readonly Action _action;
         InviteStatus _inviteStatus;
+        TapGestureRecognizer _viewTap;
     }
 }
