@@ -812,12 +812,15 @@ namespace Ixdetec.Client.ClientService.ViewModels.Menu
 			IsIxdetecSyncing = true;
 			IsNotificationsSyncing = true;
 
-			// If this call throws, both flags stay true and every later Ixdetec, activity and
-			// notification sync is skipped.
-			await App.IxdetecService.SyncForNotifications();
-
-			IsIxdetecSyncing = false;
-			IsNotificationsSyncing = false;
+			// Both flags are cleared even if this call throws, so later syncs can still run.
+			try
+			{
+				await App.IxdetecService.SyncForNotifications();
+			} finally
+			{
+				IsIxdetecSyncing = false;
+				IsNotificationsSyncing = false;
+			}
 		}
 
 		async void OnAppBecomeActive(AppBecomeActive message)
