@@ -12,7 +12,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Setup
   public class SetupProcessViewModel : SetupBaseViewModel
   {
     /// <summary>
-    /// Keeps the IsProcessed path from finishing twice. The IsActive path does not set or check it.
+    /// Keeps the IsProcessed and IsActive paths from finishing twice.
     /// </summary>
     private bool _isDone;
 
@@ -79,8 +79,17 @@ namespace Ixdetec.Client.ClientService.ViewModels.Setup
       {
         // If the sync already finished, leave at once. Otherwise show the progress indicator, and
         // the IsProcessed path dismisses it later.
-        if (IsProcessed)
+        if (_isDone)
         {
+          return;
+        }
+        if (!IsActive)
+        {
+          CxApp.ProgressIndicator.Dismiss();
+        }
+        else if (IsProcessed)
+        {
+          _isDone = true;
           ExecuteProcessedCommand();
         }
         else
