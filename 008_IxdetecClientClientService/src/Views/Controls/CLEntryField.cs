@@ -118,7 +118,8 @@ namespace Ixdetec.Client.ClientService.Views.Controls
 			ValidationResult oldvalue,
 			ValidationResult newvalue)
 		{
-			((CLEntryField)bindable).SetValid(newvalue);
+			if (newvalue != null)
+				((CLEntryField)bindable).SetValid(newvalue);
 		}
 	}
 }
