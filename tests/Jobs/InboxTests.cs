@@ -13,6 +13,7 @@ using Ixdetec.Client.ClientService.ViewModels.Inbox;
 using Ixdetec.Client.ClientService.ViewModels.Menu;
 using Ixdetec.Client.ClientService.Views;
 using Ixdetec.Client.ClientService.Views.Inbox;
+using Ixdetec.Client.ClientService.Views.Inbox.Controls;
 using Ixdetec.Server;
 using PostIxdetec = Ixdetec.ServiceInterface.PostIxdetec;
 using CancelIxdetec = Ixdetec.ServiceInterface.CancelIxdetec;
@@ -206,8 +207,12 @@ namespace Ixdetec.Tests.Jobs
             OnPhone("bob", async inbox =>
             {
                 await Until(() => inbox.PendingIxdetecs.Count == 1, "the invite is under Incoming");
+                var row = new IxdetecCell { BindingContext = inbox.PendingIxdetecs[0] };
+                Assert.Equal(2, row.ContextActions.Count);
                 inbox.PendingIxdetecs[0].RightAction();
                 await Until(() => inbox.AcceptedIxdetecs.Count == 1 && inbox.PendingIxdetecs.Count == 0, "the invite moved to Accepted");
+                row.BindingContext = inbox.AcceptedIxdetecs[0]; // the list's cell, bound to the row the invite now is, swipes to its one action
+                Assert.Single(row.ContextActions);
             });
             // cid's answer from an inbox synced before bob's: the ixdetec is full, the server refuses it as the app does.
             await new ServiceAgent.Client(_url).SetIxdetecStatus(new SetIxdetecStatus { UserId = cid, IxdetecId = lunch, Status = InviteeStatus.ACCEPTED });

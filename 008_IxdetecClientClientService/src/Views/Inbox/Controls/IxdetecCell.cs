@@ -233,8 +233,9 @@ namespace Ixdetec.Client.ClientService.Views.Inbox.Controls
 			var inboxCell = (InboxCell)BindingContext;
 
 			// Runs on every context change, including when a recycled cell is rebound.
-			// ContextActions is never cleared first, so menu items from earlier contexts stay
+			// ContextActions is cleared first, so menu items from earlier contexts do not stay
 			// alongside the new ones.
+			ContextActions?.Clear();
 			SetCustomActions(inboxCell);
 		}
 	}
