@@ -380,10 +380,9 @@ namespace Ixdetec.Client.ClientService.Database.Activity
 			if (IsNew)
 			{
 				Task result = ActivityDatabase.GetConnection(cancellationToken).InsertAsync(this);
-                // IsNew is cleared as soon as the insert is started, before it completes; if the
-                // insert fails, a later Save updates instead of inserting.
-                IsNew = false;
-				return result;
+                // IsNew is cleared only once the insert succeeds; if the insert fails, a later Save
+                // tries the insert again.
+                return result.ContinueWith(t => { if (t.Status == TaskStatus.RanToCompletion) IsNew = false; return t; }, TaskScheduler.Default).Unwrap();
 			}
 			else
 			{

@@ -317,15 +317,14 @@ namespace Ixdetec.Client.ClientService.Database.Contact
 		}
 
 		/// <summary>
-		/// IsNew is cleared as soon as the insert task is started, before that task has finished.
+		/// IsNew is cleared only once the insert task has completed successfully.
 		/// </summary>
 		public System.Threading.Tasks.Task Save(System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
 		{
 			if (IsNew)
 			{
 				var result = ContactDatabase.GetConnection(cancellationToken).InsertAsync(this);
-				IsNew = false;
-				return result;
+				return System.Threading.Tasks.TaskExtensions.Unwrap(result.ContinueWith(t => { if (t.Status == System.Threading.Tasks.TaskStatus.RanToCompletion) IsNew = false; return t; }, System.Threading.Tasks.TaskScheduler.Default));
 			}
 			else
 			{

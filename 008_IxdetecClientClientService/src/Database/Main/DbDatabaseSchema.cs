@@ -294,13 +294,11 @@ namespace Ixdetec.Client.ClientService.Database.Main
         {
             if (IsNew)
             {
-                // IsNew is cleared before the insert completes; if it fails, a later Save updates
-                // a row that does not exist.
+                // IsNew is cleared only once the insert has completed; if it fails, a later Save
+                // inserts again.
                 var task = MainDatabase.GetConnection(cancellationToken).InsertAsync(this);
 
-                IsNew = false;
-
-                return task;
+                return System.Threading.Tasks.TaskExtensions.Unwrap(task.ContinueWith(t => { if (t.Status == System.Threading.Tasks.TaskStatus.RanToCompletion) IsNew = false; return t; }, System.Threading.Tasks.TaskScheduler.Default));
             }
 
             return MainDatabase.GetConnection(cancellationToken).UpdateAsync(this);

@@ -311,10 +311,9 @@ namespace Ixdetec.Client.ClientService.Database.MainIxdetec
             if (IsNew)
             {
                 var result = IxdetecDatabase.GetConnection(cancellationToken).InsertAsync(this);
-                // Cleared when the insert task is created, not when it finishes. If that task
-                // fails, the next Save updates instead of inserting.
-                IsNew = false;
-                return result;
+                // Cleared only after the insert task succeeds, so a failed insert leaves IsNew true
+                // and the next Save tries the insert again.
+                return result.ContinueWith(t => { if (t.Status == TaskStatus.RanToCompletion) IsNew = false; return t; }, TaskScheduler.Default).Unwrap();
             }
             else
             {
