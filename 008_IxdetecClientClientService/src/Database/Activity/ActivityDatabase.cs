@@ -96,9 +96,8 @@ namespace Ixdetec.Client.ClientService.Database.Activity
             if (forceCleanOnUpgrade)
             {
                 // Delete local databse an recreate in latest version
+                connection.Close();
                 DeleteDatabase();
-                // CreateDatabase closes this connection before reopening the file, so the old
-                // handle is not left open on the deleted database.
                 CreateDatabase(connection);
                 return;
             }
@@ -128,9 +127,7 @@ namespace Ixdetec.Client.ClientService.Database.Activity
             // If the database was preloaded, it should have the database schema record, otherwise, we need to create it.
             if (!databasePreloaded)
             {
-                // The inserted row records Version rather than the currentVersion argument, so an
-                // Init given another number leaves the file marked with the static Version.
-                connection.Insert(new DbDatabaseSchema() { Version = Version });
+                connection.Insert(new DbDatabaseSchema() { Version = _currentVersion });
             }
             
             // create indices

@@ -132,7 +132,7 @@ namespace Ixdetec.Client.ClientService.Database.Contact
             // empty new database.
             if (!isPreloaded)
             {
-                connection.Insert(new DbDatabaseSchema() { Version = ContactDatabase.Version });
+                connection.Insert(new DbDatabaseSchema() { Version = _currentVersion });
             }
 
             ContactDatabase.CreateIndices(connection);

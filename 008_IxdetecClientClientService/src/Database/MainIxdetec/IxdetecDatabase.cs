@@ -131,6 +131,7 @@ namespace Ixdetec.Client.ClientService.Database.MainIxdetec
                     // version, wipes and recreates the database instead of migrating it.
                     if (forceCleanOnUpgrade)
                     {
+                        connection.Close();
                         DeleteDatabase();
 						CreateDatabase(connection);
                         return;
@@ -172,7 +173,7 @@ namespace Ixdetec.Client.ClientService.Database.MainIxdetec
             if (!shouldSetSchema)
             {
                 // if no database was copied set the Version
-                connection.Insert(new DbDatabaseSchema() { Version = Version });
+                connection.Insert(new DbDatabaseSchema() { Version = _currentVersion });
             }
 
             CreateIndices(connection);
