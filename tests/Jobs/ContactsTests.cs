@@ -26,7 +26,7 @@ using Data = Android.Provider.ContactsContract.CommonDataKinds;
 
 namespace Ixdetec.Tests.Jobs
 {
-    /// <summary>Choose invitees, add a contact, contacts sync (issue 14).</summary>
+    /// <summary>Choose invitees, add a contact, contacts sync.</summary>
     [Collection(AndroidHostCollection.Name)]
     public class ContactsTests : IDisposable
     {

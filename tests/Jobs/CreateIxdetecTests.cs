@@ -29,7 +29,7 @@ using Xunit;
 
 namespace Ixdetec.Tests.Jobs
 {
-    /// <summary>Create an ixdetec: description, date, place, invitees, type, seats (issue 13).</summary>
+    /// <summary>Create an ixdetec: description, date, place, invitees, type, seats.</summary>
     [Collection(AndroidHostCollection.Name)]
     public class CreateIxdetecTests : IDisposable
     {

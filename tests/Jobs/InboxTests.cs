@@ -30,7 +30,7 @@ using InviteeSet = Ixdetec.Client.ClientService.Model.InviteeSet;
 
 namespace Ixdetec.Tests.Jobs
 {
-    /// <summary>Inbox, ixdetec detail, accept / decline, background sync (issue 12).</summary>
+    /// <summary>Inbox, ixdetec detail, accept / decline, background sync.</summary>
     [Collection(AndroidHostCollection.Name)]
     public class InboxTests : IDisposable
     {

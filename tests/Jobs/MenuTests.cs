@@ -36,7 +36,7 @@ using InviteeSet = Ixdetec.Client.ClientService.Model.InviteeSet;
 
 namespace Ixdetec.Tests.Jobs
 {
-    /// <summary>The menu (about, tell a friend, help, feedback, sign out, resume) and the activity feed (issue 16).</summary>
+    /// <summary>The menu (about, tell a friend, help, feedback, sign out, resume) and the activity feed.</summary>
     [Collection(AndroidHostCollection.Name)]
     public class MenuTests : IDisposable
     {

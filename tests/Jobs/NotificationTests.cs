@@ -24,7 +24,7 @@ using Xunit;
 
 namespace Ixdetec.Tests.Jobs
 {
-    /// <summary>Push notifications: GCM registration, a message's notification and its launch (issue 17).</summary>
+    /// <summary>Push notifications: GCM registration, a message's notification and its launch.</summary>
     [Collection(AndroidHostCollection.Name)]
     public class NotificationTests : IDisposable
     {

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Ixdetec.Tests.Jobs
 {
-    /// <summary>The first-run setup wizard (issue 11), reached by registering from the app's start.</summary>
+    /// <summary>The first-run setup wizard, reached by registering from the app's start.</summary>
     [Collection(AndroidHostCollection.Name)]
     public class SetupTests : FromWelcome
     {

@@ -22,7 +22,7 @@ using Xunit;
 
 namespace Ixdetec.Tests.Jobs
 {
-    /// <summary>Profile, avatar, password, user keys, language (issue 15), with a signed-in account against the backend replacement.</summary>
+    /// <summary>Profile, avatar, password, user keys, language, with a signed-in account against the backend replacement.</summary>
     [Collection(AndroidHostCollection.Name)]
     public class UserTests : IDisposable
     {

@@ -67,7 +67,7 @@ namespace Ixdetec.Tests.Jobs
             Server.Backend.Handle(new Ixdetec.ServiceInterface.Register { Email = email, Password = password, User = new Ixdetec.Shared.Model.User { Firstname = "Ann", Lastname = "Smith" } }, new Call(Server.BaseUrl, "test"));
     }
 
-    /// <summary>Welcome, sign in, forgot password, register (issue 10), from the app's start.</summary>
+    /// <summary>Welcome, sign in, forgot password, register, from the app's start.</summary>
     [Collection(AndroidHostCollection.Name)]
     public class WelcomeTests : FromWelcome
     {

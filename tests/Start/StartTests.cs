@@ -15,7 +15,7 @@ using Xunit;
 
 namespace Ixdetec.Tests.Start
 {
-    /// <summary>The start (issue 8): the launcher's host, and the app's start behind the licence check.</summary>
+    /// <summary>The start: the launcher's host, and the app's start behind the licence check.</summary>
     [Collection(AndroidHostCollection.Name)]
     public class StartTests : IDisposable
     {
