@@ -1,5 +1,5 @@
 // The launcher: plays Android's part in starting the app, and no more. It gives the Android stand-in the app's
-// identity, creates the MainLauncher activity (007 SplashActivity) and calls its OnCreate on the main thread
+// identity, creates the MainLauncher activity (Ixdetec.Client.Android's SplashActivity) and calls its OnCreate on the main thread
 // as Android would, prints each page as it becomes current, and runs until the app quits or Ctrl+C.
 // SplashActivity.OnCreate registers a ServiceStack licence with a placeholder key, which ServiceStack refuses;
 // the launcher reports that refusal and exits (the tests begin behind it: tests/Start).

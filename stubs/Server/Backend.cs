@@ -1,5 +1,5 @@
 // Stands in for the app's backend service: the in-memory state and the operations the client calls
-// (009 Ixdetec.ServiceInterface messages), with per-user revisions as the client's sync expects them.
+// (the Ixdetec project's Ixdetec.ServiceInterface messages), with per-user revisions as the client's sync expects them.
 using System;
 using System.Collections.Generic;
 using System.IO;

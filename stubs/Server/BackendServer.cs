@@ -1,4 +1,4 @@
-// Stands in for the HTTP front of the app's backend: POST {base}json/reply/{RequestTypeName} with the 009 request
+// Stands in for the HTTP front of the app's backend: POST {base}json/reply/{RequestTypeName} with the Ixdetec project's request
 // classes as ServiceStack.Text JSON, token check against the Client header, plus GET {base}blob/... (stored images)
 // and the links the server's messages carry (verify/..., reset/...). Listens on 127.0.0.1 only.
 using System;

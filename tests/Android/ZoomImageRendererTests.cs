@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Ixdetec.Tests.Droid
 {
-    /// <summary>004's zoom image renderer on the Android host stand-in.</summary>
+    /// <summary>TelraTec.Forms.Android's zoom image renderer on the Android host stand-in.</summary>
     [Collection(AndroidHostCollection.Name)]
     public class ZoomImageRendererTests
     {

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Ixdetec.Tests.Framework
 {
-    /// <summary>002's token client signs each request so that a server holding the secret can check it.</summary>
+    /// <summary>TelraTec.ServiceStack's token client signs each request so that a server holding the secret can check it.</summary>
     [Collection(AndroidHostCollection.Name)]
     public class TokenClientTests
     {

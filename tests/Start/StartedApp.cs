@@ -86,7 +86,7 @@ namespace Ixdetec.Tests.Start
         }
 
         /// <summary>
-        /// SplashActivity.OnCreate (007 NativeImplementation/Activities/SplashActivity.cs) but for its licence
+        /// SplashActivity.OnCreate (Ixdetec.Client.Android's NativeImplementation/Activities/SplashActivity.cs) but for its licence
         /// line: the same statements in the same order. base.OnCreate is FormsApplicationActivity's, which does
         /// nothing more here; the two unhandled-exception handlers, private and only logging, are left out so
         /// that an exception reaches the test.

@@ -1,7 +1,7 @@
 #pragma warning disable 1591
-// The Android head's generated resource ids (in the style of 004's Resource.Designer.cs), with the resources
+// The Android head's generated resource ids (in the style of TelraTec.Forms.Android's Resource.Designer.cs), with the resources
 // the head's code names: the notification icon, the two crop layouts and the image views in them. The ids
-// follow on after 004's, as the generator numbers an app's resources after its libraries'.
+// follow on after TelraTec.Forms.Android's, as the generator numbers an app's resources after its libraries'.
 
 namespace Ixdetec.Client.NativeImplementation {
 	

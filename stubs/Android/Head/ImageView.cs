@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android's Android.Widget.ImageView.SetImageResource (used by the Android head's toast
-// look, 007 Utils.GetImage): the view keeps the drawable's resource id.
+// look, Ixdetec.Client.Android's Utils.GetImage): the view keeps the drawable's resource id.
 namespace Android.Widget
 {
     public partial class ImageView

@@ -7,7 +7,7 @@ using TelraTec.Helpshift;
 namespace Ixdetec.Client.Native.Services
 {
     /// <summary>
-    /// Help and feedback on Android through the Helpshift SDK (005's binding): installed for the app, FAQs
+    /// Help and feedback on Android through the Helpshift SDK (TelraTec.HelpShift.Android's binding): installed for the app, FAQs
     /// and the conversation shown over the app's activity.
     /// </summary>
     public class HelpShiftService : IHelpShiftService
