@@ -66,7 +66,7 @@ namespace Ixdetec.Client.Native.Services
 
             var components = result.AddressComponents ?? new System.Collections.Generic.List<GoogleGeocodingAddressComponent>();
             Func<string, GoogleGeocodingAddressComponent> part = type => components.FirstOrDefault(c => c.Types != null && c.Types.Contains(type));
-            var location = new Location
+            return new Location
             {
                 Name = components.Select(c => c.long_name).FirstOrDefault(),
                 Title = result.FormattedAddress,
@@ -76,7 +76,6 @@ namespace Ixdetec.Client.Native.Services
                 Longitude = result.Geometry.Location.Longitude,
                 Type = LocationType.CurrentLocation,
             };
-            return location;
         }
 
         private static async Task<T> Get<T>(string pathAndQuery) where T : class

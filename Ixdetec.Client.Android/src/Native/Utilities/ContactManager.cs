@@ -282,8 +282,7 @@ namespace Ixdetec.Client.Native.Utilities
 								using (MemoryStream ms = new MemoryStream())
 								{
 									bitmap.Compress(Bitmap.CompressFormat.Jpeg, 100, ms);
-									byte[] bitmapData = ms.ToArray();
-									contact.AvatarData = Base64.EncodeToString(bitmapData, Base64Flags.Default);
+									contact.AvatarData = Base64.EncodeToString(ms.ToArray(), Base64Flags.Default);
 								}
 
 								bitmap.Dispose();

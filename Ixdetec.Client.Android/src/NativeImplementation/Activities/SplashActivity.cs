@@ -134,8 +134,7 @@ namespace Ixdetec.Client.NativeImplementation.Activities
             CxApp.ProgressIndicator = new CxProgressIndicator();
             CxApp.MainActivity = this;
 
-            var currentDomain = System.AppDomain.CurrentDomain;
-            currentDomain.UnhandledException += HandleExceptions;
+            System.AppDomain.CurrentDomain.UnhandledException += HandleExceptions;
             
             AndroidEnvironment.UnhandledExceptionRaiser += this.HandleAndroidException;
 

@@ -56,8 +56,7 @@ namespace Ixdetec.Client.NativeImplementation.Notifications
                 this.CreateNotification(context, alert, uid, nid, category);
             }
 
-            var action = Build.VERSION.SdkInt > BuildVersionCodes.JellyBeanMr2 ? intent.Action : null;
-            var sendAction = action;
+            var sendAction = Build.VERSION.SdkInt > BuildVersionCodes.JellyBeanMr2 ? intent.Action : null;
             if (sendAction != "ACCEPT" && sendAction != "DECLINE")
             {
                 sendAction = null;
@@ -123,7 +122,7 @@ namespace Ixdetec.Client.NativeImplementation.Notifications
                 .SetAutoCancel(true)
                 .SetContentIntent(pending);
 
-            if (category == "NEW_IXDETEC" && (int)Build.VERSION.SdkInt > 18)
+            if (category == "NEW_IXDETEC" && Build.VERSION.SdkInt > BuildVersionCodes.JellyBeanMr2)
             {
                 Intent acceptIntent = new Intent(context, typeof(NotificationLaunchActivity));
                 acceptIntent.AddFlags(ActivityFlags.ClearTop | ActivityFlags.SingleTop);

@@ -26,9 +26,7 @@ namespace Ixdetec.Client.NativeImplementation.Renderers
         private async Task<Bitmap> GetBitmapAsync(ImageSource source)
         {
             var handler = GetHandler(source);
-            Bitmap bitmap = null;
-            bitmap = await handler.LoadImageAsync(source, Context);
-            return bitmap;
+            return await handler.LoadImageAsync(source, Context);
         }
 
         Android.Views.View view;
