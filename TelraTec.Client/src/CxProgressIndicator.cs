@@ -47,10 +47,9 @@ namespace TelraTec.Client
 
         public void Show(string text, CxProgressIndicatorType type)
         {
-            var t = type;
             // Loading stays until Dismiss. Info, Success and Error hide themselves after 3
             // seconds, and Info uses the same success style as Success.
-            switch (t)
+            switch (type)
             {
                 case CxProgressIndicatorType.Loading:
                     AndHUD.Shared.Show(CxApp.MainActivity, text, -1, MaskType.Clear, null, null, true);

@@ -47,9 +47,7 @@ namespace TelraTec.Client
             var prefs = Application.Context.GetSharedPreferences(service, FileCreationMode.Private);
 
             // Returns null when the key is absent.
-            var result = prefs.GetString(label, null);
-
-            return result;
+            return prefs.GetString(label, null);
         }
 
         public void Remove(string service, string label)

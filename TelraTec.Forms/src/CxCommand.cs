@@ -9,9 +9,9 @@ namespace TelraTec.Forms {
     /// </summary>
     public class CxCommand : Command {
         /// <summary>
-        /// Private backing for Executed event _cmd
+        /// Private backing for Executed event _executed
         /// </summary>
-        private EventHandler _cmd = null;
+        private EventHandler _executed = null;
 
         // ---------------------------------------------------------------------
         //
@@ -23,28 +23,28 @@ namespace TelraTec.Forms {
         /// Called when Execute is triggered.
         /// </summary>
         public event EventHandler Executed {
-            // Lock-free add: a new combined delegate is stored only if _cmd still holds the value
+            // Lock-free add: a new combined delegate is stored only if _executed still holds the value
             // just read. If another thread changed it in between, the loop retries with the newer
             // value, so no subscription is lost.
             add {
-                EventHandler eh = this._cmd;
-                EventHandler eh2;
+                var oldEvt = this._executed;
+                EventHandler original;
                 do {
-                    eh2 = eh;
-                    EventHandler eh3 = (EventHandler)Delegate.Combine(eh2, value);
-                    eh = Interlocked.CompareExchange<EventHandler>(ref this._cmd, eh3, eh2);
-                } while (eh != eh2);
+                    original = oldEvt;
+                    var newEvt = (EventHandler)Delegate.Combine(original, value);
+                    oldEvt = Interlocked.CompareExchange<EventHandler>(ref this._executed, newEvt, original);
+                } while (oldEvt != original);
             }
             // Same retry loop as add. Removing a handler that was never added leaves the delegate
             // unchanged, and the swap still succeeds.
             remove {
-                EventHandler eh = this._cmd;
-                EventHandler eh2;
+                var oldEvt = this._executed;
+                EventHandler original;
                 do {
-                    eh2 = eh;
-                    EventHandler eh3 = (EventHandler)Delegate.Remove(eh2, value);
-                    eh = Interlocked.CompareExchange<EventHandler>(ref this._cmd, eh3, eh2);
-                } while (eh != eh2);
+                    original = oldEvt;
+                    var newEvt = (EventHandler)Delegate.Remove(original, value);
+                    oldEvt = Interlocked.CompareExchange<EventHandler>(ref this._executed, newEvt, original);
+                } while (oldEvt != original);
             }
         }
 
@@ -59,8 +59,8 @@ namespace TelraTec.Forms {
 
             // Handlers run after the action returns, so an exception thrown by the action means
             // they never run.
-            if (_cmd != null) {
-                _cmd.Invoke(this, EventArgs.Empty);
+            if (_executed != null) {
+                _executed.Invoke(this, EventArgs.Empty);
             }
         }
 

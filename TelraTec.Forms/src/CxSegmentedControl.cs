@@ -8,7 +8,7 @@ namespace TelraTec.Forms
         /// <summary>
         /// Null by default, so no command runs until one is bound.
         /// </summary>
-        public static readonly BindableProperty SelectedCommandProperty = BindableProperty.Create<CxSegmentedControl, Command<int>>(p => p.SelectedCommand, (Command<int>)null);
+        public static readonly BindableProperty SelectedCommandProperty = BindableProperty.Create<CxSegmentedControl, Command<int>>(p => p.SelectedCommand, null);
         /// <summary>
         /// Starts at -1, which is no index of Titles, so no segment begins selected.
         /// </summary>

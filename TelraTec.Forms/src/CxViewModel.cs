@@ -21,7 +21,7 @@ namespace TelraTec.Forms
             Navigation = navigation;
 
             // Any sender of this message, this instance included, triggers OnLanguageChanged.
-            MessagingCenter.Subscribe<object>(this, "TelraTec.Forms.LanguageChange", OnLanguageChanged);
+            MessagingCenter.Subscribe<object>(this, CxMessages.LanguageChange, OnLanguageChanged);
 
             OnLanguageChanged();
         }
@@ -111,7 +111,7 @@ namespace TelraTec.Forms
         /// </summary>
         public virtual void Dispose()
         {
-            MessagingCenter.Unsubscribe<object>(this, "TelraTec.Forms.LanguageChange");
+            MessagingCenter.Unsubscribe<object>(this, CxMessages.LanguageChange);
 
             Unbind();
         }
@@ -124,7 +124,7 @@ namespace TelraTec.Forms
         /// </summary>
         public void SendLanguageChanged()
         {
-            MessagingCenter.Send<object>(this, "TelraTec.Forms.LanguageChange");
+            MessagingCenter.Send<object>(this, CxMessages.LanguageChange);
         }
 
         public void OnPropertyChanged(string propertyName)

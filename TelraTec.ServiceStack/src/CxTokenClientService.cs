@@ -156,8 +156,7 @@ namespace TelraTec.ServiceStack
                 return "(null) returned";
             }
 
-            var parsedJson = JsonConvert.DeserializeObject(json);
-            return JsonConvert.SerializeObject(parsedJson, Newtonsoft.Json.Formatting.Indented);
+            return JsonConvert.SerializeObject(JsonConvert.DeserializeObject(json), Newtonsoft.Json.Formatting.Indented);
         }
     }
 }

@@ -10,13 +10,11 @@ namespace TelraTec
 		{
 			get
 			{
-				var result = new CxLocation
+				return new CxLocation
 					{
 						Latitude = 0.0F,
 						Longitude = 0.0F
 					};
-
-				return result;
 			}
 		}
 
@@ -27,13 +25,11 @@ namespace TelraTec
 		{
 			get
 			{
-				var result = new CxLocation
+				return new CxLocation
 					{
 						Latitude = 51.219734F,
 						Longitude = 4.409445F
 					};
-
-				return result;
 			}
 		}
 

@@ -12,9 +12,7 @@ namespace TelraTec
 			{
 				// Builds a CultureInfo on every read. A null Id, or a culture name that is not
 				// recognised, makes this getter throw.
-				var result = new CultureInfo(this.Id).NativeName;
-
-				return result;
+				return new CultureInfo(this.Id).NativeName;
 			}
 		}
 

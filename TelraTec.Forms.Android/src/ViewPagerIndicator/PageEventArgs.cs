@@ -3,7 +3,7 @@ namespace TelraTec.Forms.ViewPagerIndicator
     using System;
 
     /// <summary>
-    /// Arguments of the page indicator events PageTildeTyp declares.
+    /// Arguments of the page indicator events PageEventHandlers.cs declares.
     /// </summary>
     public class PageScrollStateChangedEventArgs : EventArgs
     {

@@ -26,12 +26,12 @@ namespace TelraTec.Client.Services.PortableRest
       {
         if (enumerator.MoveNext())
         {
-          TSource source1 = enumerator.Current;
+          TSource accumulate = enumerator.Current;
 
           while (enumerator.MoveNext())
-            source1 = func(source1, enumerator.Current);
+            accumulate = func(accumulate, enumerator.Current);
 
-          return source1;
+          return accumulate;
         }
       }
 
@@ -67,8 +67,7 @@ namespace TelraTec.Client.Services.PortableRest
       if (resultSelector == null)
         throw new ArgumentNullException("resultSelector");
 
-      TAccumulate accumulate = source.Aggregate(seed, func);
-      return resultSelector(accumulate);
+      return resultSelector(source.Aggregate(seed, func));
     }
   }
 }

@@ -101,10 +101,10 @@ namespace TelraTec.Forms.Platform.Android
                         if (bitmap.Height < 500 || bitmap.Width < 500)
                         {
                             // pick a factor to scale the image
-                            int hfactor = (int)(1000 / bitmap.Height);
+                            int hfactor = 1000 / bitmap.Height;
                             // Integer division: a 300x200 image gives factors 3 and 5, the larger
                             // wins, so it becomes 1500x1000.
-                            int wfactor = (int)(1000 / bitmap.Width);
+                            int wfactor = 1000 / bitmap.Width;
                             int factor = Math.Max(hfactor, wfactor);
                             // Scale it here.  Just a simple way of adding zoom 
                             bitmap = Bitmap.CreateScaledBitmap(bitmap, bitmap.Width * factor, bitmap.Height * factor, false);
@@ -127,8 +127,7 @@ namespace TelraTec.Forms.Platform.Android
             // load into its own image view.
             if (e.PropertyName == Xamarin.Forms.Image.SourceProperty.PropertyName)
             {
-                ZoomImage element = (ZoomImage)this.Element;
-                var source = element.Source;
+                var source = ((ZoomImage)this.Element).Source;
                 if (source != null)
                 {
                     Bitmap bitmap = await this.GetBitmapAsync(source);
@@ -139,8 +138,8 @@ namespace TelraTec.Forms.Platform.Android
                     if (bitmap.Height < 500 || bitmap.Width < 500)
                     {
                         // pick a factor to scale the image
-                        int hfactor = (int)(1000 / bitmap.Height);
-                        int wfactor = (int)(1000 / bitmap.Width);
+                        int hfactor = 1000 / bitmap.Height;
+                        int wfactor = 1000 / bitmap.Width;
                         // The larger factor is used so the shorter side reaches at least about
                         // 1000 pixels.
                         int factor = Math.Max(hfactor, wfactor);
