@@ -55,7 +55,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Contact
             _updateIxdetec = updateIxdetec;
             _ixdetecOwnerId = ixdetecOwnerId;
             // Initialize runs before _selectedContactForLists is created, so the first SetContacts
-            // starts from an empty collection. That pass calls UpdateSelectectedContacts, which
+            // starts from an empty collection. That pass calls UpdateSelectedContacts, which
             // sets the field to a new collection, and the line below then replaces it again. The
             // invitees marked after this point are not yet reflected in the ContactSet built
             // during Initialize.
@@ -390,7 +390,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Contact
         /// </summary>
         public void Reload()
         {
-            UpdateSelectectedContacts();
+            UpdateSelectedContacts();
             ContactSet = null;
             LoadContacts();
             SetContacts(_currentContactType);
@@ -398,7 +398,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Contact
 
         /// <summary>
         /// Rebuilds the visible list for a tab. The current list is first folded back into
-        /// _selectedContactForLists by UpdateSelectectedContacts, and then every contact's flags
+        /// _selectedContactForLists by UpdateSelectedContacts, and then every contact's flags
         /// are recomputed from that collection. Folding first is what keeps toggles made on one tab
         /// when the user switches to another.
         /// </summary>
@@ -406,46 +406,46 @@ namespace Ixdetec.Client.ClientService.ViewModels.Contact
         {
             _currentContactType = type;
 
-            UpdateSelectectedContacts(newContact);
+            UpdateSelectedContacts(newContact);
 
             var contactSet = new ObservableCollection<ContactViewModel>();
             
-            List<ContactForList> selectedContacts = new List<ContactForList>();
+            List<ContactForList> tabContacts = new List<ContactForList>();
 
             switch (type)
             {
                 case ContactTypes.FAVORITES:
                     // Favourites and recent only list contacts that have been used at least once.
                     // Selected contacts sort first.
-                    selectedContacts = _contacts.Where(c => c.NumberOfTimesUsed > 0).OrderByDescending(c => c.IsSelected).ThenByDescending(c => c.NumberOfTimesUsed).ToList();
+                    tabContacts = _contacts.Where(c => c.NumberOfTimesUsed > 0).OrderByDescending(c => c.IsSelected).ThenByDescending(c => c.NumberOfTimesUsed).ToList();
                     break;
 
                 case ContactTypes.RECENT:
-                    selectedContacts = _contacts.Where(c => c.NumberOfTimesUsed > 0).OrderByDescending(c => c.IsSelected).ThenByDescending(c => c.LastUsed).ToList();
+                    tabContacts = _contacts.Where(c => c.NumberOfTimesUsed > 0).OrderByDescending(c => c.IsSelected).ThenByDescending(c => c.LastUsed).ToList();
                     break;
 
                 case ContactTypes.LOCAL_CONTACTS:
-                    selectedContacts = _contacts.OrderByDescending(c => c.IsSelected).ThenBy(c => c.DisplayName).ToList();
+                    tabContacts = _contacts.OrderByDescending(c => c.IsSelected).ThenBy(c => c.DisplayName).ToList();
                     break;
 
                 case ContactTypes.IXDETECRS:
                     // Selected Ixdetecrs that are not in the local list, such as earlier server
                     // hits, are added so they stay visible and can be deselected.
-                    selectedContacts = _contacts.Where(c => c.IsIxdetecr).ToList();
+                    tabContacts = _contacts.Where(c => c.IsIxdetecr).ToList();
 
                     foreach (var contact in _selectedContactForLists.Where(c => c.IsSelected && c.IsIxdetecr))
                     {
-                        if (selectedContacts.All(c => c.Id != contact.Id))
+                        if (tabContacts.All(c => c.Id != contact.Id))
                         {
-                            selectedContacts.Add(contact);
+                            tabContacts.Add(contact);
                         }
                     }
 
-                    selectedContacts = selectedContacts.OrderByDescending(c => c.IsSelected).ThenBy(c => c.DisplayName).ToList();
+                    tabContacts = tabContacts.OrderByDescending(c => c.IsSelected).ThenBy(c => c.DisplayName).ToList();
                     break;
             }
 
-            foreach (var contact in selectedContacts)
+            foreach (var contact in tabContacts)
             {
                 // Both flags are cleared before membership is tested, so a contact stays selected
                 // only if it is in _selectedContactForLists. Matching is by Id, so an equal Id in
@@ -487,7 +487,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Contact
         /// they are. The owner is skipped in both loops so that toggling the owner's row never adds
         /// or removes it here.
         /// </summary>
-        void UpdateSelectectedContacts(Guid? newContact = null)
+        void UpdateSelectedContacts(Guid? newContact = null)
         {
             if (_selectedContactForLists == null)
             {
@@ -552,7 +552,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Contact
 
         protected async override void ExecuteAcceptCommand()
         {
-            UpdateSelectectedContacts();
+            UpdateSelectedContacts();
 
             // The owner is never returned as an invitee, whether or not it was pre-selected above.
             if (_ixdetecOwnerId != null && _ixdetecOwnerId != Guid.Empty)

@@ -287,7 +287,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 if (_ixdetec == null)
                 {
                     _ixdetec = new Model.Ixdetec();
-                    _ixdetec.Type = (int)Model.IxdetecType.OPEN;
+                    _ixdetec.Type = Model.IxdetecType.OPEN;
                     IxdetecTypeValue = true;
                 }
                 return _ixdetec;
@@ -302,7 +302,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 if (_ixdetec != null)
                 {
                     FillLocationFromIxdetec();
-                    IxdetecTypeValue = _ixdetec.Type == (int)Model.IxdetecType.OPEN;
+                    IxdetecTypeValue = _ixdetec.Type == Model.IxdetecType.OPEN;
                 }
                 SetProperties();
             }
@@ -422,7 +422,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
             // culture, so the digits do not depend on the locale.
             IxdetecSeatsText = IxdetecToAdd.Seats == 0 ? Resources.Screens.Unlimited() : IxdetecToAdd.Seats.ToString(CultureInfo.InvariantCulture);
 
-            if (IxdetecToAdd.Type == (int)Model.IxdetecType.OPEN)
+            if (IxdetecToAdd.Type == Model.IxdetecType.OPEN)
             {
                 IxdetecTypeText = Resources.Screens.OpenInvitation();
                 IxdetecTypeSubText = Resources.Screens.WithForwarding();
@@ -507,13 +507,12 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
         /// </summary>
         private async Task Accept(bool forShare = false)
         {
-            var validateSuccess = Validate(forShare);
-            if (validateSuccess)
+            if (Validate(forShare))
             {
                 IsLoading = true;
                 // The type sent to the service comes from the toggle. It is not taken from the
                 // current value of the invitation's Type.
-                IxdetecType = IxdetecTypeValue ? (int)Model.IxdetecType.OPEN : (int)Model.IxdetecType.CLOSE;
+                IxdetecType = IxdetecTypeValue ? Model.IxdetecType.OPEN : Model.IxdetecType.CLOSE;
 
                 // Perimeter mode overrides the user's choices: it always sends invite-only with
                 // unlimited seats, and no stored location id. The perimeter text has already been
@@ -526,7 +525,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                     IxdetecToAdd.LocationTitle = Location.Title;
                     IxdetecToAdd.Perimeter = Convert.ToInt32(IxdetecPerimeterInMeters);
                     IxdetecToAdd.LocationId = null;
-                    IxdetecToAdd.Type = (int)Model.IxdetecType.CLOSE;
+                    IxdetecToAdd.Type = Model.IxdetecType.CLOSE;
                     IxdetecToAdd.Seats = 0;
                 }
                 else
@@ -622,8 +621,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                         }
                         else
                         {
-                            var answer = await DisplayAlert(Resources.Screens.ShareIxdetec(), Resources.Messages.IxdetecCreated(result.ShareLink), Resources.Screens.Yes(), Resources.Screens.No());
-                            if (answer)
+                            if (await DisplayAlert(Resources.Screens.ShareIxdetec(), Resources.Messages.IxdetecCreated(result.ShareLink), Resources.Screens.Yes(), Resources.Screens.No()))
                             {
                                 await Shares.ShareAsync(url, Resources.Screens.TitleEmailInvite());
                             }
@@ -653,9 +651,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
         {
             if (string.IsNullOrEmpty(IxdetecToAdd.Description))
             {
-                string message = Resources.Messages.ValidationMandatory(TextDescriptionPlaceHolder);
-
-                MessengerHub.ShowError.Publish(this, message, false);
+                MessengerHub.ShowError.Publish(this, Resources.Messages.ValidationMandatory(TextDescriptionPlaceHolder), false);
                 return false;
             }
 
@@ -664,17 +660,13 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
             // here.
             if (IxdetecToAdd.Start.AddMinutes(5) < DateTime.Now)
             {
-                string message = Resources.Messages.StartDateNotFutureEnough();
-
-                MessengerHub.ShowError.Publish(this, message, false);
+                MessengerHub.ShowError.Publish(this, Resources.Messages.StartDateNotFutureEnough(), false);
                 return false;
             }
 
             if (Location == null)
             {
-                string message = Resources.Messages.ValidationMandatory(TextLocationPlaceHolder);
-
-                MessengerHub.ShowError.Publish(this, message, false);
+                MessengerHub.ShowError.Publish(this, Resources.Messages.ValidationMandatory(TextLocationPlaceHolder), false);
                 return false;
             }
 
@@ -686,9 +678,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 // none.
                 if (IxdetecPerimeterActionValue && (Location.Latitude == 0) && (Location.Longitude == 0))
                 {
-                    string message = Resources.Screens.ForPerimeterCoordinateAreMandatory();
-
-                    MessengerHub.ShowError.Publish(this, message, false);
+                    MessengerHub.ShowError.Publish(this, Resources.Screens.ForPerimeterCoordinateAreMandatory(), false);
                     return false;
                 }
 
@@ -696,25 +686,21 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 {
                     if (Contacts == null || Contacts.Count == 0)
                     {
-                        string message = Resources.Messages.NoContactsSelected();
-
-                        MessengerHub.ShowError.Publish(this, message, false);
+                        MessengerHub.ShowError.Publish(this, Resources.Messages.NoContactsSelected(), false);
                         return false;
                     }
                 }
 
                 if (!IxdetecPerimeterActionValue)
                 {
-                    if (IxdetecToAdd.Type == (int)Model.IxdetecType.CLOSE)
+                    if (IxdetecToAdd.Type == Model.IxdetecType.CLOSE)
                     {
                         // For invite-only invitations, seats may exceed the invitee count by at
                         // most one. With 3 contacts the limit is 4 seats. Zero seats (unlimited)
                         // always passes.
                         if (IxdetecToAdd.Seats > (Contacts == null ? 0 : Contacts.Count + 1))
                         {
-                            string message = Resources.Messages.TooMuchSeats();
-
-                            MessengerHub.ShowError.Publish(this, message, false);
+                            MessengerHub.ShowError.Publish(this, Resources.Messages.TooMuchSeats(), false);
                             return false;
                         }
                     }
@@ -722,9 +708,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
 
                 if (IxdetecPerimeterActionValue && (string.IsNullOrEmpty(IxdetecPerimeterInMeters)))
                 {
-                    string message = Resources.Messages.ValidationMandatory(TextIxdetecPerimeterInMetersPlaceholder);
-
-                    MessengerHub.ShowError.Publish(this, message, false);
+                    MessengerHub.ShowError.Publish(this, Resources.Messages.ValidationMandatory(TextIxdetecPerimeterInMetersPlaceholder), false);
                     return false;
                 }
             }
@@ -738,7 +722,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
         /// </summary>
         private void IxdetecTypeValuePropertyChanged()
         {
-            IxdetecToAdd.Type = IxdetecTypeValue ? (int)Model.IxdetecType.OPEN : (int)Model.IxdetecType.CLOSE;
+            IxdetecToAdd.Type = IxdetecTypeValue ? Model.IxdetecType.OPEN : Model.IxdetecType.CLOSE;
             SetProperties();
         }
 

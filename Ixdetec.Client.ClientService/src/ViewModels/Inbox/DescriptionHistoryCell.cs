@@ -29,13 +29,13 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
             // Location and Invitees.
             descriptionLabel.SetBinding(Label.TextProperty, "Description");
 
-            var dateTimeStack = new StackLayout() 
+            var locationStack = new StackLayout() 
             { 
                 Orientation = StackOrientation.Horizontal,
                 Spacing = 5,
                 Padding = 5
             };
-            var dateTimeIcon = new CLImageView()
+            var locationIcon = new CLImageView()
             {
                 HeightRequest = 16,
                 WidthRequest = 16,
@@ -43,7 +43,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 HorizontalOptions = LayoutOptions.Center,
                 Source = Style.Images.WhereIcon
             };
-            var dateTimeLabel = new CLLabel 
+            var locationLabel = new CLLabel 
             { 
                 TextColor = Colors.DarkGray, 
                 Font = Fonts.DescriptionLocation, 
@@ -54,11 +54,9 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                     Alignment = LayoutAlignment.Fill 
                 } 
             };
-            // This row is named for date and time, but the label binds to Location and the icon is
-            // the "where" image.
-            dateTimeLabel.SetBinding(Label.TextProperty, "Location");
-            dateTimeStack.Children.Add(dateTimeIcon);
-            dateTimeStack.Children.Add(dateTimeLabel);
+            locationLabel.SetBinding(Label.TextProperty, "Location");
+            locationStack.Children.Add(locationIcon);
+            locationStack.Children.Add(locationLabel);
 
             var inviteesStack = new StackLayout() 
             { 
@@ -94,7 +92,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 Children = 
                 {
                     descriptionLabel,
-                    dateTimeStack,
+                    locationStack,
                     inviteesStack
                 }
             };
@@ -120,7 +118,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
             {
                 // The answer type maps to a number: 0 is unanswered, 1 accepted and 2 declined.
                 // The view model must read the same numbering.
-                descriptionHistory.SelectedInviteeType = 0;
+                descriptionHistory.SelectedInviteeType = Model.InviteeStatus.INVITED;
             };
             ContextActions.Add(waitingOnItem);
 
@@ -131,7 +129,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
             };
             confirmedItem.Clicked += async (sender, e) => 
             {
-                descriptionHistory.SelectedInviteeType = 1;
+                descriptionHistory.SelectedInviteeType = Model.InviteeStatus.ACCEPTED;
             };
             ContextActions.Add(confirmedItem);
 
@@ -142,7 +140,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
             };
             refusedItem.Clicked += async (sender, e) => 
             {
-                descriptionHistory.SelectedInviteeType = 2;
+                descriptionHistory.SelectedInviteeType = Model.InviteeStatus.DECLINED;
             };
             ContextActions.Add(refusedItem);
         }

@@ -28,15 +28,15 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
 	    Description = DescriptionHistory.Description;
 	    // Location must not be null, or this dereference throws.
 	    Location = DescriptionHistory.Location.Description;
-	    var invitees = DescriptionHistory.Invitees.Count;
+	    var inviteeCount = DescriptionHistory.Invitees.Count;
 	    // Exactly one invitee uses the singular text; every other count, zero included, uses the
 	    // plural text with the number formatted invariantly, so 3 always becomes "3".
-	    Invitees = invitees == 1 ? Screens.SingleInvitee() : Screens.MultipleInvitees( invitees.ToString( CultureInfo.InvariantCulture ) );
+	    Invitees = inviteeCount == 1 ? Screens.SingleInvitee() : Screens.MultipleInvitees( inviteeCount.ToString( CultureInfo.InvariantCulture ) );
 	    // The answers are counted by raw value, 0 unanswered, 1 accepted, 2 declined; values
 	    // outside these are counted in none of the three.
-	    NumberOfUnansweredInvitees = DescriptionHistory.Invitees.Count( i => i.InviteStatus == 0 ).ToString();
-	    NumberOfAcceptedInvitees = DescriptionHistory.Invitees.Count( i => i.InviteStatus == 1 ).ToString();
-	    NumberOfDeclinedInvitees = DescriptionHistory.Invitees.Count( i => i.InviteStatus == 2 ).ToString();
+	    NumberOfUnansweredInvitees = DescriptionHistory.Invitees.Count( i => i.InviteStatus == InviteeStatus.INVITED ).ToString();
+	    NumberOfAcceptedInvitees = DescriptionHistory.Invitees.Count( i => i.InviteStatus == InviteeStatus.ACCEPTED ).ToString();
+	    NumberOfDeclinedInvitees = DescriptionHistory.Invitees.Count( i => i.InviteStatus == InviteeStatus.DECLINED ).ToString();
 	    // Selection is reset to -1, a value none of the answer codes 0 to 2 uses, on every
 	    // construction and refresh.
 	    SelectedInviteeType = -1;

@@ -168,9 +168,8 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
 
         private async void ExecuteCancelIxdetec()
         {
-            var confirmed = await DisplayAlert(Resources.Messages.CancelIxdetecConfirmationTitle(), Resources.Messages.CancelIxdetecConfirmationMessage(),
-                Resources.Screens.Yes(), Resources.Screens.No());
-            if (confirmed)
+            if (await DisplayAlert(Resources.Messages.CancelIxdetecConfirmationTitle(), Resources.Messages.CancelIxdetecConfirmationMessage(),
+                Resources.Screens.Yes(), Resources.Screens.No()))
             {
                 CancelIxdetec.Publish(this, _ixdetecId);
             }

@@ -6,7 +6,6 @@ using Ixdetec.Client.ClientService.Style;
 using Newtonsoft.Json;
 using Xamarin.Forms;
 using InviteStatus = Ixdetec.Shared.Model.InviteStatus;
-using FriendStatus = Ixdetec.Shared.Model.InviteStatus;
 using Formatting = Ixdetec.Client.ClientService.Style.Formatting;
 
 namespace Ixdetec.Client.ClientService.ViewModels.Inbox
@@ -67,9 +66,9 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
             {
                 switch (VirtualInviteStatus)
                 {
-                    case (int)FriendStatus.Accepted:
+                    case (int)InviteStatus.Accepted:
                         return Images.SeatIconGreen;
-                    case (int)FriendStatus.Declined:
+                    case (int)InviteStatus.Declined:
                         return Images.SeatIconRed;
                     default:
                         return Images.SeatIconBlue;
@@ -266,24 +265,24 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 if (!OwnerUserId.HasValue || OwnerUserId != App.IxdetecService.ActiveAccount.UserId)
                 {
                     // only top accept or decline a ixdetec if it is in the future. Otherwise, it is too late!
-                    if (VirtualInviteStatus == (int)FriendStatus.Invited || // a simple invite within the future
-                        VirtualInviteStatus == (int)FriendStatus.Accepted) // previously accepted but change their mind
+                    if (VirtualInviteStatus == (int)InviteStatus.Invited || // a simple invite within the future
+                        VirtualInviteStatus == (int)InviteStatus.Accepted) // previously accepted but change their mind
                     {
                         _leftActionText = DeclineButtonText;
-                        _leftAction = () => OnChangeIxdetecStatus((int)FriendStatus.Declined);
+                        _leftAction = () => OnChangeIxdetecStatus((int)InviteStatus.Declined);
                     }
                     // This uses SeatsAvailable, not CalculatedSeatsAvailable. If no seats remain,
                     // there is no accept button at all.
                     var hasSeatsRemaining = Seats == 0 || SeatsAvailable > 0;
                     // can't accept a ixdetec if you are the ixdetec owner.
-                    if (VirtualInviteStatus == (int) FriendStatus.Invited || // a simple invite
-                        VirtualInviteStatus == (int)FriendStatus.Declined) // previously declined, changes their mind
+                    if (VirtualInviteStatus == (int) InviteStatus.Invited || // a simple invite
+                        VirtualInviteStatus == (int)InviteStatus.Declined) // previously declined, changes their mind
                         
                     {
                         if (hasSeatsRemaining)
                         {
                             _rightActionText = AcceptButtonText;
-                            _rightAction = () => OnChangeIxdetecStatus((int)FriendStatus.Accepted);
+                            _rightAction = () => OnChangeIxdetecStatus((int)InviteStatus.Accepted);
                         }
                     }
                 }

@@ -108,9 +108,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
         private void ExecuteAcceptedHeaderCommand()
         {
             AcceptedInviteesVisible = !AcceptedInviteesVisible;
-            // The literal passed here must match InviteeStatus.ACCEPTED for the switch in
-            // GetCollapseImage to select the accepted branch.
-            AcceptedInviteesCollapseImage = GetCollapseImage(1);
+            AcceptedInviteesCollapseImage = GetCollapseImage(InviteeStatus.ACCEPTED);
         }
 
         /// <summary>
@@ -119,9 +117,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
         private void ExecuteInvitedHeaderCommand()
         {
             InvitedInviteesVisible = !InvitedInviteesVisible;
-            // The literal must match InviteeStatus.INVITED, or the default next icon is
-            // returned instead of the unanswered group's icon.
-            InvitedInviteesCollapseImage = GetCollapseImage(0);
+            InvitedInviteesCollapseImage = GetCollapseImage(InviteeStatus.INVITED);
         }
 
         /// <summary>
@@ -130,9 +126,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
         private void ExecuteDeclinedHeaderCommand()
         {
             DeclinedInviteesVisible = !DeclinedInviteesVisible;
-            // The literal must match InviteeStatus.DECLINED so the declined branch of
-            // GetCollapseImage is used.
-            DeclinedInviteesCollapseImage = GetCollapseImage(2);
+            DeclinedInviteesCollapseImage = GetCollapseImage(InviteeStatus.DECLINED);
         }
 
         #endregion

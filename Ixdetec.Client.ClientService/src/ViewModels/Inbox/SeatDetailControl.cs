@@ -36,7 +36,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
 		}
             };
 
-            var internalGrid = new StackLayout
+            var countBox = new StackLayout
             {
                 BackgroundColor = Colors.IxdetecBlue,
                 HeightRequest = 70,
@@ -53,7 +53,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 YAlign = TextAlignment.Center,
                 Text = _seats.ToString()
             };
-            internalGrid.Children.Add(label);
+            countBox.Children.Add(label);
 
             var bottomMessage = new CLLabel
             {
@@ -64,7 +64,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 Text = Ixdetec.Client.ClientService.Resources.Screens.FreeSeats()
             };
 
-            internalGrid.Children.Add(bottomMessage);
+            countBox.Children.Add(bottomMessage);
 
             var descriptionTable = new StackLayout
             {
@@ -87,7 +87,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
 
             // Horizontal scrolling lets large seat counts overflow without widening the 70 plus
             // star grid.
-            var mySrollView = new ScrollView
+            var scrollView = new ScrollView
             {
                 Orientation = ScrollOrientation.Horizontal,
                 HorizontalOptions = LayoutOptions.Fill,
@@ -95,8 +95,8 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
 
             };
 
-            grid.Children.Add(internalGrid, 0, 0);
-            grid.Children.Add(mySrollView, 1, 0);
+            grid.Children.Add(countBox, 0, 0);
+            grid.Children.Add(scrollView, 1, 0);
 
             Content = grid;
         }

@@ -404,14 +404,14 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
 		/// </summary>
 		string FormatDegrees(double value)
 		{
-			var abs = (int)value;
+			var degrees = (int)value;
 			// The fractional part is taken as positive so that minutes and seconds never carry a
 			// minus sign.
-			value = Math.Abs(value - abs);
+			value = Math.Abs(value - degrees);
 			var min = (int)(value * 60);
 			value -= min / 60.0;
 			var sec = (int)(value * 3600);
-			return $"{abs}° {min}' {sec}''";
+			return $"{degrees}° {min}' {sec}''";
 		}
 
 		public async void ExecuteSelectCommand(LocationViewModel locationViewModel)

@@ -61,7 +61,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
 		     new RowDefinition { Height = GridLength.Auto }
 		}
             };
-            var internalGrid = new StackLayout
+            var countBox = new StackLayout
             {
                 BackgroundColor = Formatting.GetBackgroundColorForStatus(_inviteStatus.ToIntValue()),
                 HeightRequest = 70,
@@ -78,7 +78,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 YAlign = TextAlignment.Center,
                 Text = (isEnabled ? _invitees.Count : 0).ToString()
             };
-            internalGrid.Children.Add(numberLabel);
+            countBox.Children.Add(numberLabel);
 
             var statusLabel = new CLLabel
             {
@@ -88,12 +88,12 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 YAlign = TextAlignment.Center,
                 Text = StatusDescription
             };
-            internalGrid.Children.Add(statusLabel);
+            countBox.Children.Add(statusLabel);
 
             // The same action is attached to the square, to each invitee, to the arrow, to the
             // grid and to this view, so a tap anywhere in the row reaches it.
             if (isEnabled)
-                internalGrid.GestureRecognizers.Add(new TapGestureRecognizer((view, args) =>
+                countBox.GestureRecognizers.Add(new TapGestureRecognizer((view, args) =>
                 {
                     DoAction();
                 }));
@@ -103,7 +103,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 Orientation = StackOrientation.Horizontal,
             };
 
-            var mySrollView = new ScrollView
+            var scrollView = new ScrollView
             {
                 Orientation = ScrollOrientation.Horizontal,
                 HorizontalOptions = LayoutOptions.Fill,
@@ -147,8 +147,8 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 grid.Children.Add(right, 2, 0);
             }
 
-            grid.Children.Add(internalGrid, 0, 0);
-            grid.Children.Add(mySrollView, 1, 0);
+            grid.Children.Add(countBox, 0, 0);
+            grid.Children.Add(scrollView, 1, 0);
 
             if (isEnabled)
             {

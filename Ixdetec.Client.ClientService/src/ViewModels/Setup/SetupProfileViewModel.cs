@@ -56,8 +56,8 @@ namespace Ixdetec.Client.ClientService.ViewModels.Setup
     /// </summary>
     async public void ExecuteChangeAvatarCommand()
     {
-        ChangeAvatarViewModel a = new ChangeAvatarViewModel(Navigation, false);
-        await Navigation.PushModalAsync(a.Page);
+        ChangeAvatarViewModel changeAvatarViewModel = new ChangeAvatarViewModel(Navigation, false);
+        await Navigation.PushModalAsync(changeAvatarViewModel.Page);
     }
 
     public override void OnLanguageChanged()
@@ -79,8 +79,8 @@ namespace Ixdetec.Client.ClientService.ViewModels.Setup
     /// </summary>
     async private void ExecuteChangeLanguageCommand()
     {
-      LanguagesViewModel a = new LanguagesViewModel(Navigation);
-      await Navigation.PushModalAsync(a.Page);
+      LanguagesViewModel languagesViewModel = new LanguagesViewModel(Navigation);
+      await Navigation.PushModalAsync(languagesViewModel.Page);
     }
 
     /// <summary>
@@ -89,8 +89,8 @@ namespace Ixdetec.Client.ClientService.ViewModels.Setup
     /// </summary>
     private void SetAccount()
     {
-      Account a = App.IxdetecService.ActiveAccount;
-      AvatarSource = !string.IsNullOrEmpty(a.AvatarUrl) ? a.AvatarUrl : Images.Avatar;
+      Account account = App.IxdetecService.ActiveAccount;
+      AvatarSource = !string.IsNullOrEmpty(account.AvatarUrl) ? account.AvatarUrl : Images.Avatar;
       Language = Resources.CurrentLanguage.Name;
     }
 

@@ -62,8 +62,8 @@ namespace Ixdetec.Client.ClientService.ViewModels.Setup
 
     async private void ExecuteAddCommand()
     {
-      AddUserKeysViewModel sharign = new AddUserKeysViewModel(Navigation);
-      await Navigation.PushModalAsync(sharign.Page);
+      AddUserKeysViewModel addUserKeysViewModel = new AddUserKeysViewModel(Navigation);
+      await Navigation.PushModalAsync(addUserKeysViewModel.Page);
     }
 
     #region SelectCommand

@@ -98,10 +98,9 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
 
             try
             {
-                var validator = new Validator();
                 // Validates only the Email rule set, so a bad mobile entry does not block adding
                 // an e-mail.
-                var result = validator.Validate(this, ruleSet: Validator.ValidatorRules.Email);
+                var result = new Validator().Validate(this, ruleSet: Validator.ValidatorRules.Email);
                 if (result.IsValid)
                 {
                     SaveUserKey(
@@ -144,8 +143,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
 
             try
             {
-                var validator = new Validator();
-                var result = validator.Validate(this, ruleSet: Validator.ValidatorRules.Mobile);
+                var result = new Validator().Validate(this, ruleSet: Validator.ValidatorRules.Mobile);
                 if (result.IsValid)
                 {
                     // Strips every non-digit after validation, e.g. "+41 079-123 45 67" becomes

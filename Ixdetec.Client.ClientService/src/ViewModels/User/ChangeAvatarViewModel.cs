@@ -110,11 +110,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
                     return;
                 }
 
-                var source = ImageSource.FromStream(() =>
-                {
-                    var stream = file.GetStream();
-                    return stream;
-                });
+                var source = ImageSource.FromStream(() => file.GetStream());
 
                 // Avatar is the view's image, handed over by the page; the bytes are the picture
                 // as picked until the view sends back a zoomed copy.
@@ -171,11 +167,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
                     return;
                 }
 
-                var source = ImageSource.FromStream(() =>
-                {
-                    var stream = file.GetStream();
-                    return stream;
-                });
+                var source = ImageSource.FromStream(() => file.GetStream());
 
                 ZoomedImage = Avatar.LoadImage(source);
 

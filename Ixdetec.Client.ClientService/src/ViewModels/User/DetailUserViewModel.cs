@@ -298,30 +298,22 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
         /// </summary>
         async void ExecuteChangeAvatarCommand()
         {
-            var page = new ChangeAvatarViewModel(Navigation);
-
-            await page.PushModally();
+            await new ChangeAvatarViewModel(Navigation).PushModally();
         }
 
         async void ExecuteChangeLanguageCommand()
         {
-            var page = new LanguagesViewModel(Navigation);
-
-            await page.PushModally();
+            await new LanguagesViewModel(Navigation).PushModally();
         }
 
         async void ExecuteChangePasswordCommand()
         {
-            var vm = new ChangePasswordViewModel(Navigation);
-
-            await vm.PushModally();
+            await new ChangePasswordViewModel(Navigation).PushModally();
         }
 
         async void ExecuteUserKeysCommand()
         {
-            var vm = new UserKeysViewModel(Navigation);
-
-            await vm.PushModally();
+            await new UserKeysViewModel(Navigation).PushModally();
         }
 
         #endregion

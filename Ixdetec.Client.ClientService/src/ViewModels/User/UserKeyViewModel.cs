@@ -56,8 +56,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
 
         private FontAttributes GetFontAttributes()
         {
-            var keyType = UserKey.KeyType.ToKeyType();
-            switch (keyType)
+            switch (UserKey.KeyType.ToKeyType())
             {
                 case KeyType.Email:
                     // Unlike the main-contact check in UserKeysViewModel, this comparison is

@@ -110,12 +110,12 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox.Controls
 
             // The 70x30 button binds its command and image by property name on the view model. Its
             // width matches the 70-unit column.
-            var moreLessInformation = new CLImageButton(70, 30, "IxdetecTypeToggleCommand", "IxdetecTypeToggleImage");
-            moreLessInformation.ImageVerticalLayoutOptions = LayoutOptions.End;
+            var typeToggleButton = new CLImageButton(70, 30, "IxdetecTypeToggleCommand", "IxdetecTypeToggleImage");
+            typeToggleButton.ImageVerticalLayoutOptions = LayoutOptions.End;
 
             grid.Children.Add(stackType, 0, 0);
             grid.Children.Add(descriptionStack, 2, 0);
-            grid.Children.Add(moreLessInformation, 3, 0);
+            grid.Children.Add(typeToggleButton, 3, 0);
 
 			Content = grid;
             Content.BackgroundColor = Color.White;

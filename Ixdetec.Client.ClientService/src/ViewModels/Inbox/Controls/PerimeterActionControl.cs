@@ -40,7 +40,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox.Controls
 
             };
 
-            StackLayout arrowIconContent = new StackLayout
+            StackLayout distanceIconContent = new StackLayout
             {
                 BackgroundColor = Colors.LighterGray,
                 WidthRequest = 60,
@@ -92,7 +92,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox.Controls
 
             // The image button's command and image are bound by the names passed here, so both
             // must exist on the view model.
-            var clearPerimeter = new CLImageButton(70, 30, "IxdetecPerimeterToggleCommand", "IxdetecPerimeterToggleImage")
+            var perimeterToggleButton = new CLImageButton(70, 30, "IxdetecPerimeterToggleCommand", "IxdetecPerimeterToggleImage")
             {
                 ImageVerticalLayoutOptions = LayoutOptions.End
             };
@@ -154,9 +154,9 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox.Controls
 
             defaultView.Children.Add(toggleIconContent, 0, 0);
             defaultView.Children.Add(labelContent, 2, 0);
-            defaultView.Children.Add(clearPerimeter, 3, 0);
+            defaultView.Children.Add(perimeterToggleButton, 3, 0);
 
-            editView.Children.Add(arrowIconContent, 0, 0);
+            editView.Children.Add(distanceIconContent, 0, 0);
             editView.Children.Add(perimeterInMetersEntry, 2, 0);
 
             Content = new StackLayout
