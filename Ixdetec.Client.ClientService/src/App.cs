@@ -92,8 +92,8 @@ namespace Ixdetec.Client.ClientService
 	    {
             // An installed version at or above the server's current client version means no prompt
             // is needed, so the update code is ignored.
-            var isNewVersion = CompareVersionNumbers(CxApp.Version, IxdetecService.Settings.CurrentClientVersion);
-	        if (isNewVersion)
+            var isUpToDate = CompareVersionNumbers(CxApp.Version, IxdetecService.Settings.CurrentClientVersion);
+	        if (isUpToDate)
 	        {
 	            return true;
 	        }

@@ -110,8 +110,7 @@ namespace Ixdetec.Client.ClientService
 			// Unlike the reverse overload, DateTime.MinValue gets no special case here. Whatever
 			// the extension returns for it is sent as is, so MinValue does not reliably turn back
 			// into 0.
-			var unixTime = ServiceStack.Text.DateTimeExtensions.ToUnixTimeMs(lastDateTime);
-			return unixTime;
+			return ServiceStack.Text.DateTimeExtensions.ToUnixTimeMs(lastDateTime);
 		}
 
 		/// <summary>

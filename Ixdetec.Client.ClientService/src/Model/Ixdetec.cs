@@ -269,8 +269,8 @@ namespace Ixdetec.Client.ClientService.Model
             {
                 // Compares against one o'clock today, not the current time. An active event later
                 // today, e.g. at 15:00, still counts as current, while one at 00:30 does not.
-                DateTime now = DateTime.Today.AddHours(1);
-                return IsActive && Start > now;
+                DateTime oneOClockToday = DateTime.Today.AddHours(1);
+                return IsActive && Start > oneOClockToday;
             }
         }
 
@@ -352,8 +352,8 @@ namespace Ixdetec.Client.ClientService.Model
                 int i = MyInviteStatus;
                 // An unanswered invite (0) on a full event with a seat limit is shown as status 2.
                 // SeatsAvailable below 0 does not trigger this.
-                if (MyInviteStatus == 0 && SeatsAvailable == 0 && Seats != 0)
-                    i = 2;
+                if (MyInviteStatus == InviteeStatus.INVITED && SeatsAvailable == 0 && Seats != 0)
+                    i = InviteeStatus.DECLINED;
                 return i;
             }
         }
@@ -369,7 +369,7 @@ namespace Ixdetec.Client.ClientService.Model
                 {
                     switch (DetailType)
                     {
-                        case 1: return Style.Dimensions.HeightIxdetecType1Cell;
+                        case IxdetecDetailType.DESCRIPTION_ONLY: return Style.Dimensions.HeightIxdetecType1Cell;
                     }
                 }
 
@@ -388,7 +388,7 @@ namespace Ixdetec.Client.ClientService.Model
                 {
                     switch (QuestionType)
                     {
-                        case 1: return Resources.Screens.Yes();
+                        case IxdetecQuestionType.YESNO: return Resources.Screens.Yes();
                     }
                 }
 
@@ -405,7 +405,7 @@ namespace Ixdetec.Client.ClientService.Model
                 {
                     switch (QuestionType)
                     {
-                        case 1: return Resources.Screens.No();
+                        case IxdetecQuestionType.YESNO: return Resources.Screens.No();
                     }
                 }
 
@@ -468,7 +468,7 @@ namespace Ixdetec.Client.ClientService.Model
                 var query = new QueryParamCollection(url).GroupBy(p => p.Name).ToDictionary(g => g.Key, g => g.First().Value);
                 var ixdetec = new Ixdetec();
                 // Type 1 is set for every event built from a link.
-                ixdetec.Type = 1;
+                ixdetec.Type = IxdetecType.OPEN;
 
                 if (query.ContainsKey("subject"))
                     ixdetec.Description = WebUtility.UrlDecode(query["subject"].ToString());

@@ -616,9 +616,9 @@ namespace Ixdetec.Client.ClientService.Services
 				var dbIxdetecs = DbIxdetec.ListByAccountId (ActiveAccountId);
 				// Current means active and starting after 01:00 today in local time. An event at
 				// 00:30 today is therefore excluded.
-				var today = DateTime.Today.AddHours (1);
+				var oneOClockToday = DateTime.Today.AddHours (1);
 				foreach (var dbIxdetec in dbIxdetecs) {
-					if (dbIxdetec.IsActive && dbIxdetec.Start > today) {
+					if (dbIxdetec.IsActive && dbIxdetec.Start > oneOClockToday) {
 						var ixdetec = Mapper.DatabaseMap (dbIxdetec);
 						ixdetec.Invitees = Mapper.DatabaseMap (DbInvitee.ListByIxdetecIdWithRetry (dbIxdetec.Id));
 						result.Add (ixdetec);
@@ -923,8 +923,7 @@ namespace Ixdetec.Client.ClientService.Services
 
 		private void RunInTransaction (Action action)
 		{
-			var conn = IxdetecDatabase.GetConnection ();
-			conn.RunInTransaction (action);
+			IxdetecDatabase.GetConnection ().RunInTransaction (action);
 		}
 	}
 }

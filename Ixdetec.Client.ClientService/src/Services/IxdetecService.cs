@@ -791,8 +791,7 @@ namespace Ixdetec.Client.ClientService.Services
 
         public ContactForList RetrieveContact(Guid contactId)
         {
-            var cachedContacts = CachedContacts();
-            return cachedContacts.FirstOrDefault(c => c.Id == contactId);
+            return CachedContacts().FirstOrDefault(c => c.Id == contactId);
         }
 
         public ContactForList RetrieveContactByEmail(string email)
@@ -906,8 +905,8 @@ namespace Ixdetec.Client.ClientService.Services
 
             var allIxdetecs = this.AllCachedIxdetecs();
             // && binds tighter than ||: the user's own invitations, plus any the user accepted.
-            var ownIxdetecs = allIxdetecs.Where(d => d.OwnerUserId != null && d.OwnerUserId == this.ActiveAccount.UserId || d.MyInviteStatus == InviteStatus.Accepted.ToIntValue()).OrderBy(d => d.LocationName);
-            foreach (var ixdetec in ownIxdetecs)
+            var ownOrAcceptedIxdetecs = allIxdetecs.Where(d => d.OwnerUserId != null && d.OwnerUserId == this.ActiveAccount.UserId || d.MyInviteStatus == InviteStatus.Accepted.ToIntValue()).OrderBy(d => d.LocationName);
+            foreach (var ixdetec in ownOrAcceptedIxdetecs)
             {
                 // Invitations created and cancelled again do not count as places used.
                 if (ixdetec.Action == IxdetecAction.CreateAndCancel.ToStringValue())
@@ -1675,8 +1674,7 @@ namespace Ixdetec.Client.ClientService.Services
 
         private async Task<Boolean> InnerSyncContactsFromPhone(bool sendSyncedMessage = true)
         {
-            var contactManager = this.ContactManager;
-            var newContactSet = await contactManager.AccessContactsAsync();
+            var newContactSet = await this.ContactManager.AccessContactsAsync();
             if (newContactSet == null)
                 return false;
 

@@ -89,7 +89,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return null;
                 }
@@ -119,7 +119,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return null;
                 }
@@ -147,7 +147,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return null;
                 }
@@ -180,7 +180,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return false;
                 }
@@ -207,7 +207,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return false;
                 }
@@ -232,7 +232,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return false;
                 }
@@ -267,7 +267,7 @@ namespace Ixdetec.Client.ClientService.Services
 
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return null;
                 }
@@ -315,7 +315,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return null;
                 }
@@ -342,7 +342,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return null;
                 }
@@ -369,7 +369,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return null;
                 }
@@ -396,7 +396,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return null;
                 }
@@ -423,7 +423,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return null;
                 }
@@ -447,7 +447,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return null;
                 }
@@ -479,7 +479,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return false;
                 }
@@ -510,7 +510,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return null;
                 }
@@ -538,7 +538,7 @@ namespace Ixdetec.Client.ClientService.Services
         /// </summary>
         public async Task<Contact> PostContact(Contact contact)
         {
-            if (CanCallServer())
+            if (CannotCallServer())
             {
                 return null;
             }
@@ -560,7 +560,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return;
                 }
@@ -584,7 +584,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return;
                 }
@@ -611,7 +611,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return null;
                 }
@@ -642,7 +642,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return null;
                 }
@@ -672,7 +672,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return null;
                 }
@@ -700,7 +700,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return null;
                 }
@@ -732,7 +732,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return null;
                 }
@@ -763,7 +763,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return null;
                 }
@@ -797,7 +797,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return false;
                 }
@@ -822,7 +822,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return false;
                 }
@@ -849,7 +849,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return null;
                 }
@@ -875,7 +875,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return null;
                 }
@@ -904,7 +904,7 @@ namespace Ixdetec.Client.ClientService.Services
         {
             try
             {
-                if (CanCallServer())
+                if (CannotCallServer())
                 {
                     return null;
                 }
@@ -1003,12 +1003,10 @@ namespace Ixdetec.Client.ClientService.Services
         }
 
         /// <summary>
-        /// Returns true when the call must be skipped, despite the name: every caller bails out on
-        /// true. It also clears LastErrorResponse first, so that property only ever describes the
-        /// most recent attempted call. Requires ServiceUrl to have been set, since _client is
-        /// created there.
+        /// Clears LastErrorResponse first, so that property only ever describes the most recent
+        /// attempted call. Requires ServiceUrl to have been set, since _client is created there.
         /// </summary>
-        public bool CanCallServer()
+        public bool CannotCallServer()
         {
             this.LastErrorResponse = null;
 

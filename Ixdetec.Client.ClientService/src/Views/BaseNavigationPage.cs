@@ -22,10 +22,9 @@ namespace Ixdetec.Client.ClientService.Views
 
             NavigationPage.SetHasNavigationBar(this, false);
 
-            var vm = viewModel;
-            ViewModel = vm;
+            ViewModel = viewModel;
 
-            BindingContext = vm;
+            BindingContext = viewModel;
 
 
             LayoutGrid = new Grid

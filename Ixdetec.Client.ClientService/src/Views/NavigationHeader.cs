@@ -20,17 +20,17 @@ namespace Ixdetec.Client.ClientService.Views
 
             // The outer columns are the button width plus 16; the third column is exactly the
             // button width.
-            var height = Dimensions.HeaderButtonWidth + 16;
+            var outerColumnWidth = Dimensions.HeaderButtonWidth + 16;
 
             var headerLayout = new Grid
             {
 
                 ColumnDefinitions = new ColumnDefinitionCollection()
                     {
-                        new ColumnDefinition(){Width = new GridLength(height)},
+                        new ColumnDefinition(){Width = new GridLength(outerColumnWidth)},
                         new ColumnDefinition(){Width = new GridLength(1, GridUnitType.Star)},
-                        new ColumnDefinition(){Width = new GridLength(height - 16)},
-                        new ColumnDefinition(){Width = new GridLength(height)}
+                        new ColumnDefinition(){Width = new GridLength(outerColumnWidth - 16)},
+                        new ColumnDefinition(){Width = new GridLength(outerColumnWidth)}
                     },
                 BackgroundColor = backgroundColor
             };

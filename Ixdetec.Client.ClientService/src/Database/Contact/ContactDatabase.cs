@@ -217,14 +217,14 @@ namespace Ixdetec.Client.ClientService.Database.Contact
 		private static void UpgradeDatabase(SQLiteConnection connection, DbDatabaseSchema schema)
 		{
 		
-			int latestVersion = schema.Version;
+			int schemaVersion = schema.Version;
 			schema.Version = _currentVersion;
 			connection.Update(schema);
 
-			while (latestVersion < _currentVersion)
+			while (schemaVersion < _currentVersion)
 			{		
-				latestVersion++;
-				UpgradeDatabaseTo(connection, latestVersion);
+				schemaVersion++;
+				UpgradeDatabaseTo(connection, schemaVersion);
 			}
 		}
 		

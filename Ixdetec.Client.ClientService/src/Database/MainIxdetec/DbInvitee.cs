@@ -435,8 +435,7 @@ namespace Ixdetec.Client.ClientService.Database.MainIxdetec
             var query = "SELECT \"dbInvitee\".\"UserId\", \"dbInvitee\".\"ContactId\" As \"ContactId\", COUNT(*) As \"NumberOfTimesUsed\", MAX(\"dbIxdetec\".\"Created\") AS \"LastUsed\" FROM \"dbInvitee\" INNER JOIN \"DbIxdetec\" on \"DbIxdetec\".\"Id\" = \"dbInvitee\".\"IxdetecId\" where \"DbIxdetec\".\"OwnerUserId\" = ? And \"DbInvitee\".\"AccountId\" = ? GROUP BY \"DbInvitee\".\"UserId\", \"DbInvitee\".\"ContactId\"";
             // The result columns map by name, so the aliases must match the InviteeStat
             // properties.
-            var stats = IxdetecDatabase.GetConnection().QueryWithRetry<InviteeStat>(query, userId, accountId);
-            return stats;
+            return IxdetecDatabase.GetConnection().QueryWithRetry<InviteeStat>(query, userId, accountId);
         }
     }
 }

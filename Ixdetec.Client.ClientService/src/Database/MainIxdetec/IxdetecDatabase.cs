@@ -160,7 +160,7 @@ namespace Ixdetec.Client.ClientService.Database.MainIxdetec
         static void CreateDatabase(SQLiteConnection connection)
         {
 			connection.Close();
-            bool shouldSetSchema = PreloadDatabase();
+            bool isPreloaded = PreloadDatabase();
 
             // A new connection is opened because the old one was closed, possibly before the file
             // was replaced.
@@ -170,7 +170,7 @@ namespace Ixdetec.Client.ClientService.Database.MainIxdetec
 
             // A copied database is expected to bring its own version row, so one is only inserted
             // for an empty file.
-            if (!shouldSetSchema)
+            if (!isPreloaded)
             {
                 // if no database was copied set the Version
                 connection.Insert(new DbDatabaseSchema() { Version = _currentVersion });
@@ -218,7 +218,7 @@ namespace Ixdetec.Client.ClientService.Database.MainIxdetec
         /// </summary>
         static bool PreloadDatabase()
         {
-            bool db = false;
+            bool isPreloaded = false;
 
             var assembly = typeof(IxdetecDatabase).GetTypeInfo().Assembly;
             var resourceNames = assembly.GetManifestResourceNames();
@@ -236,12 +236,12 @@ namespace Ixdetec.Client.ClientService.Database.MainIxdetec
                         stream.Dispose();
 
                         CxFileStorage.WriteFile(Path, bytes);                     
-                        db = true;
+                        isPreloaded = true;
                     }
                 }
             }
 
-            return db;
+            return isPreloaded;
         }
 
         static void UpgradeDatabase(SQLiteConnection connection, DbDatabaseSchema schema)

@@ -28,7 +28,7 @@ namespace Ixdetec.Client.ClientService.Views.Inbox
 
 			// AcceptedList
 
-			InviteesSectionHeader headerAccepted = new InviteesSectionHeader ("AcceptedInviteesCount", "TextInviteeListStatusAccepted", "AcceptedHeaderCommand", "AcceptedInviteesCollapseImage", 1);
+			InviteesSectionHeader headerAccepted = new InviteesSectionHeader ("AcceptedInviteesCount", "TextInviteeListStatusAccepted", "AcceptedHeaderCommand", "AcceptedInviteesCollapseImage", Model.InviteeStatus.ACCEPTED);
 			// Header and grid visibility are bound separately, so the header can stay visible
 			// while its grid is collapsed.
 			headerAccepted.SetBinding (InviteesSectionHeader.IsVisibleProperty, "AcceptedInviteesHeaderVisible");
@@ -67,7 +67,7 @@ namespace Ixdetec.Client.ClientService.Views.Inbox
 
 			// InvitedList
 
-			InviteesSectionHeader headerInvited = new InviteesSectionHeader ("InvitedInviteesCount", "TextInviteeListStatusInvited", "InvitedHeaderCommand", "InvitedInviteesCollapseImage", 0);
+			InviteesSectionHeader headerInvited = new InviteesSectionHeader ("InvitedInviteesCount", "TextInviteeListStatusInvited", "InvitedHeaderCommand", "InvitedInviteesCollapseImage", Model.InviteeStatus.INVITED);
 			headerInvited.SetBinding (InviteesSectionHeader.IsVisibleProperty, "InvitedInviteesHeaderVisible");
 
 			Grid gridInvited = new Grid {
@@ -101,7 +101,7 @@ namespace Ixdetec.Client.ClientService.Views.Inbox
 
 			// DeclinedList
 
-			InviteesSectionHeader headerDeclined = new InviteesSectionHeader ("DeclinedInviteesCount", "TextInviteeListStatusDeclined", "DeclinedHeaderCommand", "DeclinedInviteesCollapseImage", 2);
+			InviteesSectionHeader headerDeclined = new InviteesSectionHeader ("DeclinedInviteesCount", "TextInviteeListStatusDeclined", "DeclinedHeaderCommand", "DeclinedInviteesCollapseImage", Model.InviteeStatus.DECLINED);
 			headerDeclined.SetBinding (InviteesSectionHeader.IsVisibleProperty, "DeclinedInviteesHeaderVisible");
 
 			Grid gridDeclined = new Grid {

@@ -94,7 +94,7 @@ namespace Ixdetec.Client.ClientService.Views.Inbox
 			var currentLocationLabel = new CLLabel();
 			currentLocationLabel.SetBinding(CLLabel.TextProperty, new Binding("CurrentLocationText"));
 
-			var raiseIcon = new CLImageView
+			var nextArrowImage = new CLImageView
 			{
 				HeightRequest = 16,
 				HorizontalOptions = LayoutOptions.Center,
@@ -147,7 +147,7 @@ namespace Ixdetec.Client.ClientService.Views.Inbox
 
 			currentLocationGrid.Children.Add(currentLocationIcon, 1, 0);
 			currentLocationGrid.Children.Add(currentLocationLabel, 2, 0);
-			currentLocationGrid.Children.Add(raiseIcon, 3, 0);
+			currentLocationGrid.Children.Add(nextArrowImage, 3, 0);
 	
 			#endregion
 

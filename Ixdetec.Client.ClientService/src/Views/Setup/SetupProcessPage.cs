@@ -28,7 +28,7 @@ namespace Ixdetec.Client.ClientService.Views.Setup
         /// </summary>
         internal override Grid AddCustomGrid()
         {
-            var progressGrid = new Grid
+            return new Grid
             {
                 ColumnDefinitions =
                     new ColumnDefinitionCollection
@@ -46,8 +46,6 @@ namespace Ixdetec.Client.ClientService.Views.Setup
                         },
                 BackgroundColor = Color.Default,
             };
-
-            return progressGrid;
         }
     }
 

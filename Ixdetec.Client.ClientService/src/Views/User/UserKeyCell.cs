@@ -24,8 +24,8 @@ namespace Ixdetec.Client.ClientService.Views.User
             keyLabel.SetBinding(Label.FontAttributesProperty, "KeyFontAttributes");
             keyLabel.SetBinding(Label.TextProperty, "Key");
 
-            var isActive = new CLImageView { WidthRequest = 20, HeightRequest = 20, VerticalOptions = LayoutOptions.Center, HorizontalOptions = LayoutOptions.Center, Aspect = Aspect.AspectFit };
-            isActive.SetBinding(Image.SourceProperty, "ActivateIcon");            
+            var activeStateImage = new CLImageView { WidthRequest = 20, HeightRequest = 20, VerticalOptions = LayoutOptions.Center, HorizontalOptions = LayoutOptions.Center, Aspect = Aspect.AspectFit };
+            activeStateImage.SetBinding(Image.SourceProperty, "ActivateIcon");            
 
             // Five columns: 5-unit margins at both edges, a 30-wide icon column, the key label
             // filling the remaining width, and a 22-wide column for the active-state image.
@@ -44,7 +44,7 @@ namespace Ixdetec.Client.ClientService.Views.User
                 {
                     {icon, 1, 0 },
                     {keyLabel, 2, 0 },
-                    {isActive, 3, 0 }
+                    {activeStateImage, 3, 0 }
                 },
                 BackgroundColor = Color.White
             };

@@ -110,7 +110,7 @@ namespace Ixdetec.Client.ClientService.Views.Inbox.Controls
 
 			seatsStack.SetBinding(VisualElement.IsVisibleProperty, InboxCell.IsSeatVisibleProperty);
 
-			var seatsIcon = new CLLabel
+			var seatsAcceptedLabel = new CLLabel
 			{
 				Font = Fonts.IxdetecSeatsNumber,
 				TextColor = Color.Black,
@@ -118,8 +118,8 @@ namespace Ixdetec.Client.ClientService.Views.Inbox.Controls
 				HeightRequest = Dimensions.IxdetecLabelHeight
 			};
 
-			seatsIcon.SetBinding(Label.TextProperty, InboxCell.CellSeatsAcceptedProperty);
-			seatsIcon.SetBinding(Label.TextColorProperty, InboxCell.CellAcceptedNumberColorProperty);
+			seatsAcceptedLabel.SetBinding(Label.TextProperty, InboxCell.CellSeatsAcceptedProperty);
+			seatsAcceptedLabel.SetBinding(Label.TextColorProperty, InboxCell.CellAcceptedNumberColorProperty);
 
 			var inboxCellSeatImage = new Image
 			{
@@ -164,7 +164,7 @@ namespace Ixdetec.Client.ClientService.Views.Inbox.Controls
 			};
 			availableSeatsSeatIcon.SetBinding(VisualElement.IsVisibleProperty, new Binding(InboxCell.CellAvailableSeatsHiddenProperty, converter: new TelraTec.Forms.InverseBooleanConverter()));
 
-			seatsStack.Children.Add(seatsIcon);
+			seatsStack.Children.Add(seatsAcceptedLabel);
 
 			seatsStack.Children.Add(inboxCellSeatImage);
 
