@@ -32,13 +32,6 @@ namespace Android.App
         {
             IsShowing = false;
         }
-
-        /// <summary>Closes the dialog as the back button or a tap outside it does, and tells its cancel listeners.</summary>
-        public void Cancel()
-        {
-            Dismiss();
-            CancelEvent?.Invoke(this, EventArgs.Empty);
-        }
     }
 
     public partial class AlertDialog : Dialog

@@ -76,7 +76,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 HeightRequest = 40,
                 XAlign = TextAlignment.Center,
                 YAlign = TextAlignment.Center,
-                Text = (isEnabled ? _invitees.Count : 0).ToString()
+                Text = (_invitees?.Count ?? 0).ToString()
             };
             countBox.Children.Add(numberLabel);
 
