@@ -118,10 +118,10 @@ namespace TelraTec.Client
             {
                 var connectivityManager = (ConnectivityManager)Application.Context.GetSystemService("connectivity");
 
-                // GetNetworkInfo can return null for a missing radio, and the catch below logs the
-                // resulting exception. Wi-Fi is checked last, so it wins when both are connected.
+                // GetNetworkInfo returns null for a missing radio, which counts as not connected.
+                // Wi-Fi is checked last, so it wins when both are connected.
                 // If neither is connected, the status is NotReachable.
-                var gprs = connectivityManager.GetNetworkInfo(ConnectivityType.Mobile).GetState();
+                var gprs = connectivityManager.GetNetworkInfo(ConnectivityType.Mobile)?.GetState();
                 if (gprs == NetworkInfo.State.Connected)
                 {
                     _status = CxReachabilityNetworkStatus.ReachableViaCarrierDataNetwork;
@@ -131,7 +131,7 @@ namespace TelraTec.Client
                     _status = CxReachabilityNetworkStatus.NotReachable;
                 }
 
-                var wifi = connectivityManager.GetNetworkInfo(ConnectivityType.Wifi).GetState();
+                var wifi = connectivityManager.GetNetworkInfo(ConnectivityType.Wifi)?.GetState();
                 if (wifi == NetworkInfo.State.Connected)
                 {
                     _status = CxReachabilityNetworkStatus.ReachableViaWiFiNetwork;
@@ -169,10 +169,8 @@ namespace TelraTec.Client
             // broadcasts.
             var networkInfo = intent.Extras.Get("networkInfo") as NetworkInfo;
 
-            if (networkInfo == null)
-                // this indicates that a network changed has been occurred but there is no network available
-                return;
-
+            // A null networkInfo indicates that a network change has occurred but there is no network
+            // available; OnChange reports it as NotReachable.
             OnChange(networkInfo);
         }
     }
