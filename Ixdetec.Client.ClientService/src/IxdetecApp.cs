@@ -126,10 +126,6 @@ namespace Ixdetec.Client.ClientService
             Device.BeginInvokeOnMainThread(() => TelraTec.Client.CxApp.ProgressIndicator.Dismiss());
         }
 
-        /// <summary>
-        /// Unlike the error and information handlers, this runs on whatever thread published the
-        /// message.
-        /// </summary>
         private void OnShowHUDError(ShowHUDError message)
         {
             Device.BeginInvokeOnMainThread(() => TelraTec.Client.CxApp.ProgressIndicator.Show(message.Message, TelraTec.CxProgressIndicatorType.Error));
@@ -137,18 +133,26 @@ namespace Ixdetec.Client.ClientService
 
         private void OnShowWarning(ShowWarning message)
         {
-            DismissUIInteractions();
-            PopoverAlertView.ToastWarning(message.Message);
+            Device.BeginInvokeOnMainThread(
+                () =>
+                    {
+                        DismissUIInteractions();
+                        PopoverAlertView.ToastWarning(message.Message);
+                    });
         }
 
         /// <summary>
-        /// Runs on the publishing thread and never sticky, unlike errors raised through ShowError.
+        /// Never sticky, unlike errors raised through ShowError.
         /// </summary>
         private void OnNoInternet(NoInternet message)
         {
-            DismissUIInteractions();
-            TelraTec.Client.CxApp.Log.Trace("No internet showed.");
-            PopoverAlertView.ToastError(ClientService.Resources.Messages.NoNetwork());
+            Device.BeginInvokeOnMainThread(
+                () =>
+                    {
+                        DismissUIInteractions();
+                        TelraTec.Client.CxApp.Log.Trace("No internet showed.");
+                        PopoverAlertView.ToastError(ClientService.Resources.Messages.NoNetwork());
+                    });
         }
 
         #endregion

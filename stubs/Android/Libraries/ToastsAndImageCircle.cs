@@ -1,7 +1,7 @@
 // Stand-in for the Android parts of Plugin.Toasts (ToastNotificatorImplementation.Init,
 // DefaultToastLayoutRenderer, IToastLayoutCustomRenderer) and of ImageCircle (ImageCircleRenderer.Init).
 // Init registers the notificator with DependencyService; the toasts it shows are recorded in
-// Android.Host.AndroidHost.Toasts.
+// Android.Host.AndroidHost.Toasts. A toast is a view, so, as on Android, only the main thread can show one.
 using System;
 using Android.Runtime;
 using System.Threading.Tasks;
@@ -46,6 +46,8 @@ namespace Plugin.Toasts
         /// <summary>Records "Type: title - description"; the user does not tap it (false).</summary>
         public Task<bool> Notify(ToastNotificationType type, string title, string description, TimeSpan duration, object context = null)
         {
+            if (AndroidHost.MainLoop.IsInvokeRequired)
+                throw new InvalidOperationException("Only the main thread can show a toast.");
             lock (AndroidHost.Toasts)
                 AndroidHost.Toasts.Add(type + ": " + title + " - " + description);
             return Task.FromResult(false);
