@@ -105,11 +105,12 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
 
             ILocationProvider locationProvider = new FoursquareProvider();
             locationProvider.Populate(null, 0, 0, text);
-            // The current-location entry is put at index 0 so it stays at the top of the results.
-            locationProvider.Locations.Insert(0, CurrentLocationPlaceholder);
 
             if (locationProvider.Locations == null)
                 return;
+
+            // The current-location entry is put at index 0 so it stays at the top of the results.
+            locationProvider.Locations.Insert(0, CurrentLocationPlaceholder);
 
             ObservableCollection<LocationViewModel> locationSet = new ObservableCollection<LocationViewModel>();
             foreach (Location location in locationProvider.Locations)
