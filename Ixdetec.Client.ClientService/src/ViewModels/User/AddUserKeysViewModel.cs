@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using Ixdetec.Client.ClientService.Model;
 using Ixdetec.Client.ClientService.Platform;
 using Ixdetec.Client.ClientService.Utilities;
@@ -87,7 +88,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
             PlatformImplementation.FacebookService.LoginCompleted += FacebookServiceOnLoginCompleted;
         }
 
-        void ExecuteAddEmailCommand()
+        async void ExecuteAddEmailCommand()
         {
             // SetLoading returning false means another action holds the loading flag, so a second
             // tap is ignored rather than queued.
@@ -103,7 +104,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
                 var result = new Validator().Validate(this, ruleSet: Validator.ValidatorRules.Email);
                 if (result.IsValid)
                 {
-                    SaveUserKey(
+                    await SaveUserKey(
                         key: Email,
                         keyType: KeyType.Email
                     );
@@ -115,8 +116,8 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
             }
             finally
             {
-                // SaveUserKey is async void and not awaited, so the loading flag is cleared before
-                // the save and navigation finish.
+                // Cleared once the save and its verification screen are done, so a second tap
+                // meanwhile is ignored.
                 App.IsLoading = false;
             }
         }
@@ -134,7 +135,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
             App.IsLoading = false;
         }
 
-        void ExecuteAddMobileCommand()
+        async void ExecuteAddMobileCommand()
         {
             if (!SetLoading())
             {
@@ -154,7 +155,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
 
                     // After trimming, "0791234567" is sent as "791234567"; an input of only zeros
                     // would leave an empty key, which the validator is expected to reject first.
-                    SaveUserKey(key: number, keyType: KeyType.Mobile);
+                    await SaveUserKey(key: number, keyType: KeyType.Mobile);
                 }
 
                 // Set regardless of validity so a previous error on the mobile field is replaced.
@@ -200,7 +201,7 @@ namespace Ixdetec.Client.ClientService.ViewModels.User
         /// the result goes back to the presenting confirmation page; otherwise the key is added and
         /// a verification screen follows.
         /// </summary>
-        async void SaveUserKey(string key, KeyType keyType)
+        async Task SaveUserKey(string key, KeyType keyType)
         {
             var userKey = new UserKey
             {
