@@ -58,7 +58,12 @@ namespace Ixdetec.Client.ClientService.Views.Contact
             };
             questionLabel.SetBinding(Label.TextProperty, "TextQuestion");
 
-            // The switch in this row has no binding, so its state never reaches the view model.
+            // The switch in this row answers the question: turning it on asks for address book access.
+            var requestSwitch = new Switch()
+            {
+                BackgroundColor = Color.Default
+            };
+            requestSwitch.SetBinding(Switch.IsToggledProperty, "ContactAccessRequested");
             var requestStack = new StackLayout()
             {
                 Orientation = StackOrientation.Horizontal,
@@ -69,10 +74,7 @@ namespace Ixdetec.Client.ClientService.Views.Contact
                 Children =
                 {
                     questionLabel,
-                    new Switch()
-                    {
-                        BackgroundColor = Color.Default
-                    }
+                    requestSwitch
                 }
             };
             requestStack.SetBinding(IsVisibleProperty, "ShowContactRequest");
