@@ -34,8 +34,6 @@ namespace Ixdetec.Client.ClientService.Views.Inbox
 
         private InboxHeader _header;
 
-        private bool _initialized;
-
         private InboxList _pendingListView;
 
         private InboxList _rejectedListView;
@@ -145,26 +143,21 @@ namespace Ixdetec.Client.ClientService.Views.Inbox
 
         protected override void LayoutChildren(double x, double y, double width, double height)
         {
-            // Only the first call reaches base.LayoutChildren; later passes skip both base layout
-            // and bound setting, so bounds computed from the first content size are kept.
-            if (!_initialized)
-            {
-                _initialized = true;
+            // Every pass lays out the page and sets the bounds again from the content's current
+            // size, so a rotation or a header size change moves the lists and the button too.
+            // Runs before the bounds below because they read _content.Width and Height, which
+            // are only set once base layout has happened.
+            base.LayoutChildren(x, y, width, height);
 
-                // Runs before the bounds below because they read _content.Width and Height, which
-                // are only set once base layout has happened.
-                base.LayoutChildren(x, y, width, height);
+            AbsoluteLayout.SetLayoutBounds(_emptyBoxLabel, BoundsLabel);
+            AbsoluteLayout.SetLayoutBounds(_rejectedListView, BoundsMiddle);
+            AbsoluteLayout.SetLayoutBounds(_pendingListView, BoundsMiddle);
+            AbsoluteLayout.SetLayoutBounds(_acceptedListView, BoundsMiddle);
 
-                AbsoluteLayout.SetLayoutBounds(_emptyBoxLabel, BoundsLabel);
-                AbsoluteLayout.SetLayoutBounds(_rejectedListView, BoundsMiddle);
-                AbsoluteLayout.SetLayoutBounds(_pendingListView, BoundsMiddle);
-                AbsoluteLayout.SetLayoutBounds(_acceptedListView, BoundsMiddle);
-
-                // Image and transparent button share the same bounds so a tap on the visible
-                // circle lands on the button, which is added after the image and so lies on top.
-                AbsoluteLayout.SetLayoutBounds(_addIxdetecImage, BoundsButton);
-                AbsoluteLayout.SetLayoutBounds(_addIxdetecButton, BoundsButton);
-            }
+            // Image and transparent button share the same bounds so a tap on the visible
+            // circle lands on the button, which is added after the image and so lies on top.
+            AbsoluteLayout.SetLayoutBounds(_addIxdetecImage, BoundsButton);
+            AbsoluteLayout.SetLayoutBounds(_addIxdetecButton, BoundsButton);
         }
 
         protected override void OnAppearing()
