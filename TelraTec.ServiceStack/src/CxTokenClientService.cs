@@ -53,8 +53,8 @@ namespace TelraTec.ServiceStack
         public async Task<TResponse> PostWithRetry<TResponse>(IReturn<TResponse> request) where TResponse : class
         {
             // Retries via CxRetry with a limit of 3; Send returns null rather than throwing on
-            // failure.
-            return await CxRetry.Execute(() => Send<TResponse>(request), 3);
+            // failure, so a null result is thrown as a failed attempt.
+            return await CxRetry.Execute(async () => await Send<TResponse>(request) ?? throw new InvalidOperationException("No response to " + request.GetType().Name), 3);
         }
 
         /// <summary>

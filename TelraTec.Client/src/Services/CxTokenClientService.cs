@@ -8,7 +8,8 @@ namespace TelraTec.Client.Services
 {
     /// <summary>
     /// Base for services that call the JSON service; failed calls are logged and return null
-    /// instead of throwing, so callers must check for null.
+    /// instead of throwing, so callers must check for null (PostWithRetry throws once its last
+    /// attempt has failed).
     /// </summary>
     public class CxTokenClientService
     {
@@ -53,8 +54,8 @@ namespace TelraTec.Client.Services
         public async Task<TResponse> PostWithRetry<TResponse>(IReturn<TResponse> request) where TResponse : class
         {
             // Up to 3 attempts of the same send; a failed Send returns null instead of throwing,
-            // so the retry only sees exceptions thrown outside its try block.
-            return await CxRetry.Execute(() => { return Send<TResponse>(request); }, 3);
+            // so a null result is thrown as a failed attempt.
+            return await CxRetry.Execute(async () => { return await Send<TResponse>(request) ?? throw new InvalidOperationException("No response to " + request.GetType().Name); }, 3);
         }
 
         public async Task<TResponse> Send<TResponse>(Object request) where TResponse : class
