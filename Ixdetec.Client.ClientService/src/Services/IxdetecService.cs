@@ -504,7 +504,7 @@ namespace Ixdetec.Client.ClientService.Services
                 this.WebService.ServiceUrl = serviceUrl;
 
                 // update device so we send location info to server
-                this.UpdateDeviceWithLocationInfo(false);
+                await this.UpdateDeviceWithLocationInfo(false);
 
                 var response = await this.WebService.Initialize(this.Device, this.Setting.LastAccountId);
                 if (response != null)
@@ -1899,9 +1899,9 @@ namespace Ixdetec.Client.ClientService.Services
             task.Wait();
         }
 
-        public async void UpdateDeviceWithLocationInfo(Boolean updateServer = false)
+        public async Task UpdateDeviceWithLocationInfo(Boolean updateServer = false)
         {
-            System.Threading.Tasks.Task.Factory.StartNew(() =>
+            await System.Threading.Tasks.Task.Factory.StartNew(() =>
             {
                 var account = this.ActiveAccount;
                 // Before sign-in the active account is the empty placeholder. The account stored
