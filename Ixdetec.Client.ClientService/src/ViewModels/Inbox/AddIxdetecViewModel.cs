@@ -670,8 +670,8 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 return false;
             }
 
-            // Sharing only needs description, start and location. Invitees, coordinates and
-            // perimeter are checked only when creating.
+            // Sharing only needs description, start and location (and a perimeter in perimeter
+            // mode). Invitees and coordinates are checked only when creating.
             if (!forShare)
             {
                 // A perimeter needs coordinates. A location at exactly (0, 0) is treated as having
@@ -706,11 +706,13 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                     }
                 }
 
-                if (IxdetecPerimeterActionValue && (string.IsNullOrEmpty(IxdetecPerimeterInMeters)))
-                {
-                    MessengerHub.ShowError.Publish(this, Resources.Messages.ValidationMandatory(TextIxdetecPerimeterInMetersPlaceholder), false);
-                    return false;
-                }
+            }
+
+            // Checked for sharing too, since a shared invitation is created with its perimeter.
+            if (IxdetecPerimeterActionValue && (string.IsNullOrEmpty(IxdetecPerimeterInMeters)))
+            {
+                MessengerHub.ShowError.Publish(this, Resources.Messages.ValidationMandatory(TextIxdetecPerimeterInMetersPlaceholder), false);
+                return false;
             }
 
             return true;
