@@ -62,6 +62,21 @@ namespace Ixdetec.Tests.Droid
         }
 
         [Fact]
+        public void AMissingRadioAndABroadcastWithoutNetworkInfoReadAsNotConnected()
+        {
+            AndroidHost.Networks.Remove(ConnectivityType.Mobile);
+            var reachability = new CxReachability();
+            Assert.Equal(CxReachabilityNetworkStatus.ReachableViaWiFiNetwork, reachability.NetworkStatus);
+
+            var changes = 0;
+            reachability.ReachabilityChanged += (sender, args) => changes++;
+            AndroidHost.Networks[ConnectivityType.Wifi] = false;
+            AndroidHost.SendBroadcast(new Intent(ConnectivityManager.ConnectivityAction).PutExtra(ConnectivityManager.ExtraNetworkInfo, (NetworkInfo)null));
+            Assert.Equal(CxReachabilityNetworkStatus.NotReachable, reachability.NetworkStatus);
+            Assert.Equal(1, changes);
+        }
+
+        [Fact]
         public void LargeScreensAreTabletsAndOthersPhones()
         {
             var configuration = Android.App.Application.Context.Resources.Configuration;

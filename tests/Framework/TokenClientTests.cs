@@ -50,6 +50,30 @@ namespace Ixdetec.Tests.Framework
             await serving;
         }
 
+        [Fact]
+        public async Task PostWithRetrySendsAgainAfterAFailedAttempt()
+        {
+            AndroidHost.Start();
+            var url = "http://127.0.0.1:" + FreePort() + "/";
+            using var listener = new HttpListener();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            var serving = Task.Run(async () =>
+            {
+                for (var i = 0; i < 2; i++)
+                {
+                    var context = await listener.GetContextAsync();
+                    context.Response.StatusCode = i == 0 ? 500 : 200;
+                    var body = Encoding.UTF8.GetBytes("{}");
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }
+            });
+
+            Assert.NotNull(await new Client(url, "server-secret").PostWithRetry(new CxRequest()));
+            await serving;
+        }
+
         private static int FreePort()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);

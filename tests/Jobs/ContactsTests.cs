@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -248,6 +249,23 @@ namespace Ixdetec.Tests.Jobs
                 await app.SyncContactsFromServer();
 
                 Assert.True(app.RetrieveContactsWithStatistics().Single(c => c.Firstname == "Dan").IsIxdetecr);
+            });
+        }
+
+        [Fact]
+        public void TheAddContactScreensSwitchAsksForTheAddressBook()
+        {
+            AndroidHost.MainLoop.Run(async () =>
+            {
+                var app = await StartApp();
+                Assert.True(await app.Register("ann@example.org", "Ann", "Lee", "secret"));
+                app.ContactManager = new ContactManager();
+                var page = new AddContactPage(new AddContactViewModel(new NavigationPage(new ContentPage()).Navigation));
+                IEnumerable<Element> Tree(Element e) => new[] { e }.Concat(((IElementController)e).LogicalChildren.SelectMany(Tree));
+
+                Tree(page).OfType<Switch>().Single().IsToggled = true;
+
+                Assert.True(app.ActiveAccount.ContactAccessRequested);
             });
         }
 

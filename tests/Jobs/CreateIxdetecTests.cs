@@ -210,7 +210,7 @@ namespace Ixdetec.Tests.Jobs
         }
 
         /// <summary>The message the create button shows for an ixdetec as an app link would fill it.</summary>
-        static string Refusal(Client.ClientService.Model.Ixdetec ixdetec, int contacts = 0, bool inviteOnly = false, int seatSteps = 0)
+        static string Refusal(Client.ClientService.Model.Ixdetec ixdetec, int contacts = 0, bool inviteOnly = false, int seatSteps = 0, bool sharedPerimeterWithoutMetres = false)
         {
             var add = new AddIxdetecViewModel(new NavigationPage(new ContentPage()).Navigation, ixdetec);
             if (contacts > 0)
@@ -219,9 +219,14 @@ namespace Ixdetec.Tests.Jobs
                 add.IxdetecTypeToggleCommand.Execute(null);
             for (var i = 0; i < seatSteps; i++)
                 add.IxdetecSeatPlusCommand.Execute(null);
+            if (sharedPerimeterWithoutMetres)
+            {
+                add.IxdetecPerimeterToggleCommand.Execute(null);
+                add.IxdetecPerimeterInMeters = "";
+            }
             string error = null;
             var token = ShowError.Subscribe(m => error = m.Message);
-            add.AcceptCommand.Execute(null);
+            (sharedPerimeterWithoutMetres ? add.ShareWizardCommand : add.AcceptCommand).Execute(null);
             ShowError.Unsubscribe(token);
             return error;
         }
@@ -235,6 +240,7 @@ namespace Ixdetec.Tests.Jobs
             Assert.Equal(Resources.Messages.StartDateNotFutureEnough(), Refusal(at(DateTime.Now.AddMinutes(-6))));
             Assert.Equal(Resources.Messages.NoContactsSelected(), Refusal(at(DateTime.Now.AddMinutes(-4))));
             Assert.Equal(Resources.Messages.TooMuchSeats(), Refusal(at(DateTime.Now.AddDays(1)), contacts: 2, inviteOnly: true, seatSteps: 3));
+            Assert.Equal(Resources.Messages.ValidationMandatory(Resources.Screens.PerimeterInMeterPlaceholder()), Refusal(at(DateTime.Now.AddDays(1)), sharedPerimeterWithoutMetres: true));
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -181,6 +182,16 @@ namespace Ixdetec.Tests.Jobs
                 Assert.Equal(("Lunch", "ann Test"), (inbox.PendingIxdetecs[0].Description, inbox.PendingIxdetecs[0].CellOwnerText));
                 Assert.Empty(inbox.AcceptedIxdetecs);
                 Assert.False(inbox.EmptyBoxVisible);
+
+                // Turned to landscape, the inbox is laid out again (its views platform-enabled, as their renderers make
+                // them): its lists take the new width.
+                IEnumerable<Element> Tree(Element e) => new[] { e }.Concat(((IElementController)e).LogicalChildren.SelectMany(Tree));
+                var page = ((MainPage)Shown).Detail;
+                foreach (var view in Tree(page).OfType<VisualElement>())
+                    view.IsPlatformEnabled = true;
+                page.Layout(new Rectangle(0, 0, 320, 480));
+                page.Layout(new Rectangle(0, 0, 480, 320));
+                Assert.All(Tree(page).OfType<InboxList>(), list => Assert.Equal(480, list.Width));
 
                 // The owner renames it, then cancels it; each pull to refresh shows the change.
                 var owner = new ServiceAgent.Client(_url);

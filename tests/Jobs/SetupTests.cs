@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Concurrent;
 using System.Globalization;
 using System.Linq;
 using Android.Host;
@@ -7,6 +9,7 @@ using Ixdetec.Client.ClientService.ViewModels.User;
 using Ixdetec.Client.ClientService.Views;
 using Ixdetec.Client.ClientService.Views.Setup;
 using Ixdetec.Client.ClientService.Views.User;
+using Ixdetec.ServiceInterface;
 using Ixdetec.Tests.Droid;
 using Ixdetec.Tests.Start;
 using Xunit;
@@ -64,6 +67,21 @@ namespace Ixdetec.Tests.Jobs
             Assert.Contains(account.UserKeySet, k => k.KeyType == "MOBILE" && k.Key == "+4520123456" && !k.IsActive);
             Assert.Contains(Server.Backend.Messages, m => m.To == "+4520123456");
             Resources.CurrentLanguageId = "en"; // as a new process starts
+
+            // Location access given, the next start sends the device's location with Initialize, once it has its fix.
+            var sent = new ConcurrentQueue<BaseMessage>();
+            Server.Received += sent.Enqueue;
+            try
+            {
+                StartedApp.Start(Server.BaseUrl, () => (AndroidHost.LocationEnabled, AndroidHost.Location, AndroidHost.LocationFixTime) = (true, (55.5, 12.25), TimeSpan.FromMilliseconds(500)), newInstall: false)
+                    .WaitForPage<MainPage>();
+            }
+            finally
+            {
+                (AndroidHost.LocationEnabled, AndroidHost.Location, AndroidHost.LocationFixTime) = (false, null, TimeSpan.Zero);
+            }
+            var device = sent.OfType<Initialize>().Single().Device;
+            Assert.Equal((55.5, 12.25), (device.LastLocationLatitude, device.LastLocationLongitude));
         }
 
         [Fact]

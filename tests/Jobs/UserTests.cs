@@ -202,8 +202,13 @@ namespace Ixdetec.Tests.Jobs
             Assert.Equal((add.Email, add.Email), (App.IxdetecService.RetrieveAccount(App.IxdetecService.ActiveAccount.AccountId).Email, ServerUser().Email));
 
             add.Mobile = "+45 20 12 34 56";
-            Run(() => add.AddMobileCommand.Execute(null));
+            var mobilePosts = new System.Collections.Concurrent.ConcurrentQueue<ServiceInterface.BaseMessage>();
+            _server.Received += mobilePosts.Enqueue;
+            // A second tap while the first add is on its way adds nothing.
+            Run(() => { add.AddMobileCommand.Execute(null); add.AddMobileCommand.Execute(null); });
             Run(() => AndroidHost.PressDialogButton(Resources.Screens.Cancel()));
+            Assert.Single(mobilePosts.OfType<ServiceInterface.PostUserKey>());
+            Assert.Null(AndroidHost.OpenDialog);
             var mobile = keys.UserKeySet.Single(k => k.UserKey.KeyType == "MOBILE");
             Run(() => keys.SelectCommand.Execute(mobile));
             Run(() => AndroidHost.PressDialogButton(Resources.Screens.Yes()));

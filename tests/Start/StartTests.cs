@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
+using System.Threading.Tasks;
 using Android.Host;
 using Android.Net;
 using Ixdetec.Client.ClientService;
@@ -44,6 +45,20 @@ namespace Ixdetec.Tests.Start
             Assert.Equal(new[] { typeof(SplashPage), typeof(WelcomePage) }, app.Pages.Select(p => p.GetType()));
             Assert.Contains(_received, m => m is Initialize);
             Assert.Single(AndroidHost.GcmRegistrations);
+        }
+
+        [Fact]
+        public void WarningAndNoNetworkToastsPublishedOffTheMainThreadShowOnIt()
+        {
+            StartedApp.Start(_url).WaitForPage<WelcomePage>();
+
+            Task.Run(() =>
+            {
+                Client.ClientService.MessengerHub.ShowWarning.Publish(this, "Two seats left");
+                Client.ClientService.MessengerHub.NoInternet.Publish(this);
+            }).Wait();
+
+            StartedApp.RunUntil(() => AndroidHost.Toasts.Contains("Warning:  - Two seats left") && AndroidHost.Toasts.Any(t => t.StartsWith("Error:")));
         }
 
         /// <summary>

@@ -11,6 +11,9 @@ using Android.Content.PM;
 using Android.Net;
 using Android.OS;
 
+// The tests set up devices the host's public calls don't make (a radio the device lacks).
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Ixdetec.Tests")]
+
 namespace Android.Host
 {
     public static partial class AndroidHost

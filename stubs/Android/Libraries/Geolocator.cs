@@ -34,6 +34,7 @@ namespace Geolocator.Plugin
                 await Task.Delay(timeoutMilliseconds, token ?? CancellationToken.None).ConfigureAwait(false);
                 throw new TaskCanceledException("No location fix in " + timeoutMilliseconds + " ms.");
             }
+            await Task.Delay(AndroidHost.LocationFixTime).ConfigureAwait(false);
             return new Position { Latitude = location.Value.Latitude, Longitude = location.Value.Longitude, Accuracy = DesiredAccuracy, Timestamp = DateTimeOffset.UtcNow };
         }
     }
@@ -48,5 +49,8 @@ namespace Android.Host
 
         /// <summary>The device's location fix, or null for none.</summary>
         public static (double Latitude, double Longitude)? Location { get; set; }
+
+        /// <summary>How long the device takes to get its location fix.</summary>
+        public static TimeSpan LocationFixTime { get; set; }
     }
 }
