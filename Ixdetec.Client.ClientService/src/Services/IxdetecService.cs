@@ -1393,7 +1393,7 @@ namespace Ixdetec.Client.ClientService.Services
                 var inviteesToAdd = new InviteeToAddSet();
                 // Registered users are invited as users by UserId, everyone else as contacts by
                 // ContactId. An id already in the list is not added twice.
-                foreach (var invitee in ixdetec.Invitees)
+                foreach (var invitee in ixdetec.Invitees ?? new InviteeSet())
                 {
                     if (invitee.UserId != null)
                     {
@@ -1424,13 +1424,16 @@ namespace Ixdetec.Client.ClientService.Services
                         inviteesToAdd.Add(new InviteeToAdd(id, InviteeType.Contact.ToStringValue()));
                 }
 
-                CxApp.Log.Debug("AddIxdetec:: sending ixdetec to server with {0} invitee(s) and {1} contact(s) ", ixdetec.Invitees.Count, contacts.Count);
+                CxApp.Log.Debug("AddIxdetec:: sending ixdetec to server with {0} invitee(s) and {1} contact(s) ", inviteesToAdd.Count, contacts.Count);
                 var ixdetec2 = Mapper.MapService(ixdetec);
                 var result = await this.WebService.PostIxdetec(ixdetec2, contacts, inviteesToAdd, this.ActiveAccount.LastServerIxdetecUpdate);
+                // No answer (offline, or the call failed): nothing was created.
+                if (result == null)
+                    return false;
+
                 if (result != null)
                 {
-                    // A server error code gives false. A null result still reports true, because
-                    // only exceptions count as failure.
+                    // A server error code gives false.
                     if (!String.IsNullOrEmpty(result.ErrorCode))
                         return false;
 
@@ -1508,10 +1511,13 @@ namespace Ixdetec.Client.ClientService.Services
                 }
 
                 var result = await this.WebService.AddInviteesToIxdetec(ixdetecId, contacts, inviteesToAdd, this.ActiveAccount.LastServerIxdetecUpdate);
+                // No answer (offline, or the call failed): nobody was added.
+                if (result == null)
+                    return false;
+
                 if (result != null)
                 {
-                    // As with adding an invitation, only an error code or an exception returns
-                    // false.
+                    // As with adding an invitation, an error code returns false.
                     if (!String.IsNullOrEmpty(result.ErrorCode))
                         return false;
 
