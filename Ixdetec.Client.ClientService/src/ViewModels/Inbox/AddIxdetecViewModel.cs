@@ -507,6 +507,10 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
         /// </summary>
         private async Task Accept(bool forShare = false)
         {
+            // A second tap while the invitation is on its way creates nothing more.
+            if (IsLoading)
+                return;
+
             if (Validate(forShare))
             {
                 IsLoading = true;
@@ -636,8 +640,9 @@ namespace Ixdetec.Client.ClientService.ViewModels.Inbox
                 }
                 else
                 {
-                    // A failed creation leaves the screen open and IsLoading is never reset. Id
-                    // "0" marks the invitation as not created.
+                    // A failed creation leaves the screen open, ready for another try. Id "0"
+                    // marks the invitation as not created.
+                    IsLoading = false;
                     IxdetecToAdd.Id = "0";
                 }
             }
