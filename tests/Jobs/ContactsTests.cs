@@ -341,6 +341,18 @@ namespace Ixdetec.Tests.Jobs
                 select.Reload();
                 select.SelectCommand.Execute(Row("Bob Berg"));
                 Assert.True(Row("Bob Berg").IsSelected && Row("Carl Cox").IsSelected);
+                // Offline (the app's reachability set to no network), Accept adds nobody and the picker stays open.
+                CxApp.Reachability.ManualNetworkStatus = TelraTec.CxReachabilityNetworkStatus.NotReachable;
+                try
+                {
+                    select.AcceptCommand.Execute(null);
+                    await Task.Delay(300);
+                }
+                finally
+                {
+                    CxApp.Reachability.ManualNetworkStatus = TelraTec.CxReachabilityNetworkStatus.NotSet;
+                }
+                Assert.Equal(2, root.Navigation.NavigationStack.Count);
                 select.AcceptCommand.Execute(null);
                 await Until(() => root.Navigation.NavigationStack.Count == 1);
 

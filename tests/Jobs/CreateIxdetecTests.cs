@@ -168,9 +168,26 @@ namespace Ixdetec.Tests.Jobs
 
                 add.IxdetecSeatPlusCommand.Execute(null);
                 add.IxdetecSeatPlusCommand.Execute(null);
+
+                // Offline (the app's reachability set to no network), Create fails and the screen stays as it was, ready for another try.
+                CxApp.Reachability.ManualNetworkStatus = TelraTec.CxReachabilityNetworkStatus.NotReachable;
+                try
+                {
+                    add.CreateWizardCommand.Execute(null);
+                    await Until(() => AndroidHost.Toasts.Any(t => t.Contains(Resources.Messages.NoNetwork())));
+                    await Task.Delay(300);
+                }
+                finally
+                {
+                    CxApp.Reachability.ManualNetworkStatus = TelraTec.CxReachabilityNetworkStatus.NotSet;
+                }
+                Assert.IsType<AddIxdetecPage>(navigation.NavigationStack.Last());
+                Assert.Empty(App.IxdetecService.CurrentCachedIxdetecs());
+
                 async Task Create(AddIxdetecViewModel made)
                 {
                     made.CreateWizardCommand.Execute(null);
+                    made.CreateWizardCommand.Execute(null); // a double tap creates it once
                     await Until(() => AndroidHost.OpenDialog != null || !(navigation.NavigationStack.Last() is AddIxdetecPage));
                     if (AndroidHost.OpenDialog != null)
                         AndroidHost.PressDialogButton(Resources.Screens.No()); // share it? asked when the platform can share
@@ -284,6 +301,15 @@ namespace Ixdetec.Tests.Jobs
             });
             var add = (AddIxdetecViewModel)app.WaitForPage<AddIxdetecPage>().BindingContext;
             Assert.Equal(("Picnic in the park", "Vondelpark", Formatting.FormatDate(start), -4.8686), (add.IxdetecDescription, add.IxdetecLocationTitle, add.IxdetecStartDateTime, add.Location.Longitude));
+
+            // Shared as it stands, with no invitees: it is created, and its link goes out in a mail.
+            AndroidHost.MainLoop.Run(async () =>
+            {
+                add.ShareWizardCommand.Execute(null);
+                await Until(() => AndroidHost.StartedActivities.Any(i => i.Action == Intent.ActionSendto));
+            });
+            var picnic = Assert.Single(App.IxdetecService.CurrentCachedIxdetecs());
+            Assert.Equal(("Picnic in the park", "Vondelpark"), (picnic.Description, picnic.LocationName));
         }
     }
 }
