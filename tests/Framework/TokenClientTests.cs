@@ -1,3 +1,4 @@
+using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -24,26 +25,12 @@ namespace Ixdetec.Tests.Framework
         public async Task ServerAcceptsTheTokenMadeWithItsSecretOnly()
         {
             AndroidHost.Start();
-            var port = FreePort();
-            var url = "http://127.0.0.1:" + port + "/";
+            var url = "http://127.0.0.1:" + FreePort() + "/";
             using var listener = new HttpListener();
-            listener.Prefixes.Add(url);
-            listener.Start();
-            var serving = Task.Run(async () =>
-            {
-                for (var i = 0; i < 2; i++)
-                {
-                    var context = await listener.GetContextAsync();
-                    var request = context.Request;
-                    var valid = request.Url.AbsolutePath == "/json/reply/CxRequest"
-                        && request.Headers["Client"] == CxApp.DeviceInfo.DeviceIdentifier
-                        && request.Headers["Authorization"] == "Token " + AuthProvider.GetToken("server-secret", request.Headers["Client"]);
-                    context.Response.StatusCode = valid ? 200 : 401;
-                    var body = Encoding.UTF8.GetBytes("{}");
-                    context.Response.OutputStream.Write(body, 0, body.Length);
-                    context.Response.Close();
-                }
-            });
+            var serving = Serve(listener, url, (request, i) =>
+                request.Url.AbsolutePath == "/json/reply/CxRequest"
+                && request.Headers["Client"] == CxApp.DeviceInfo.DeviceIdentifier
+                && request.Headers["Authorization"] == "Token " + AuthProvider.GetToken("server-secret", request.Headers["Client"]) ? 200 : 401);
 
             Assert.NotNull(await new Client(url, "server-secret").Post(new CxRequest()));
             Assert.Null(await new Client(url, "other-secret").Post(new CxRequest()));
@@ -56,22 +43,28 @@ namespace Ixdetec.Tests.Framework
             AndroidHost.Start();
             var url = "http://127.0.0.1:" + FreePort() + "/";
             using var listener = new HttpListener();
+            var serving = Serve(listener, url, (request, i) => i == 0 ? 500 : 200);
+
+            Assert.NotNull(await new Client(url, "server-secret").PostWithRetry(new CxRequest()));
+            await serving;
+        }
+
+        /// <summary>Answers two requests at the URL with an empty JSON object and the status given for each (the request, its number from 0).</summary>
+        private static Task Serve(HttpListener listener, string url, Func<HttpListenerRequest, int, int> status)
+        {
             listener.Prefixes.Add(url);
             listener.Start();
-            var serving = Task.Run(async () =>
+            return Task.Run(async () =>
             {
                 for (var i = 0; i < 2; i++)
                 {
                     var context = await listener.GetContextAsync();
-                    context.Response.StatusCode = i == 0 ? 500 : 200;
+                    context.Response.StatusCode = status(context.Request, i);
                     var body = Encoding.UTF8.GetBytes("{}");
                     context.Response.OutputStream.Write(body, 0, body.Length);
                     context.Response.Close();
                 }
             });
-
-            Assert.NotNull(await new Client(url, "server-secret").PostWithRetry(new CxRequest()));
-            await serving;
         }
 
         private static int FreePort()
